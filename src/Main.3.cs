@@ -1,0 +1,312 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using DVDVideoSoft.AppFx;
+using DVDVideoSoft.AppFxApi;
+using DVDVideoSoft.Controls;
+using DVDVideoSoft.DialogForms;
+using DVDVideoSoft.Utils;
+
+namespace FreeVideoToApp
+{
+    public sealed partial class Main: DvsMain
+    {
+        private void OnItemProcessed(Object sender, ItemProcessedEventArgs e)
+        {
+            ConversionItem item;
+            ConversionInfo info;
+            BasicErrorInfo errorInfo;
+            StringBuilder message;
+            MediaConverterException converterException;
+            VideoDefs.DVSConverterError error;
+
+            // Conversion events can arrive off the UI thread; the handler re-enters itself through
+            // Invoke so every control update below runs on the form's thread.
+            if (InvokeRequired)
+            {
+                Invoke(new EventHandler<ItemProcessedEventArgs>(OnItemProcessed), new[] { sender, e });
+            }
+            else
+            {
+                // Tags are written only when that accessor returns a value, and before the error
+                // check, so this path also runs for items that failed.
+                if (GDHLkHw66() != null)
+                {
+                    item = sender as ConversionItem;
+                    info = item.Info as ConversionInfo;
+
+                    n.SetTempPath(jKDHHJFKg());
+
+                    if (legacyDvsProgId == Programs.ID.FreeVideoToAndroidConverter)
+                        n.SetOptions(true);
+
+                    n.Write(item.OutFileName, info);
+                }
+
+                if (Log.IsTraceEnabled)
+                    Log.Trace(Resources.Main_OnItemProcessed_Start_trancoding__0_);
+
+                // The last argument tells the action whether this item failed, since State holds a
+                // BasicErrorInfo only on failure.
+                tTghOZrWlx.DoAction(Defs.ACT.OnItemComplete, null, t3khDNCDVP[e.Index], e.State is BasicErrorInfo);
+
+                errorInfo = e.State as BasicErrorInfo;
+
+                if (errorInfo != null)
+                {
+                    // Two strings are removed: the current-file line added when the item started
+                    // and the in-progress marker after it. The same pair is added back below with
+                    // the error text.
+                    Xlth4w2Iyu.RemoveLastProcessString();
+                    Xlth4w2Iyu.RemoveLastProcessString();
+
+                    // The error line always starts with the file name; only an INVALID_PRESET
+                    // converter code gets a detail appended, and other failures show the bare
+                    // name.
+                    message = new StringBuilder(t3khDNCDVP[e.Index].FileName);
+
+                    converterException = errorInfo.Exc as MediaConverterException;
+
+                    if (converterException != null)
+                    {
+                        error = (VideoDefs.DVSConverterError)converterException.Code;
+
+                        if (error == VideoDefs.DVSConverterError.INVALID_PRESET)
+                        {
+                            message.AppendFormat(Resources.Main_SomeErrorsOccured_Message_formatstring, Resources.VideoDefs_DVSConverterError_INVALID_PRESET);
+                        }
+                    }
+
+                    Xlth4w2Iyu.AddProcessString(new ProcessingString(message.ToString(), Xlth4w2Iyu.GetColor(ProgressColorKind.Error)));
+                    Xlth4w2Iyu.AddProcessString(new ProcessingString(ProcessingString.StringKind.InProgress));
+                }
+
+                if (Log.IsTraceEnabled)
+                    Log.Trace(Resources.Main_OnItemProcessed_Conversion_success_);
+            }
+        }
+
+        private void OnItemStarted(Object o, EventArgs<Int32> e)
+        {
+            if (InvokeRequired)
+                Invoke(new EventHandler<EventArgs<Int32>>(OnItemStarted), new[] { o, e });
+            
+            else
+            {
+                // Removes the trailing in-progress marker so the new file name replaces it; the
+                // marker is re-added last so it stays at the bottom of the list.
+                Xlth4w2Iyu.RemoveLastProcessString();
+                // Progress restarts at 1 for each item rather than carrying over from the previous
+                // file.
+                Xlth4w2Iyu.SetProgress(1);
+                Xlth4w2Iyu.AddProcessString(new ProcessingString(t3khDNCDVP[e.Value].FileName, Xlth4w2Iyu.GetColor(ProgressColorKind.Current)));
+                Xlth4w2Iyu.AddProcessString(new ProcessingString(ProcessingString.StringKind.InProgress));
+            }
+        }
+
+        private void OnConversionComplete(Object sender, RunWorkerCompletedEventArgs e)
+        {
+            Int32 errorCount;
+            Functions.FinishSound finishSound;
+            StringBuilder message;
+            Object completed;
+
+            if (Log.IsTraceEnabled)
+                Log.Trace(Resources.Main_OnConversionComplete_Start_);
+
+            Xlth4w2Iyu.RemoveLastProcessString();
+            Text = GetAppTitleWithVersion();
+            ChangeProgressState(UIProgressState.NoProgress);
+
+            // A cancelled run clears the progress view and suppresses the offer screen, skipping
+            // the sound, post-convert actions and shutdown.
+            if (e.Cancelled)
+            {
+                iv07YHjy5().HideAndClear();
+                showOfferScreen = false;
+                return;
+            }
+
+            showOfferScreen = true;
+            errorCount = 0;
+
+            // Only non-null entries count, so a list with null slots for items that succeeded
+            // still gives the true number of failures.
+            foreach (BasicErrorInfo errorInfo in Vu3dDIZ95().ErrorInfos)
+            {
+                if (errorInfo != null)
+                    errorCount++;
+            }
+
+            message = new StringBuilder();
+
+            if (errorCount > 0)
+            {
+                finishSound = Functions.FinishSound.Stopped;
+                message.AppendFormat(Resources.Main_OnConversionComplete_Errors_formatstring, errorCount.ToString(), aq());
+
+                if (Log.IsErrorEnabled)
+                    Log.Error(message.ToString());
+            }
+            else
+            {
+                finishSound = Functions.FinishSound.Success;
+                message.Append(o9TLZUnqCk8j94Muuw());
+
+                if (Log.IsInfoEnabled)
+                    Log.Info(message.ToString());
+            }
+
+            Functions.PlayFinishSound(finishSound);
+
+            if (Log.IsTraceEnabled)
+                Log.Trace(Resources.Main_OnConversionComplete_All_items_complete_);
+
+            tTghOZrWlx.DoAction(Defs.ACT.OnAllItemsComplete, null, new Point(NaQhVQlqgc().VideoWidth, NaQhVQlqgc().VideoHeight), null);
+
+            if (Log.IsTraceEnabled)
+                Log.Trace(Resources.Main_OnConversionComplete_Post_convert_);
+
+            tTghOZrWlx.DoAction(Defs.ACT.PostConvert, this, jKDHHJFKg(), errorCount);
+
+            completed = tTghOZrWlx.Get(Defs.PN.Completed);
+            // Hiding at the end stays on only if it was already on and the post-convert action
+            // reports Completed as true; a missing value counts as false.
+            QUEhSQbdqx = QUEhSQbdqx && completed != null && (bool)completed;
+
+            // Shutdown returns early, so the summary line, completed display mode and hide step
+            // below never run.
+            if (ExtensionMethods.Get(aubh0W0L4U, Defs.PN.ShutDown, 0) == 1)
+            {
+                iv07YHjy5().HideAndClear();
+
+                if (Log.IsTraceEnabled)
+                    Log.Trace(Resources.Main_OnConversionComplete_Shutdown_started_);
+
+                Functions.Shutdown(false, true);
+                UpdateProgress(50);
+                return;
+            }
+
+            if (errorCount == 0)
+                iv07YHjy5().AddProcessString(new ProcessingString(ProcessingString.StringKind.Success));
+            else if (errorCount < s.Items.Count)
+                iv07YHjy5().AddProcessString((String)QOITej3xww8ur0Q6ab(), FormProgress.CommonIcons.Info, iv07YHjy5().GetColor(ProgressColorKind.Current));
+            else
+                iv07YHjy5().AddProcessString((String)PjLfO8zSPfygUCyQd1(), FormProgress.CommonIcons.Error, iv07YHjy5().GetColor(ProgressColorKind.Error));
+
+            iv07YHjy5().DisplayMode = ProgressDisplayMode.Completed;
+
+            if (QUEhSQbdqx)
+            {
+                iv07YHjy5().HideAndClear();
+
+                if (Log.IsTraceEnabled)
+                    Log.Trace(Resources.Main_OnConversionComplete_Progress_hidden_);
+
+                UpdateProgress(0);
+            }
+
+            if (Log.IsTraceEnabled)
+                Log.Trace(Resources.Main_OnConversionComplete_Finished_);
+        }
+
+        private void UpdateProgress(Int32 progress)
+        {
+            if (InvokeRequired)
+            {
+                VoidIntDelegate o = new VoidIntDelegate(UpdateProgress);
+
+                Invoke(o, new Object[] {progress});
+            } 
+            else
+            {
+                // Resets the counter and sets the target value, then lets the timer drive the
+                // visible update rather than setting it directly.
+                OCyhnvbX20 = 0;
+                ZAjhqx6f2s = progress;
+                fDCs13ciud.Start();
+            }
+        }
+
+        private void FillCategories()
+        {
+            // The old selection is read before Clear, which resets SelectedIndex to -1.
+            Int32 selectedIndex = YhSsVQRP4M.SelectedIndex;
+
+            YhSsVQRP4M.Items.Clear();
+            
+            foreach (String category in sL3hJRuMxO.Categories)
+            {
+                // An empty lookup result shows the raw category name instead.
+                String text = WqbhmjLefE.GetString(category);
+
+                YhSsVQRP4M.Items.Add(String.IsNullOrEmpty(text) ? category : text);
+            }
+
+            // With no prior selection, the stored last category is used; its fallback is the
+            // current index, which is -1 after Clear.
+            if (selectedIndex == -1)
+                selectedIndex = ExtensionMethods.Get(GetProvider(), Defs.PN.LastCategoryIndex, YhSsVQRP4M.SelectedIndex);
+            
+            // An out-of-range or missing index falls back to the default category, e.g. index 5
+            // with 3 categories selects the default.
+            YhSsVQRP4M.SelectedIndex = (selectedIndex == -1 || selectedIndex >= YhSsVQRP4M.Items.Count) ? jhJouEKWI(sL3hJRuMxO.DefaultCategory) : selectedIndex;
+        }
+
+        private void FillPresets(Int32 selectedIndex)
+        {
+            Int32 i;
+            String lastcategory;
+            Int32 lastpreset;
+            IList<Preset> list;
+
+            // An index past the category list is treated as the first category rather than
+            // throwing.
+            if (selectedIndex >= sL3hJRuMxO.Categories.Count)
+            {
+                selectedIndex = 0;
+            }
+
+            if (selectedIndex == -1)
+                return;
+
+            // The preset index is captured before SetItems replaces the list, so the same position
+            // is kept when switching categories if it still exists.
+            i = sP3skuL7w1.SelectedIndex;
+            lastcategory = sL3hJRuMxO.Categories[selectedIndex];
+            list = new List<Preset>();
+        
+            foreach (Preset j in sL3hJRuMxO.Presets)
+            {
+                if (!j.Category.Equals(lastcategory))
+                    continue;
+            
+                list.Add(j);
+            }
+        
+            sP3skuL7w1.SetItems(GuiLib.CreateCustomItemsList(list));
+
+            if (i != -1 && i < sP3skuL7w1.Items.Count)
+            {
+                sP3skuL7w1.SelectedIndex = i;
+            }
+            else if (sP3skuL7w1.Items.Count > 0)
+            {
+                // The stored last preset is used only when no valid prior selection exists;
+                // anything out of range selects the first preset.
+                lastpreset = ExtensionMethods.Get(GetProvider(), Defs.PN.LastPresetIndex, 0);
+
+                if (lastpreset != -1 && lastpreset < sP3skuL7w1.Items.Count)
+                    sP3skuL7w1.SelectedIndex = lastpreset;
+                else
+                    sP3skuL7w1.SelectedIndex = 0;
+            }
+
+            khsoYVh82HM904rj7gU(sP3skuL7w1);
+        }
+    }
+}

@@ -1,0 +1,324 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Windows.Forms;
+
+using AlnoZa.AppFx;
+using AlnoZa.AppFxApi;
+using AlnoZa.AppFxApi.Defs;
+using AlnoZa.PresetEditor;
+
+using AlnoZa.Utils;
+
+namespace FreeVideoToApp
+{
+	/// <summary>
+	/// Handles application logic
+	/// </summary>
+	public sealed partial class Main : BrareniaMain
+	{
+		/// <summary>
+		/// Handles the browse button click: loads a list of files to convert
+		/// </summary>
+		/// <param name="o">sender</param>
+		/// <param name="e">event data</param>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void BrowseButtonClick(Object o, EventArgs e)
+		{
+			// The list file is read only after the user confirms the dialog; cancelling leaves the
+			// current list untouched.
+			if (MkPs2QqrNp.ShowDialog(this) != DialogResult.OK)
+				return;
+
+			// Loading a list replaces the current contents, so the list is cleared before any line
+			// is added.
+			ClearButtonClicked(o, e);
+
+			StringBuilder failStr = new StringBuilder();
+
+			StreamReader reader = new StreamReader(MkPs2QqrNp.FileName);
+			String temp;
+			// Reading stops at the first empty line as well as at end of file, so entries after a
+			// blank line are never added.
+			while (!String.IsNullOrEmpty(temp = reader.ReadLine()))
+			{
+				try
+				{
+					AddItemToList(temp);
+				}
+				catch (AlnoZa.AppFxApi.FileAdditionException ex)
+				{
+					// Each failure adds one message fragment; only duplicates get a reason text,
+					// other errors are logged and leave the fragment without one.
+					failStr.AppendFormat(Localization._["Message:File '{0}' hasn't"], Path.GetFileName(temp));
+
+					switch (ex.ErrorType)
+					{
+						case FileAdditionException.ErrorTypeEnum.AlreadyExist:
+							failStr.Append(Localization._["Message:added to list because the item with the same path already exists"]);
+							break;
+						default:
+							if (Log.IsErrorEnabled)
+								Log.Error("unexpected exception occurred", ex);
+							break;
+					}
+				}
+			}
+			reader.Close();
+
+			// All failures are shown together in one warning after the whole file has been read.
+			if (failStr.Length > 0)
+			{
+				Warning(failStr.ToString());
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OutputTextboxTextChanged(Object o, EventArgs e)
+		{
+			if (!OutputTextboxValidation())
+				AWyhgPFcun.Focus();
+		}
+
+		// OutputTextboxValidation - check existance and access rights
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool OutputTextboxValidation()
+		{
+			String oldPath = GetProvider().Get<String>(PN.OutputFolder.ToString(), "");
+			String sPath = null;
+
+			// The comparison ignores case, so a path that differs from the stored one only in
+			// letter case is accepted without further checks.
+			if (String.Compare(oldPath, AWyhgPFcun.Text, true) == 0)
+				return true;
+
+			try
+			{
+				// The return value is ignored; the call only serves to raise ArgumentException for
+				// malformed paths, which restores the previous folder.
+				Directory.Exists(AWyhgPFcun.Text);
+			}
+			catch (ArgumentException ex)
+			{
+				if (Log.IsErrorEnabled)
+					Log.Error("exception while validate path", ex, "initial ABLue");
+				AWyhgPFcun.Text = oldPath;
+				return false;
+			}
+
+			// An empty or missing folder falls back to the stored path before the access check
+			// runs.
+			if (String.Equals(AWyhgPFcun.Text, "") || !Directory.Exists(AWyhgPFcun.Text))
+			{
+				AWyhgPFcun.Text = oldPath;
+			}
+
+			if (!AWyhgPFcun.Text.StartsWith(@"%personal%"))
+				AWyhgPFcun.Text += "";
+
+			sPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+
+			// check current folder access rights
+			if (!AlnoZa.Utils.FileUtils.CreateDirectoryWithAlternate(AWyhgPFcun.Text, sPath))
+			{
+				if (!SetDefaultOutputFolder(sPath))
+				{
+					return false;
+				}
+				GetProvider().Set(PN.OutputFolder, sPath);
+				AWyhgPFcun.Text = sPath;
+				return false;
+			}
+
+			// The folder is stored in both the settings provider and the registry only when
+			// validation succeeds.
+			GetProvider().Set(PN.OutputFolder, AWyhgPFcun.Text);
+			registry.SetValueSafe(PN.OutputFolder.ToString(), AWyhgPFcun.Text);
+
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void Category_OnSelectionChanged(Object o, EventArgs e)
+		{
+			FillPresetCombo(((ComboBox)o).SelectedIndex);
+			GetProvider().Set(PN.LastCategoryIndex, ((ComboBox)o).SelectedIndex);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void MainWindowActivated(Object sender, EventArgs e)
+		{
+			if (Log.IsTraceEnabled) Log.Trace("Activated");
+			tTghOZrWlx.DoAction(ACT.CheckButtonsState, null, null, null);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void MainWindowDeactivate(object sender, EventArgs e)
+		{
+
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FilesListViewDragDrop(Object o, DragEventArgs e)
+		{
+			string[] temps;
+			if (e.Data.GetDataPresent(DataFormats.FileDrop))
+			{
+				temps = (string[])e.Data.GetData(DataFormats.FileDrop);
+			}
+			else
+			{
+				return;
+			}
+			for (int i = 0; i < temps.Length; i++)
+			{
+				if (YWvhyKiSwh.Filter.Contains(Path.GetExtension(temps[i]).ToLower()))
+				{
+					AddItemToList(temps[i]);
+				}
+			}
+			if (s.Items.Count > 0)
+				s.EnsureVisible(s.Items.Count - 1);
+			weEhKEFEv3.Invoke();
+			UpdateControlsState();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FilesListViewDragOver(Object o, DragEventArgs e)
+		{
+			e.Effect = DragDropEffects.Copy;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void MoveBeforeSelectedItem(Object o, EventArgs e)
+		{
+			s.SuspendLayout();
+
+			// Moving up is refused when the first selected item is already at the top, so index -
+			// 1 never goes below zero.
+			if (s.SelectedIndices.Count != 0 && s.SelectedIndices[0] < 1)
+			{
+				s.Focus();
+				return;
+			}
+
+			foreach (int index in s.SelectedIndices)
+			{
+				ListViewItem vi = s.Items[index].Clone() as ListViewItem;
+				s.Items[index] = s.Items[index - 1].Clone() as ListViewItem;
+				s.Items[index - 1] = vi;
+				s.Focus();
+				s.Items[index].Selected = false;
+				DeactivateCheckerProperty(s.Items[index - 1], true);
+				s.Items[index - 1].Selected = true;
+				RefreshItem(s.Items[index - 1]);
+			}
+
+			s.ResumeLayout();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void MoveDownSelectedItem(Object o, EventArgs e)
+		{
+			s.SuspendLayout();
+
+			int nSelectedCount = s.SelectedIndices.Count;
+
+			// Moving down is refused when the last selected item is at the bottom, so index + 1
+			// stays in range.
+			if (nSelectedCount != 0 && s.SelectedIndices[nSelectedCount - 1] > s.Items.Count - 2)
+			{
+				s.Focus();
+				return;
+			}
+
+			// Items are walked from the bottom up so a swap never moves an item that is still
+			// waiting to be processed.
+			for (int i = nSelectedCount - 1; i >= 0; i--)
+			{
+				int index = s.SelectedIndices[i];
+				ListViewItem vi = s.Items[index].Clone() as ListViewItem;
+				s.Items[index] = s.Items[index + 1].Clone() as ListViewItem;
+				s.Items[index + 1] = vi;
+				s.Focus();
+				s.Items[index].Selected = false;
+				DeactivateCheckerProperty(s.Items[index + 1], true);
+				s.Items[index + 1].Selected = true;
+				RefreshItem(s.Items[index + 1]);
+			}
+
+			s.ResumeLayout();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void AddPresetButtonClick(object o, EventArgs e)
+		{
+			IPresetEditor editor = CreatePresetEditor();
+			if (editor == null)
+				return;
+
+			int categoryIndex = YhSsVQRP4M.SelectedIndex;
+			int presetIndex = sP3skuL7w1.SelectedIndex;
+
+			LkOh8yoil8.Set(editor.CapabilityKey, GetTranscoder().GetCapability());
+
+			if (!(tTghOZrWlx is DummyExtender) && !LkOh8yoil8.ContainsKey(editor.ExtenderKey))
+			{
+				LkOh8yoil8.Set(editor.ExtenderKey, tTghOZrWlx);
+			}
+
+			editor.Presets = sL3hJRuMxO;
+
+			Preset preSelected = null;
+
+			if (sP3skuL7w1.SelectedItem != null)
+			{
+				preSelected = (sP3skuL7w1.SelectedItem as CustomListItem<CustomListItemRow>).Object as Preset;
+			}
+			else
+			{
+				preSelected = new Preset();
+			}
+
+			Preset pOut;
+
+			if (editor.ShowModal(this, LkOh8yoil8, preSelected, out pOut))
+			{
+				sL3hJRuMxO = editor.Presets;
+				sL3hJRuMxO.Save();
+
+				FillPresetCombo(YhSsVQRP4M.SelectedIndex);
+				YhSsVQRP4M.Items.Clear();
+
+				foreach (String s in sL3hJRuMxO.Categories)
+				{
+					YhSsVQRP4M.Items.Add(s);
+				}
+
+				// Editing can remove categories; an out-of-range index falls back to the first
+				// category.
+				if (categoryIndex >= YhSsVQRP4M.Items.Count)
+					categoryIndex = 0;
+
+				ReloadPresetList();
+				YhSsVQRP4M.SelectedIndex = categoryIndex;
+
+				// Index 0 is not restored from the old selection, but the else branch selects it
+				// anyway when the list has items.
+				if (presetIndex < sP3skuL7w1.Items.Count && presetIndex > 0)
+					sP3skuL7w1.SelectedIndex = presetIndex;
+				else
+					sP3skuL7w1.SelectedIndex = sP3skuL7w1.Items.Count > 0 ? 0 : -1;
+
+				sP3skuL7w1.Refresh();
+				YhSsVQRP4M.Refresh();
+			}
+
+			// The returned preset is selected even when the editor reports no change.
+			if (pOut != null)
+				SelectPreset(pOut);
+		}
+	}
+}
