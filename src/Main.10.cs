@@ -24,10 +24,10 @@ namespace FreeVideoToApp
                 base.Init(form);
                 myForm = form as Main;
 
-                initialDimensions[myForm.mainToolStrip.Name] = myForm.mainToolStrip.Width;
-                initialDimensions[myForm.sourceList.Columns[0].ToString()] = myForm.sourceList.Columns[0].Width;
-                initialLocations[myForm.mainToolStrip.Name] = myForm.mainToolStrip.Location;
-                initialDimensions[myForm.mainCombo.Name] = myForm.mainCombo.Width;
+                initialDimensions[myForm.FkyssixWoi.Name] = myForm.FkyssixWoi.Width;
+                initialDimensions[myForm.s.Columns[0].ToString()] = myForm.s.Columns[0].Width;
+                initialLocations[myForm.FkyssixWoi.Name] = myForm.FkyssixWoi.Location;
+                initialDimensions[myForm.sP3skuL7w1.Name] = myForm.sP3skuL7w1.Width;
             }
 
             public void DoThemeDependentStuff(bool useVistaTheme)
@@ -36,13 +36,13 @@ namespace FreeVideoToApp
                 {
                     // Offsets are applied to the starting location and width recorded in Init, so
                     // repeated calls never add up.
-                    myForm.mainToolStrip.Location = new Point(initialLocations[myForm.mainToolStrip.Name].X + 5, initialLocations[myForm.mainToolStrip.Name].Y);
-                    myForm.mainToolStrip.Width = initialDimensions[myForm.mainToolStrip.Name] - 5;
+                    myForm.FkyssixWoi.Location = new Point(initialLocations[myForm.FkyssixWoi.Name].X + 5, initialLocations[myForm.FkyssixWoi.Name].Y);
+                    myForm.FkyssixWoi.Width = initialDimensions[myForm.FkyssixWoi.Name] - 5;
                 }
                 else
                 {
-                    myForm.mainToolStrip.Location = new Point(initialLocations[myForm.mainToolStrip.Name].X, initialLocations[myForm.mainToolStrip.Name].Y - 4);
-                    myForm.mainToolStrip.Width = initialDimensions[myForm.mainToolStrip.Name] + 4;
+                    myForm.FkyssixWoi.Location = new Point(initialLocations[myForm.FkyssixWoi.Name].X, initialLocations[myForm.FkyssixWoi.Name].Y - 4);
+                    myForm.FkyssixWoi.Width = initialDimensions[myForm.FkyssixWoi.Name] + 4;
                 }
             }
 
@@ -57,19 +57,19 @@ namespace FreeVideoToApp
                 {
                     if (bSet)
                     {
-                        myForm.sourceList.SetBackground(DVDVideoSoft.Utils.GraphicsUtils.GetBitmapClip((Bitmap)myForm.BackgroundImage,
-                            myForm.sourceList.Location.X, myForm.sourceList.Location.Y,
-                            myForm.sourceList.Width, myForm.sourceList.Height));
+                        myForm.s.SetBackground(DVDVideoSoft.Utils.GraphicsUtils.GetBitmapClip((Bitmap)myForm.BackgroundImage,
+                            myForm.s.Location.X, myForm.s.Location.Y,
+                            myForm.s.Width, myForm.s.Height));
                     }
                     else
                     {
                         // Without visual styles the clip starts 2 pixels further left.
-                        myForm.sourceList.SetBackground(DVDVideoSoft.Utils.GraphicsUtils.GetBitmapClip((Bitmap)myForm.BackgroundImage, myForm.sourceList.Location.X - 2, myForm.sourceList.Location.Y,
-                            myForm.sourceList.Width, myForm.sourceList.Height));
+                        myForm.s.SetBackground(DVDVideoSoft.Utils.GraphicsUtils.GetBitmapClip((Bitmap)myForm.BackgroundImage, myForm.s.Location.X - 2, myForm.s.Location.Y,
+                            myForm.s.Width, myForm.s.Height));
 
                         if (myForm.BackgroundImage == null)
                         {
-                            myForm.sourceList.Refresh();
+                            myForm.s.Refresh();
                         }
                     }
                 }
@@ -83,8 +83,8 @@ namespace FreeVideoToApp
                 {
                     // Above 96 DPI the label is stretched to one pixel past the bottom of
                     // formatCombo.
-                    myForm.speedToolStripLabel.Height = myForm.formatCombo.Top + myForm.formatCombo.Height - myForm.speedToolStripLabel.Top + 1;
-                    myForm.mainCombo.PreciseHeight = 34;
+                    myForm.HOlsWjFBgh.Height = myForm.YhSsVQRP4M.Top + myForm.YhSsVQRP4M.Height - myForm.HOlsWjFBgh.Top + 1;
+                    myForm.sP3skuL7w1.PreciseHeight = 34;
                 }
             }
 
@@ -92,7 +92,7 @@ namespace FreeVideoToApp
             {
                 if (themeChanged)
                 {
-                    myForm.mainCombo.OnSystemThemeChanged(myForm.visualStylesEnabled);
+                    myForm.sP3skuL7w1.OnSystemThemeChanged(myForm.visualStylesEnabled);
                     AdjustOnThemeChange(visualStylesEnabled);
                 }
 
@@ -105,28 +105,28 @@ namespace FreeVideoToApp
             public void SourceListColWidth()
             {
                 System.Drawing.Rectangle itemsRect;
-                if (myForm.sourceList.Items.Count > 0)
+                if (myForm.s.Items.Count > 0)
                 {
-                    itemsRect = myForm.sourceList.Items[0].Bounds;
+                    itemsRect = myForm.s.Items[0].Bounds;
                     // Rows are assumed to share the first row's height. When they overflow the
                     // list, the column narrows by 22 pixels from its starting width and the
                     // background image is turned off. With no rows, or rows that fit, the starting
                     // width and background come back.
-                    if (itemsRect.Height * myForm.sourceList.Items.Count > myForm.sourceList.Height)
+                    if (itemsRect.Height * myForm.s.Items.Count > myForm.s.Height)
                     {
-                        myForm.sourceList.DrawBackgroundImage = false;
-                        myForm.sourceList.Columns[0].Width = initialDimensions[myForm.sourceList.Columns[0].ToString()] - 22;
+                        myForm.s.DrawBackgroundImage = false;
+                        myForm.s.Columns[0].Width = initialDimensions[myForm.s.Columns[0].ToString()] - 22;
                     }
                     else
                     {
-                        myForm.sourceList.DrawBackgroundImage = true;
-                        myForm.sourceList.Columns[0].Width = initialDimensions[myForm.sourceList.Columns[0].ToString()];
+                        myForm.s.DrawBackgroundImage = true;
+                        myForm.s.Columns[0].Width = initialDimensions[myForm.s.Columns[0].ToString()];
                     }
                 }
                 else
                 {
-                    myForm.sourceList.DrawBackgroundImage = true;
-                    myForm.sourceList.Columns[0].Width = initialDimensions[myForm.sourceList.Columns[0].ToString()];
+                    myForm.s.DrawBackgroundImage = true;
+                    myForm.s.Columns[0].Width = initialDimensions[myForm.s.Columns[0].ToString()];
                 }
             }
 
@@ -138,31 +138,31 @@ namespace FreeVideoToApp
                 // combo's current left edge. Later calls shift the combo back to it and change the
                 // width by the same amount, so the right edge stays where it is.
                 if (myCombosMargin == 0)
-                    myCombosMargin = myForm.mainCombo.Location.X;
+                    myCombosMargin = myForm.sP3skuL7w1.Location.X;
 
-                difference = myCombosMargin - myForm.mainCombo.Location.X;
-                myForm.mainCombo.Location = new System.Drawing.Point(myCombosMargin,
-                    myForm.mainCombo.Location.Y);
-                myForm.mainCombo.Size = new System.Drawing.Size(myForm.mainCombo.Size.Width - difference,
-                    myForm.mainCombo.Size.Height);
+                difference = myCombosMargin - myForm.sP3skuL7w1.Location.X;
+                myForm.sP3skuL7w1.Location = new System.Drawing.Point(myCombosMargin,
+                    myForm.sP3skuL7w1.Location.Y);
+                myForm.sP3skuL7w1.Size = new System.Drawing.Size(myForm.sP3skuL7w1.Size.Width - difference,
+                    myForm.sP3skuL7w1.Size.Height);
 
                 // A recorded width of zero is replaced by the current one, so the width used later
                 // is taken after the margin correction.
-                if (initialDimensions[myForm.mainCombo.Name] == 0)
-                    initialDimensions[myForm.mainCombo.Name] = myForm.mainCombo.Width;
+                if (initialDimensions[myForm.sP3skuL7w1.Name] == 0)
+                    initialDimensions[myForm.sP3skuL7w1.Name] = myForm.sP3skuL7w1.Width;
 
                 if (thumbnailsMode)
                 {
-                    myForm.generateIPodCombo.Visible = false;
-                    myForm.formatCombo.Visible = false;
+                    myForm.YhSsVQRP4M.Visible = false;
+                    myForm.YhSsVQRP4M.Visible = false;
 
                     // Takes the space freed by the hidden format combo: mainCombo widens by the
                     // gap between its left edge and formatCombo's, then moves onto formatCombo's
                     // left edge. The width must be set before the move, because it reads
                     // mainCombo's current X.
-                    myForm.mainCombo.Width = initialDimensions[myForm.mainCombo.Name] + (myForm.mainCombo.Location.X - myForm.formatCombo.Location.X);
-                    myForm.mainCombo.Location = new System.Drawing.Point(myForm.formatCombo.Location.X,
-                        myForm.mainCombo.Location.Y);
+                    myForm.sP3skuL7w1.Width = initialDimensions[myForm.sP3skuL7w1.Name] + (myForm.sP3skuL7w1.Location.X - myForm.YhSsVQRP4M.Location.X);
+                    myForm.sP3skuL7w1.Location = new System.Drawing.Point(myForm.YhSsVQRP4M.Location.X,
+                        myForm.sP3skuL7w1.Location.Y);
                 }
             }
         }

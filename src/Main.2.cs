@@ -32,7 +32,7 @@ namespace FreeVideoToApp
 			// State is saved before the selected indices are written and before base closing runs.
 			tTghOZrWlx.DoAction(Defs.ACT.SaveState, null, null, null);
 
-			cZ6cuvuRK();
+			OutputTextboxValidation();
 
 			// Without a provider, the last preset and category indices are not stored.
 			if (GetProvider() != null)
@@ -87,7 +87,7 @@ namespace FreeVideoToApp
 		{
 			// Conversion is refused outright unless this flag is set; the converter is never built
 			// in that case.
-			if (!er9hpoSe5c)
+			if (!timerStarted)
 				throw new InitException(Defs.AppNoActivationInitializationError);
 
 			// The converter is built once and cached, so its event handlers are attached only one
@@ -101,9 +101,9 @@ namespace FreeVideoToApp
 				this.I5kho37ApA.SetTempPath(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
 
 				this.I5kho37ApA.ProgressChanged += avc_ProgressChanged;
-				this.I5kho37ApA.Complete += fw1VEWXZt;
-				this.I5kho37ApA.ItemProcessed += Yv5PorS6D;
-				this.I5kho37ApA.ProceedToNextItem += YWfuLb9ni;
+				this.I5kho37ApA.Complete += OnConversionComplete;
+				this.I5kho37ApA.ItemProcessed += OnItemProcessed;
+				this.I5kho37ApA.ProceedToNextItem += OnItemStarted;
 
 				// Creating the converter also creates the progress form, and the converter only
 				// starts sending notifications once that form has been shown.
@@ -118,7 +118,7 @@ namespace FreeVideoToApp
 		{
 			if (V6whfS1aYv == null)
 			{
-				V6whfS1aYv = new FormProgress(ckMTNrDhJ, this);
+				V6whfS1aYv = new FormProgress(CancelProcessing, this);
 				V6whfS1aYv.ShowProgressInCaption = false;
 				V6whfS1aYv.Icon = Icon;
 				locMgr.Add(this.V6whfS1aYv);
@@ -178,9 +178,9 @@ namespace FreeVideoToApp
 				tK3hTHSYfw = new OptionsForm(this);
 				tK3hTHSYfw.Icon = Icon;
 
-				tK3hTHSYfw.AppThemeChanged += z;
-				tK3hTHSYfw.CultureChanged += whibiUSXH;
-				tK3hTHSYfw.CheckUpdatesClicked += DnOfSsCWv;
+				tK3hTHSYfw.AppThemeChanged += LoadTheme;
+				tK3hTHSYfw.CultureChanged += ApplyCulture;
+				tK3hTHSYfw.CheckUpdatesClicked += OnCheckForUpdatesClick;
 
 				Log.Trace("sending 'modify options form' command.");
 				tTghOZrWlx.DoAction(Defs.ACT.ModifyOptionsForm, tK3hTHSYfw, null, null);
@@ -243,7 +243,7 @@ namespace FreeVideoToApp
 
 			sP3skuL7w1.AdjustTheme();
 
-			MAiWhZaVF(true);
+			ApplyThemeLabels(true);
 
 			// This runs after the base handler, which updates visualStylesEnabled.
 			L8whj0ilSn = !this.visualStylesEnabled;
@@ -255,7 +255,7 @@ namespace FreeVideoToApp
 
 			SetTheme(false);
 
-			MAiWhZaVF(true);
+			ApplyThemeLabels(true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -33,12 +33,12 @@ namespace FreeVideoToApp
             {
                 // Tags are written only when that accessor returns a value, and before the error
                 // check, so this path also runs for items that failed.
-                if (GDHLkHw66() != null)
+                if (CreateMediaTagsWriter() != null)
                 {
                     item = sender as ConversionItem;
                     info = item.Info as ConversionInfo;
 
-                    n.SetTempPath(jKDHHJFKg());
+                    n.SetTempPath(GetOutputFolder());
 
                     if (legacyDvsProgId == Programs.ID.FreeVideoToAndroidConverter)
                         n.SetOptions(true);
@@ -125,7 +125,7 @@ namespace FreeVideoToApp
             // the sound, post-convert actions and shutdown.
             if (e.Cancelled)
             {
-                iv07YHjy5().HideAndClear();
+                CreateProgress().HideAndClear();
                 showOfferScreen = false;
                 return;
             }
@@ -135,7 +135,7 @@ namespace FreeVideoToApp
 
             // Only non-null entries count, so a list with null slots for items that succeeded
             // still gives the true number of failures.
-            foreach (BasicErrorInfo errorInfo in Vu3dDIZ95().ErrorInfos)
+            foreach (BasicErrorInfo errorInfo in CreateAVConverter().ErrorInfos)
             {
                 if (errorInfo != null)
                     errorCount++;
@@ -146,7 +146,7 @@ namespace FreeVideoToApp
             if (errorCount > 0)
             {
                 finishSound = Functions.FinishSound.Stopped;
-                message.AppendFormat(Resources.Main_OnConversionComplete_Errors_formatstring, errorCount.ToString(), aq());
+                message.AppendFormat(Resources.Main_OnConversionComplete_Errors_formatstring, errorCount.ToString(), GetFileIsFailedText());
 
                 if (Log.IsErrorEnabled)
                     Log.Error(message.ToString());
@@ -154,7 +154,7 @@ namespace FreeVideoToApp
             else
             {
                 finishSound = Functions.FinishSound.Success;
-                message.Append(o9TLZUnqCk8j94Muuw());
+                message.Append(GetConversionCompleteText());
 
                 if (Log.IsInfoEnabled)
                     Log.Info(message.ToString());
@@ -165,23 +165,23 @@ namespace FreeVideoToApp
             if (Log.IsTraceEnabled)
                 Log.Trace(Resources.Main_OnConversionComplete_All_items_complete_);
 
-            tTghOZrWlx.DoAction(Defs.ACT.OnAllItemsComplete, null, new Point(NaQhVQlqgc().VideoWidth, NaQhVQlqgc().VideoHeight), null);
+            tTghOZrWlx.DoAction(Defs.ACT.OnAllItemsComplete, null, new Point(SelectedPreset.VideoWidth, SelectedPreset.VideoHeight), null);
 
             if (Log.IsTraceEnabled)
                 Log.Trace(Resources.Main_OnConversionComplete_Post_convert_);
 
-            tTghOZrWlx.DoAction(Defs.ACT.PostConvert, this, jKDHHJFKg(), errorCount);
+            tTghOZrWlx.DoAction(Defs.ACT.PostConvert, this, GetOutputFolder(), errorCount);
 
             completed = tTghOZrWlx.Get(Defs.PN.Completed);
             // Hiding at the end stays on only if it was already on and the post-convert action
             // reports Completed as true; a missing value counts as false.
-            QUEhSQbdqx = QUEhSQbdqx && completed != null && (bool)completed;
+            firstrun = firstrun && completed != null && (bool)completed;
 
             // Shutdown returns early, so the summary line, completed display mode and hide step
             // below never run.
-            if (ExtensionMethods.Get(aubh0W0L4U, Defs.PN.ShutDown, 0) == 1)
+            if (ExtensionMethods.Get(provRootKey, Defs.PN.ShutDown, 0) == 1)
             {
-                iv07YHjy5().HideAndClear();
+                CreateProgress().HideAndClear();
 
                 if (Log.IsTraceEnabled)
                     Log.Trace(Resources.Main_OnConversionComplete_Shutdown_started_);
@@ -192,17 +192,17 @@ namespace FreeVideoToApp
             }
 
             if (errorCount == 0)
-                iv07YHjy5().AddProcessString(new ProcessingString(ProcessingString.StringKind.Success));
+                CreateProgress().AddProcessString(new ProcessingString(ProcessingString.StringKind.Success));
             else if (errorCount < s.Items.Count)
-                iv07YHjy5().AddProcessString((String)QOITej3xww8ur0Q6ab(), FormProgress.CommonIcons.Info, iv07YHjy5().GetColor(ProgressColorKind.Current));
+                CreateProgress().AddProcessString((String)GetSomeFilesNotProcessedText(), FormProgress.CommonIcons.Info, CreateProgress().GetColor(ProgressColorKind.Current));
             else
-                iv07YHjy5().AddProcessString((String)PjLfO8zSPfygUCyQd1(), FormProgress.CommonIcons.Error, iv07YHjy5().GetColor(ProgressColorKind.Error));
+                CreateProgress().AddProcessString((String)GetConversionFailedText(), FormProgress.CommonIcons.Error, CreateProgress().GetColor(ProgressColorKind.Error));
 
-            iv07YHjy5().DisplayMode = ProgressDisplayMode.Completed;
+            CreateProgress().DisplayMode = ProgressDisplayMode.Completed;
 
-            if (QUEhSQbdqx)
+            if (firstrun)
             {
-                iv07YHjy5().HideAndClear();
+                CreateProgress().HideAndClear();
 
                 if (Log.IsTraceEnabled)
                     Log.Trace(Resources.Main_OnConversionComplete_Progress_hidden_);
@@ -254,7 +254,7 @@ namespace FreeVideoToApp
             
             // An out-of-range or missing index falls back to the default category, e.g. index 5
             // with 3 categories selects the default.
-            YhSsVQRP4M.SelectedIndex = (selectedIndex == -1 || selectedIndex >= YhSsVQRP4M.Items.Count) ? jhJouEKWI(sL3hJRuMxO.DefaultCategory) : selectedIndex;
+            YhSsVQRP4M.SelectedIndex = (selectedIndex == -1 || selectedIndex >= YhSsVQRP4M.Items.Count) ? GetFormatIndex(sL3hJRuMxO.DefaultCategory) : selectedIndex;
         }
 
         private void FillPresets(Int32 selectedIndex)
@@ -306,7 +306,7 @@ namespace FreeVideoToApp
                     sP3skuL7w1.SelectedIndex = 0;
             }
 
-            khsoYVh82HM904rj7gU(sP3skuL7w1);
+            RefreshControl(sP3skuL7w1);
         }
     }
 }

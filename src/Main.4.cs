@@ -58,7 +58,7 @@ namespace FreeVideoToApp
 			
 			// The handler is detached while the list is rebuilt so clearing and refilling the
 			// items does not fire a selection change for each step.
-			YhSsVQRP4M.SelectedIndexChanged -= new EventHandler ( YIVAVdrae ) ;
+			YhSsVQRP4M.SelectedIndexChanged -= new EventHandler ( Category_OnSelectionChanged ) ;
 			YhSsVQRP4M.Items.Clear();
 			
 			foreach ( string category in sL3hJRuMxO.Categories )
@@ -69,8 +69,8 @@ namespace FreeVideoToApp
 				YhSsVQRP4M.Items.Add( string.IsNullOrEmpty(localized) ? category : localized ) ;
 			}
 			
-			YhSsVQRP4M.SelectedIndexChanged += new EventHandler ( YIVAVdrae ) ;
-			y();
+			YhSsVQRP4M.SelectedIndexChanged += new EventHandler ( Category_OnSelectionChanged ) ;
+			FillCategories();
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -91,7 +91,7 @@ namespace FreeVideoToApp
 			gVFsN8hQ1p.Visible = FkyssixWoi.Visible;
 			
 			if ( adjust )
-				an(weEhKEFEv3);
+				RunHelperAction(weEhKEFEv3);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -160,7 +160,7 @@ namespace FreeVideoToApp
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void UpdateButtonsState ( )
 		{
-			aYAhwewZ9O.Enabled = s.CheckedIndices.Count > 0 ;
+			aYAhwewZ9O.Enabled = s.SelectedIndices.Count > 0 ;
 			
 			// With no real extender the tag button follows the remove button; otherwise the
 			// extender decides the button state.
@@ -177,23 +177,23 @@ namespace FreeVideoToApp
 			
 			q.Enabled = s.Items.Count > 0 ;
 			
-			// These first assignments are overwritten below by the checked-item rules, which are
+			// These first assignments are overwritten below by the selected-item rules, which are
 			// the ones that take effect.
 			gicsotoCX5.Enabled = s.Items.Count > 1 && s.SelectedItems.Count == 1 ;
 			DBasJumj59.Enabled = gicsotoCX5.Enabled ;
 			
-			// Moving down needs at least one checked item and more than one item, and is disabled
-			// when the last item is checked.
-			gicsotoCX5.Enabled = s.CheckedIndices.Count != 0 && s.Items.Count > 1 ;
-			foreach ( int index in s.CheckedIndices )
+			// Moving down needs at least one selected item and more than one item, and is disabled
+			// when the last item is selected.
+			gicsotoCX5.Enabled = s.SelectedIndices.Count != 0 && s.Items.Count > 1 ;
+			foreach ( int index in s.SelectedIndices )
 			{
 				if ( index == s.Items.Count - 1 )
 					gicsotoCX5.Enabled = false ;
 			}
 			
-			// Moving up is disabled when the first item is checked.
-			DBasJumj59.Enabled = s.CheckedIndices.Count != 0 && s.Items.Count > 1 ;
-			foreach ( int index in s.CheckedIndices )
+			// Moving up is disabled when the first item is selected.
+			DBasJumj59.Enabled = s.SelectedIndices.Count != 0 && s.Items.Count > 1 ;
+			foreach ( int index in s.SelectedIndices )
 			{
 				if ( index == 0 )
 					DBasJumj59.Enabled = false ;
@@ -258,7 +258,7 @@ namespace FreeVideoToApp
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void CancelProcessing ( )
 		{
-			Vu3dDIZ95().Cancel();
+			CreateAVConverter().Cancel();
 			
 			if ( DVDVideoSoft.AppFx.DvsMain.Log.IsTraceEnabled )
 				DVDVideoSoft.AppFx.DvsMain.Log.Trace( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(2416) );
@@ -283,9 +283,9 @@ namespace FreeVideoToApp
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void BeforeSetCulture()
 		{
-			yWmRYIh9GScqV9NTK3k(this);
+			SuspendControlLayout(this);
 			// Controls are hidden before the culture switch and are shown again elsewhere.
-			foreach ( Control c in nJpYWl8FF() ) c.Visible = false ;
+			foreach ( Control c in GetAllRelocatingControls() ) c.Visible = false ;
 		}
 		
 	}

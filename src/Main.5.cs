@@ -56,8 +56,8 @@ namespace FreeVideoToApp
         public override void AfterSetCulture()
         {
             // The controls are refreshed before the base call.
-            foreach (Control control in nJpYWl8FF())
-                ar(control, true);
+            foreach (Control control in GetAllRelocatingControls())
+                SetControlVisible(control, true);
 
             base.AfterSetCulture();
         }
@@ -78,19 +78,19 @@ namespace FreeVideoToApp
             // Only when the list holds exactly one category named "Video Frames" is the true flag
             // passed.
             if (weEhKEFEv3.Initialized)
-                fYQRawhw4Tq0nNDrAJH(weEhKEFEv3, sL3hJRuMxO.Categories.Count == 1 && sL3hJRuMxO.Categories[0] == "Video Frames");
+                SetHelperFlag(weEhKEFEv3, sL3hJRuMxO.Categories.Count == 1 && sL3hJRuMxO.Categories[0] == "Video Frames");
 
-            iv07YHjy5().SetCaptionBase((string)YvPIkOhSAaEuqQQZH76(), true);
+            CreateProgress().SetCaptionBase((string)GetConversionProgressText(), true);
 
             // The handler is detached before y() and attached again after it, so changes made in
             // between do not raise the selection handler.
-            OHlgN6hcdOfQYlqqjf6(YhSsVQRP4M, new System.EventHandler(YIVAVdrae));
-            y();
-            ai(YhSsVQRP4M, new System.EventHandler(YIVAVdrae));
+            RemoveComboSelectedIndexChanged(YhSsVQRP4M, new System.EventHandler(Category_OnSelectionChanged));
+            FillCategories();
+            AddComboSelectedIndexChanged(YhSsVQRP4M, new System.EventHandler(Category_OnSelectionChanged));
 
             if (weEhKEFEv3.Initialized)
             {
-                dWvBt2hJT9Z26RPhU4D(weEhKEFEv3, themeLoader.IsBorderless);
+                SetHelperState(weEhKEFEv3, themeLoader.IsBorderless);
                 weEhKEFEv3.AdjustOnDpiChange();
             }
 
@@ -142,7 +142,7 @@ namespace FreeVideoToApp
             {
                 // Reads the stored setting only when the iTunes check passed; any failure reading
                 // it leaves the track creation off instead of stopping the conversion.
-                bCreateItuneTrack = ITunes && aubh0W0L4U.GetInt(DVDVideoSoft.AppFxApi.Defs.PN.CreateITunesPlaylist.ToString()) == 1;
+                bCreateItuneTrack = ITunes && provRootKey.GetInt(DVDVideoSoft.AppFxApi.Defs.PN.CreateITunesPlaylist.ToString()) == 1;
             }
             catch
             {
@@ -163,14 +163,14 @@ namespace FreeVideoToApp
             // An empty preset extension also qualifies, alongside an MP3 preset.
             bCreateItuneTrack &= isMp3 || SelectedPreset.Extension.ToLower() == "";
 
-            Xlth4w2Iyu = iv07YHjy5();
+            Xlth4w2Iyu = CreateProgress();
             Xlth4w2Iyu.SetProgress(1);
             Xlth4w2Iyu.SetTotalProgress(1);
 
             Preset preset = SelectedPreset;
             if (Log.IsInfoEnabled) Log.Info(string.Format("Convert(items): preset={0}; description={1}", preset.Name, preset.Description));
 
-            Vu3dDIZ95().Convert(items, preset, bCreateItuneTrack);
+            CreateAVConverter().Convert(items, preset, bCreateItuneTrack);
             if (Log.IsDebugEnabled) Log.Debug("Convert(items): DVDVideoSoft.VideoConvertor.Convert(items) done!");
         }
 
@@ -230,7 +230,7 @@ namespace FreeVideoToApp
         {
             // DirectoryName is joined directly, so it must already end with a separator. Only the
             // built name is made safe, not the folder.
-            item.OutFileName = DirectoryName +
+            item.OutFileName = GetOutputFolder() +
                                DVDVideoSoft.Utils.FileUtils
                                            .MakeSafeName(fileNameConvention.MakeName(Path.GetFileName(item.FileName), true));
 
@@ -356,7 +356,7 @@ namespace FreeVideoToApp
 
             // The engine keeps this file open until Close below; the track and duration reads in
             // between depend on it.
-            Vu3dDIZ95().Open(fileName);
+            CreateAVConverter().Open(fileName);
 
             // -1 marks an unknown duration. It stays -1 when reading the duration throws, and then
             // the duration column is left empty.
@@ -365,7 +365,7 @@ namespace FreeVideoToApp
 
             try
             {
-                info.SelectedVideoTrackId = Vu3dDIZ95().FirstVideoTrackIndex;
+                info.SelectedVideoTrackId = CreateAVConverter().FirstVideoTrackIndex;
             }
             catch (Exception ex)
             {
@@ -407,29 +407,29 @@ namespace FreeVideoToApp
                 Log.Info(message.ToString());
             }
 
-            ListViewItem item = s.Items.Add(fileName);
+            ListViewItem item = s.Items.Add(fileName, fileName, -1);
             item.SubItems.Add(durationText);
 
             fileNameConvention.Extension = GetSelectedPresetExtension();
 
-            TrackSet audioTracks = Vu3dDIZ95().GetAudioTracks() as TrackSet;
+            TrackSet audioTracks = CreateAVConverter().GetAudioTracks() as TrackSet;
             // The audio tracks are read before closing the engine, since the file is no longer
             // open afterwards.
-            Vu3dDIZ95().Close();
+            CreateAVConverter().Close();
 
             // Selects the first audio track when any exist; otherwise the selection list is passed
             // on for handling when there is no audio.
             if (audioTracks.Tracks.Count > 0)
                 info.SelectedAudioTrackIds[0] = 0;
             else
-                aN2UqChA4Sqaxvd5ccN(info.SelectedAudioTrackIds);
+                ClearIntList(info.SelectedAudioTrackIds);
 
             // read the media tags
-            if (GDHLkHw66() != null && VideoDefs.IsTaggableFormat(fileName))
+            if (CreateMediaTagsWriter() != null && VideoDefs.IsTaggableFormat(fileName))
             {
                 try
                 {
-                    TagsInfo tags = ((object)GDHLkHw66() as IMediaTagsReader).Read(fileName);
+                    TagsInfo tags = ((object)CreateMediaTagsWriter() as IMediaTagsReader).Read(fileName);
                     if (tags != null)
                     {
                         info.Album = tags.Album;
@@ -494,11 +494,11 @@ namespace FreeVideoToApp
 
                 // Switching the category reloads the preset list, so the index is looked up again
                 // afterwards.
-                YhSsVQRP4M.SelectedIndex = jhJouEKWI(selPreset.Category);
+                YhSsVQRP4M.SelectedIndex = GetFormatIndex(selPreset.Category);
                 index = sP3skuL7w1.IndexOf(selPreset);
             }
             sP3skuL7w1.SelectedIndex = index;
-            khsoYVh82HM904rj7gU(sP3skuL7w1);
+            RefreshControl(sP3skuL7w1);
         }
 
         #endregion

@@ -66,14 +66,14 @@ namespace FreeVideoToApp
             // once the real item count is known, so this value only lasts until then.
             if (s.SelectedItems.Count > 1)
             {
-                GetProgressDisplay().DisplayMode = ProgressDisplayMode.ProgressDetailed;
+                CreateProgress().DisplayMode = ProgressDisplayMode.ProgressDetailed;
             }
             else
             {
-                GetProgressDisplay().DisplayMode = ProgressDisplayMode.ProgressSimple;
+                CreateProgress().DisplayMode = ProgressDisplayMode.ProgressSimple;
             }
 
-            t3khDNCDVP = GetConversionItems(false);
+            t3khDNCDVP = GetMyListView(false);
 
             StringBuilder trackInfo = new StringBuilder();
             if (Log.IsDebugEnabled)
@@ -113,9 +113,9 @@ namespace FreeVideoToApp
             tTghOZrWlx.DoAction(Defs.ACT.OnCreateConversionItems, this, t3khDNCDVP, null);
             // The mode is decided again from the items actually built. For example, 3 items give
             // the detailed view and 1 item gives the simple view.
-            GetProgressDisplay().DisplayMode = t3khDNCDVP.Count > 1 ? ProgressDisplayMode.ProgressDetailed : ProgressDisplayMode.ProgressSimple;
-            StartConversion(t3khDNCDVP);
-            GetProgressDisplay().ShowProgressForm(GetOutputFolder());
+            CreateProgress().DisplayMode = t3khDNCDVP.Count > 1 ? ProgressDisplayMode.ProgressDetailed : ProgressDisplayMode.ProgressSimple;
+            Convert(t3khDNCDVP);
+            CreateProgress().ShowProgressForm(GetOutputFolder());
             // The field holds the list only while conversion starts. It is cleared afterwards so a
             // later click builds a fresh list.
             t3khDNCDVP = null;
@@ -203,7 +203,7 @@ namespace FreeVideoToApp
                 s.Select();
                 s.Items[s.Items.Count - 1].Focused = true;
                 s.EnsureVisible(s.Items.Count - 1);
-                weEhKEFEv3.UpdateState();
+                weEhKEFEv3.SourceListColWidth();
             }
 
             Cursor.Current = Cursors.Default;
@@ -286,7 +286,7 @@ namespace FreeVideoToApp
 
             s.Select();
             s.EndUpdate();
-            weEhKEFEv3.UpdateState();
+            weEhKEFEv3.SourceListColWidth();
             // The playing index is set again from the new selection, because the indices have
             // shifted.
             UpdatePlayingIndex();
@@ -321,7 +321,7 @@ namespace FreeVideoToApp
         /// </summary>
         private void FirstAudioTrack_Click(object sender, EventArgs e)
         {
-            ConversionItem item = GetSelectedConversionItem();
+            ConversionItem item = GetSelectedItem();
             if (item == null)
             {
                 return;
@@ -341,7 +341,7 @@ namespace FreeVideoToApp
         {
             // Clearing the list does not stop a preview that is already playing.
             s.Items.Clear();
-            weEhKEFEv3.UpdateState();
+            weEhKEFEv3.SourceListColWidth();
             UpdatePlayingIndex();
         }
 

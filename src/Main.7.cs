@@ -4,19 +4,19 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 
-using AlnoZa.AppFx;
-using AlnoZa.AppFxApi;
-using AlnoZa.AppFxApi.Defs;
-using AlnoZa.PresetEditor;
+using DVDVideoSoft.AppFx;
+using DVDVideoSoft.AppFxApi;
+using static DVDVideoSoft.AppFxApi.Defs;
+using DVDVideoSoft.PresetEditor;
 
-using AlnoZa.Utils;
+using DVDVideoSoft.Utils;
 
 namespace FreeVideoToApp
 {
 	/// <summary>
 	/// Handles application logic
 	/// </summary>
-	public sealed partial class Main : BrareniaMain
+	public sealed partial class Main : DvsMain
 	{
 		/// <summary>
 		/// Handles the browse button click: loads a list of files to convert
@@ -33,7 +33,7 @@ namespace FreeVideoToApp
 
 			// Loading a list replaces the current contents, so the list is cleared before any line
 			// is added.
-			ClearButtonClicked(o, e);
+			ClearList_Click(o, e);
 
 			StringBuilder failStr = new StringBuilder();
 
@@ -47,7 +47,7 @@ namespace FreeVideoToApp
 				{
 					AddItemToList(temp);
 				}
-				catch (AlnoZa.AppFxApi.FileAdditionException ex)
+				catch (DVDVideoSoft.AppFxApi.FileAdditionException ex)
 				{
 					// Each failure adds one message fragment; only duplicates get a reason text,
 					// other errors are logged and leave the fragment without one.
@@ -121,7 +121,7 @@ namespace FreeVideoToApp
 			sPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
 			// check current folder access rights
-			if (!AlnoZa.Utils.FileUtils.CreateDirectoryWithAlternate(AWyhgPFcun.Text, sPath))
+			if (!DVDVideoSoft.Utils.FileUtils.CreateDirectoryWithAlternate(AWyhgPFcun.Text, sPath))
 			{
 				if (!SetDefaultOutputFolder(sPath))
 				{
@@ -143,7 +143,7 @@ namespace FreeVideoToApp
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Category_OnSelectionChanged(Object o, EventArgs e)
 		{
-			FillPresetCombo(((ComboBox)o).SelectedIndex);
+			FillPresets(((ComboBox)o).SelectedIndex);
 			GetProvider().Set(PN.LastCategoryIndex, ((ComboBox)o).SelectedIndex);
 		}
 
@@ -181,8 +181,8 @@ namespace FreeVideoToApp
 			}
 			if (s.Items.Count > 0)
 				s.EnsureVisible(s.Items.Count - 1);
-			weEhKEFEv3.Invoke();
-			UpdateControlsState();
+			weEhKEFEv3.SourceListColWidth();
+			UpdateButtonsState();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -262,7 +262,7 @@ namespace FreeVideoToApp
 			int categoryIndex = YhSsVQRP4M.SelectedIndex;
 			int presetIndex = sP3skuL7w1.SelectedIndex;
 
-			LkOh8yoil8.Set(editor.CapabilityKey, GetTranscoder().GetCapability());
+			LkOh8yoil8.Set(editor.CapabilityKey, CreateAVConverter().GetCapability());
 
 			if (!(tTghOZrWlx is DummyExtender) && !LkOh8yoil8.ContainsKey(editor.ExtenderKey))
 			{
@@ -289,7 +289,7 @@ namespace FreeVideoToApp
 				sL3hJRuMxO = editor.Presets;
 				sL3hJRuMxO.Save();
 
-				FillPresetCombo(YhSsVQRP4M.SelectedIndex);
+				FillPresets(YhSsVQRP4M.SelectedIndex);
 				YhSsVQRP4M.Items.Clear();
 
 				foreach (String s in sL3hJRuMxO.Categories)
@@ -302,7 +302,7 @@ namespace FreeVideoToApp
 				if (categoryIndex >= YhSsVQRP4M.Items.Count)
 					categoryIndex = 0;
 
-				ReloadPresetList();
+				FillFormatCombo();
 				YhSsVQRP4M.SelectedIndex = categoryIndex;
 
 				// Index 0 is not restored from the old selection, but the else branch selects it

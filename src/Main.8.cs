@@ -76,8 +76,8 @@ namespace FreeVideoToApp
 			this.u = new System.Windows.Forms.Label();
 			// This call and the next run after every field exists and before any property is set;
 			// the closing calls at the end of the method pair with them.
-			ukc5edZsq4jKqkY4e6q(this.eQUsrGMmdq);
-			yWmRYIh9GScqV9NTK3k(this);
+			SuspendControlLayout(this.eQUsrGMmdq);
+			SuspendControlLayout(this);
 			// 
 			// YWvhyKiSwh
 			// 
@@ -86,7 +86,7 @@ namespace FreeVideoToApp
 			// 
 			// eQUsrGMmdq
 			// 
-			JIaEVCZC0HQjgGCx55d(j372BElGv5Sn7OY5aL(this.eQUsrGMmdq), new System.Windows.Forms.ToolStripItem[]
+			JIaEVCZC0HQjgGCx55d(GetToolStripItems(this.eQUsrGMmdq), new System.Windows.Forms.ToolStripItem[]
 			{
 				this.v,
 				this.ubbsLRsnkC,
@@ -109,7 +109,7 @@ namespace FreeVideoToApp
 			bg8XgqZdDJv8aQdu50V(resources, this.eQUsrGMmdq, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4520));
 			// The handler takes a CancelEventHandler, so it can stop the menu from opening, for
 			// example when there is nothing under the cursor.
-			wYFdHeZ8W9CYtUoxiel(this.eQUsrGMmdq, new System.ComponentModel.CancelEventHandler(this.PNGhCFkt0y));
+			wYFdHeZ8W9CYtUoxiel(this.eQUsrGMmdq, new System.ComponentModel.CancelEventHandler(this.ItemsContextMenu_Opening));
 			// 
 			// v
 			// 
@@ -117,7 +117,7 @@ namespace FreeVideoToApp
 			bg8XgqZdDJv8aQdu50V(resources, this.v, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4592));
 			// This menu item and the button set up below share one click handler, so both run the
 			// same action. A change to the handler affects both.
-			DewosKZaBlXaJDFiOYV(this.v, new System.EventHandler(this.uWHqtT62B));
+			DewosKZaBlXaJDFiOYV(this.v, new System.EventHandler(this.AddFiles_Click));
 			// 
 			// ubbsLRsnkC
 			// 
@@ -128,20 +128,20 @@ namespace FreeVideoToApp
 			// 
 			bk(this.rr4sH7UTPt, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4712));
 			bg8XgqZdDJv8aQdu50V(resources, this.rr4sH7UTPt, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4750));
-			DewosKZaBlXaJDFiOYV(this.rr4sH7UTPt, new System.EventHandler(this.h82hdUr6M6));
+			DewosKZaBlXaJDFiOYV(this.rr4sH7UTPt, new System.EventHandler(this.ClearList_Click));
 			// 
 			// EuusYQNfOO
 			// 
 			bk(this.EuusYQNfOO, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4788));
 			bg8XgqZdDJv8aQdu50V(resources, this.EuusYQNfOO, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4820));
 			// This handler is shared with a button below.
-			DewosKZaBlXaJDFiOYV(this.EuusYQNfOO, new System.EventHandler(this.OCk9BYg8W));
+			DewosKZaBlXaJDFiOYV(this.EuusYQNfOO, new System.EventHandler(this.RemoveSelected_Click));
 			// 
 			// lKHsd4X2YU
 			// 
 			bk(this.lKHsd4X2YU, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4852));
 			bg8XgqZdDJv8aQdu50V(resources, this.lKHsd4X2YU, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4890));
-			DewosKZaBlXaJDFiOYV(this.lKHsd4X2YU, new System.EventHandler(this.Bn1l1hxJn));
+			DewosKZaBlXaJDFiOYV(this.lKHsd4X2YU, new System.EventHandler(this.FirstAudioTrack_Click));
 			// 
 			// JF0s3akFly
 			// 
@@ -153,7 +153,7 @@ namespace FreeVideoToApp
 			bk(this.ln4s71kl2Q, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5012));
 			bg8XgqZdDJv8aQdu50V(resources, this.ln4s71kl2Q, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5058));
 			// This handler is shared with a button below.
-			DewosKZaBlXaJDFiOYV(this.ln4s71kl2Q, new System.EventHandler(this.jmKhZlaWav));
+			DewosKZaBlXaJDFiOYV(this.ln4s71kl2Q, new System.EventHandler(this.Tags_Click));
 			// 
 			// JXCsPaHbgj
 			// 
@@ -164,13 +164,13 @@ namespace FreeVideoToApp
 			// 
 			bk(this.aiFsRJY9lp, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5188));
 			bg8XgqZdDJv8aQdu50V(resources, this.aiFsRJY9lp, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5224));
-			DewosKZaBlXaJDFiOYV(this.aiFsRJY9lp, new System.EventHandler(this.lUaaAyLKT));
+			DewosKZaBlXaJDFiOYV(this.aiFsRJY9lp, new System.EventHandler(this.ExportMenuItem_Click));
 			// 
 			// KVUs6isEfO
 			// 
 			bk(this.KVUs6isEfO, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5260));
 			bg8XgqZdDJv8aQdu50V(resources, this.KVUs6isEfO, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5314));
-			DewosKZaBlXaJDFiOYV(this.KVUs6isEfO, new System.EventHandler(this.ac));
+			DewosKZaBlXaJDFiOYV(this.KVUs6isEfO, new System.EventHandler(this.BrowseButtonClick));
 			// 
 			// Ma1sEeoegI
 			// 
@@ -181,7 +181,7 @@ namespace FreeVideoToApp
 			// 
 			bk(this.w, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5452));
 			bg8XgqZdDJv8aQdu50V(resources, this.w, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5498));
-			DewosKZaBlXaJDFiOYV(this.w, new System.EventHandler(this.Cpih3rtLh4));
+			DewosKZaBlXaJDFiOYV(this.w, new System.EventHandler(this.PlayAudio_Click));
 			// 
 			// BImsTQ8SYH
 			// 
@@ -192,19 +192,19 @@ namespace FreeVideoToApp
 			// 
 			bk(this.OCtsu7AOo3, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5696));
 			bg8XgqZdDJv8aQdu50V(resources, this.OCtsu7AOo3, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5758));
-			DewosKZaBlXaJDFiOYV(this.OCtsu7AOo3, new System.EventHandler(this.B5FvrPWWZ));
+			DewosKZaBlXaJDFiOYV(this.OCtsu7AOo3, new System.EventHandler(this.SelectAll_Click));
 			// 
 			// q4hsiMMScD
 			// 
 			bk(this.q4hsiMMScD, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5820));
 			bg8XgqZdDJv8aQdu50V(resources, this.q4hsiMMScD, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5884));
-			DewosKZaBlXaJDFiOYV(this.q4hsiMMScD, new System.EventHandler(this.WEYhRG4pm2));
+			DewosKZaBlXaJDFiOYV(this.q4hsiMMScD, new System.EventHandler(this.InvertSelection_Click));
 			// 
 			// H6csxrwnCC
 			// 
 			bk(this.H6csxrwnCC, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5948));
 			bg8XgqZdDJv8aQdu50V(resources, this.H6csxrwnCC, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6012));
-			DewosKZaBlXaJDFiOYV(this.H6csxrwnCC, new System.EventHandler(this.ah));
+			DewosKZaBlXaJDFiOYV(this.H6csxrwnCC, new System.EventHandler(this.OpenFileFolder_Click));
 			// 
 			// nQpsBEs4I5
 			// 
@@ -217,7 +217,7 @@ namespace FreeVideoToApp
 			// 
 			// fDCs13ciud
 			// 
-			G0GSAwZ0Z35djFZXh3r(this.fDCs13ciud, new System.EventHandler(this.trUheXTCYN));
+			G0GSAwZ0Z35djFZXh3r(this.fDCs13ciud, new System.EventHandler(this.UpdateTimer_Tick));
 			// 
 			// O9JsSy1bnf
 			// 
@@ -225,45 +225,45 @@ namespace FreeVideoToApp
 			mh4OCXZijdN65imZ8Jr(this.O9JsSy1bnf, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6208));
 			// Each button gets its tooltip text from resources through the one shared ToolTip. A
 			// new button needs its own entry there to show a hint.
-			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.O9JsSy1bnf, xehZBqhZpuhUfGFH56H(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6248)));
+			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.O9JsSy1bnf, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6248)));
 			WCJouhZPlXVDgj9Uk2D(this.O9JsSy1bnf, true);
-			oL8VuJZc4Iq8j5WVJ84(this.O9JsSy1bnf, new System.EventHandler(this.ag));
+			oL8VuJZc4Iq8j5WVJ84(this.O9JsSy1bnf, new System.EventHandler(this.AddPresetButtonClick));
 			// 
 			// DBasJumj59
 			// 
 			bg8XgqZdDJv8aQdu50V(resources, this.DBasJumj59, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6304));
 			mh4OCXZijdN65imZ8Jr(this.DBasJumj59, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6332));
-			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.DBasJumj59, xehZBqhZpuhUfGFH56H(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6360)));
+			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.DBasJumj59, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6360)));
 			WCJouhZPlXVDgj9Uk2D(this.DBasJumj59, true);
-			oL8VuJZc4Iq8j5WVJ84(this.DBasJumj59, new System.EventHandler(this.aCuIj8eIf));
+			oL8VuJZc4Iq8j5WVJ84(this.DBasJumj59, new System.EventHandler(this.MoveBeforeSelectedItem));
 			// 
 			// gicsotoCX5
 			// 
 			bg8XgqZdDJv8aQdu50V(resources, this.gicsotoCX5, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6404));
 			mh4OCXZijdN65imZ8Jr(this.gicsotoCX5, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6436));
-			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.gicsotoCX5, xehZBqhZpuhUfGFH56H(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6468)));
+			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.gicsotoCX5, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6468)));
 			WCJouhZPlXVDgj9Uk2D(this.gicsotoCX5, true);
-			oL8VuJZc4Iq8j5WVJ84(this.gicsotoCX5, new System.EventHandler(this.WjLwWpovf));
+			oL8VuJZc4Iq8j5WVJ84(this.gicsotoCX5, new System.EventHandler(this.MoveDownSelectedItem));
 			// 
 			// r
 			// 
 			bg8XgqZdDJv8aQdu50V(resources, this.r, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6516));
 			mh4OCXZijdN65imZ8Jr(this.r, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6544));
-			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.r, xehZBqhZpuhUfGFH56H(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6572)));
+			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.r, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6572)));
 			WCJouhZPlXVDgj9Uk2D(this.r, true);
-			oL8VuJZc4Iq8j5WVJ84(this.r, new System.EventHandler(this.g35KXH65O));
+			oL8VuJZc4Iq8j5WVJ84(this.r, new System.EventHandler(this.Options_Click));
 			// 
 			// eT5sOX6W1Q
 			// 
 			bg8XgqZdDJv8aQdu50V(resources, this.eT5sOX6W1Q, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6616));
 			mh4OCXZijdN65imZ8Jr(this.eT5sOX6W1Q, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6644));
-			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.eT5sOX6W1Q, xehZBqhZpuhUfGFH56H(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6672)));
+			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.eT5sOX6W1Q, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6672)));
 			WCJouhZPlXVDgj9Uk2D(this.eT5sOX6W1Q, true);
-			oL8VuJZc4Iq8j5WVJ84(this.eT5sOX6W1Q, new System.EventHandler(this.nj55iehVB));
+			oL8VuJZc4Iq8j5WVJ84(this.eT5sOX6W1Q, new System.EventHandler(this.OpenOutputFolder_Click));
 			// 
 			// X1esmPugjc
 			// 
-			G0GSAwZ0Z35djFZXh3r(this.X1esmPugjc, new System.EventHandler(this.ZNQh7WNjpe));
+			G0GSAwZ0Z35djFZXh3r(this.X1esmPugjc, new System.EventHandler(this.PlayerTimer_Tick));
 			// 
 			// gVFsN8hQ1p
 			// 
@@ -296,8 +296,8 @@ namespace FreeVideoToApp
 			bl(this.YhSsVQRP4M, true);
 			mh4OCXZijdN65imZ8Jr(this.YhSsVQRP4M, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6890));
 			// This starts the quality picker with empty text. Its items are filled elsewhere.
-			qsEMi9ZF8KBKp6rgFxS(this.YhSsVQRP4M, "");
-			ghdanrZ7xy8rEE9fMYd(this.YhSsVQRP4M, new System.EventHandler(this.ad));
+			SetControlText(this.YhSsVQRP4M, "");
+			ghdanrZ7xy8rEE9fMYd(this.YhSsVQRP4M, new System.EventHandler(this.Category_OnSelectionChanged));
 			// 
 			// HOlsWjFBgh
 			// 
@@ -316,14 +316,14 @@ namespace FreeVideoToApp
 			bg8XgqZdDJv8aQdu50V(resources, this.t, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7040));
 			mh4OCXZijdN65imZ8Jr(this.t, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7070));
 			WCJouhZPlXVDgj9Uk2D(this.t, true);
-			oL8VuJZc4Iq8j5WVJ84(this.t, new System.EventHandler(this.Qavhh8ikbR));
+			oL8VuJZc4Iq8j5WVJ84(this.t, new System.EventHandler(this.ClearList_Click));
 			// 
 			// s
 			// 
 			F7VP7YZlhI3JkgfiGgJ(this.s, true);
 			// The two columns are added here, but the header row is hidden below. They only set
 			// how item text is split and how wide each part is.
-			bm(PlmSeZtpgFn0IMa4bZ(this.s), new System.Windows.Forms.ColumnHeader[]
+			bm(GetListViewColumns(this.s), new System.Windows.Forms.ColumnHeader[]
 			{
 				this.jJOhXLCH6m,
 				this.AGshIF0Ts8
@@ -344,11 +344,11 @@ namespace FreeVideoToApp
 			q3Z3KOZSr222DdsXEKr(this.s, new System.EventHandler(this.CNxjoyQ9W));
 			// One handler decides whether a drag over the list is accepted, and the other takes
 			// the dropped files. Both are needed for dropping files to work.
-			UAq9MJZJO5WVWgsGLxj(this.s, new System.Windows.Forms.DragEventHandler(this.af));
-			n4YF9EZfPGEWQ1w03hj(this.s, new System.Windows.Forms.DragEventHandler(this.ONaX9oWN9));
+			UAq9MJZJO5WVWgsGLxj(this.s, new System.Windows.Forms.DragEventHandler(this.FilesListViewDragDrop));
+			n4YF9EZfPGEWQ1w03hj(this.s, new System.Windows.Forms.DragEventHandler(this.FilesListViewDragOver));
 			// This mouse handler is wired apart from the context menu, so clicks on the list can
 			// change the selection before the menu's Opening check runs.
-			TTXabjZ2kcVH0d0aTye(this.s, new System.Windows.Forms.MouseEventHandler(this.pUYhLmUBbr));
+			TTXabjZ2kcVH0d0aTye(this.s, new System.Windows.Forms.MouseEventHandler(this.FileList_MouseDown));
 			// 
 			// jJOhXLCH6m
 			// 
@@ -360,7 +360,7 @@ namespace FreeVideoToApp
 			mh4OCXZijdN65imZ8Jr(this.aYAhwewZ9O, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7206));
 			WCJouhZPlXVDgj9Uk2D(this.aYAhwewZ9O, true);
 			// This is the same handler as the one on a context menu item.
-			oL8VuJZc4Iq8j5WVJ84(this.aYAhwewZ9O, new System.EventHandler(this.OCk9BYg8W));
+			oL8VuJZc4Iq8j5WVJ84(this.aYAhwewZ9O, new System.EventHandler(this.RemoveSelected_Click));
 			// 
 			// rluhQSemZF
 			// 
@@ -369,21 +369,21 @@ namespace FreeVideoToApp
 			mh4OCXZijdN65imZ8Jr(this.rluhQSemZF, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7266));
 			WCJouhZPlXVDgj9Uk2D(this.rluhQSemZF, true);
 			// This is the same handler as the first context menu item.
-			oL8VuJZc4Iq8j5WVJ84(this.rluhQSemZF, new System.EventHandler(this.uWHqtT62B));
+			oL8VuJZc4Iq8j5WVJ84(this.rluhQSemZF, new System.EventHandler(this.AddFiles_Click));
 			// 
 			// q
 			// 
 			bg8XgqZdDJv8aQdu50V(resources, this.q, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7298));
 			mh4OCXZijdN65imZ8Jr(this.q, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7328));
 			WCJouhZPlXVDgj9Uk2D(this.q, true);
-			oL8VuJZc4Iq8j5WVJ84(this.q, new System.EventHandler(this.qDapbvxpW));
+			oL8VuJZc4Iq8j5WVJ84(this.q, new System.EventHandler(this.Convert_Click));
 			// 
 			// AWyhgPFcun
 			// 
 			pR9ivnZLtoGchuroKpX(this.AWyhgPFcun, L1OC99Zj6Fq0xLNKMsp());
 			bg8XgqZdDJv8aQdu50V(resources, this.AWyhgPFcun, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7358));
 			mh4OCXZijdN65imZ8Jr(this.AWyhgPFcun, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7394));
-			bp(this.AWyhgPFcun, new System.EventHandler(this.LmetrPjbp));
+			bp(this.AWyhgPFcun, new System.EventHandler(this.OutputTextboxTextChanged));
 			// 
 			// rmYshPawZg
 			// 
@@ -391,14 +391,14 @@ namespace FreeVideoToApp
 			mh4OCXZijdN65imZ8Jr(this.rmYshPawZg, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7454));
 			WCJouhZPlXVDgj9Uk2D(this.rmYshPawZg, true);
 			// This is the same handler as a context menu item.
-			oL8VuJZc4Iq8j5WVJ84(this.rmYshPawZg, new System.EventHandler(this.jmKhZlaWav));
+			oL8VuJZc4Iq8j5WVJ84(this.rmYshPawZg, new System.EventHandler(this.Tags_Click));
 			// 
 			// hoZserKmIS
 			// 
 			bg8XgqZdDJv8aQdu50V(resources, this.hoZserKmIS, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7478));
 			mh4OCXZijdN65imZ8Jr(this.hoZserKmIS, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7514));
 			WCJouhZPlXVDgj9Uk2D(this.hoZserKmIS, true);
-			oL8VuJZc4Iq8j5WVJ84(this.hoZserKmIS, new System.EventHandler(this.dt5hsfdBJt));
+			oL8VuJZc4Iq8j5WVJ84(this.hoZserKmIS, new System.EventHandler(this.buttonChange_Click));
 			// 
 			// u
 			// 
@@ -438,9 +438,9 @@ namespace FreeVideoToApp
 			br(this, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7616));
 			// Form-level handlers are attached only after all child controls are added, so the
 			// handlers can reach any control.
-			FNa4n8ZKokkwOMkbogb(this, new System.EventHandler(this.AiMCLPh8F));
-			aAiAoHZ1RKSZ8lTp42p(this, new System.EventHandler(this.T4esZ3v6U));
-			bs(this, new System.EventHandler(this.FUEZTPQBE));
+			FNa4n8ZKokkwOMkbogb(this, new System.EventHandler(this.Main_Activated));
+			aAiAoHZ1RKSZ8lTp42p(this, new System.EventHandler(this.Main_Load));
+			AddFormShown(this, new System.EventHandler(this.Main_Shown));
 			// The closing calls must stay last. They run after every control has been configured
 			// and added to the form.
 			FgDQC7ZOwpf8af1IbsP(this.eQUsrGMmdq, false);

@@ -317,7 +317,7 @@ public sealed partial class Main : DvsMain
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	internal static void RunHelperAction(object helper)
 	{
-		((d)helper).T4esZ3v6U();
+		((LayoutAdjuster)helper).SourceListColWidth();
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -720,7 +720,7 @@ public sealed partial class Main : DvsMain
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	internal static void SetHelperFlag(object helper, bool value)
 	{
-		((d)helper).FUEZTPQBE(value);
+		((LayoutAdjuster)helper).ResizeCombos(value);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -732,7 +732,7 @@ public sealed partial class Main : DvsMain
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	internal static void SetHelperState(object helper, bool value)
 	{
-		((d)helper).LHUhhThsJ(value);
+		((LayoutAdjuster)helper).DoThemeDependentStuff(value);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -887,6 +887,294 @@ public sealed partial class Main : DvsMain
 	internal static object GetSelectedItemAt(object selectedItems, int index)
 	{
 		return ((System.Windows.Forms.ListView.SelectedListViewItemCollection)selectedItems)[index];
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void mNpnPTZZO0EjPjrb8dE(object dialog, bool value)
+	{
+		((System.Windows.Forms.OpenFileDialog)dialog).Multiselect = value;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void rbqw1aZMyF9D9swxN6Q(object dialog, bool value)
+	{
+		((System.Windows.Forms.FileDialog)dialog).RestoreDirectory = value;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void JIaEVCZC0HQjgGCx55d(object items, object range)
+	{
+		((System.Windows.Forms.ToolStripItemCollection)items).AddRange((System.Windows.Forms.ToolStripItem[])range);
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void mh4OCXZijdN65imZ8Jr(object control, object name)
+	{
+		((System.Windows.Forms.Control)control).Name = (string)name;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void bg8XgqZdDJv8aQdu50V(object resources, object value, object objectName)
+	{
+		((System.ComponentModel.ComponentResourceManager)resources).ApplyResources(value, (string)objectName);
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void wYFdHeZ8W9CYtUoxiel(object menu, object handler)
+	{
+		((System.Windows.Forms.ContextMenuStrip)menu).Opening += (System.ComponentModel.CancelEventHandler)handler;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void bk(object item, object name)
+	{
+		((System.Windows.Forms.ToolStripItem)item).Name = (string)name;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void DewosKZaBlXaJDFiOYV(object item, object handler)
+	{
+		((System.Windows.Forms.ToolStripItem)item).Click += (System.EventHandler)handler;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void NwRlYyZRcw5B6iCavgY(object dialog, object extension)
+	{
+		((System.Windows.Forms.FileDialog)dialog).DefaultExt = (string)extension;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void G0GSAwZ0Z35djFZXh3r(object timer, object handler)
+	{
+		((System.Windows.Forms.Timer)timer).Tick += (System.EventHandler)handler;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void EYHZ4EZgAUNjrJ0SrN9(object toolTip, object control, object text)
+	{
+		((System.Windows.Forms.ToolTip)toolTip).SetToolTip((System.Windows.Forms.Control)control, (string)text);
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void WCJouhZPlXVDgj9Uk2D(object button, bool value)
+	{
+		((System.Windows.Forms.ButtonBase)button).UseVisualStyleBackColor = value;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void oL8VuJZc4Iq8j5WVJ84(object control, object handler)
+	{
+		((System.Windows.Forms.Control)control).Click += (System.EventHandler)handler;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void pR9ivnZLtoGchuroKpX(object control, System.Drawing.Color color)
+	{
+		((System.Windows.Forms.Control)control).BackColor = color;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static System.Drawing.Color hAYxlHZt7YT5VWwvuaS()
+	{
+		return System.Drawing.Color.Transparent;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static System.Drawing.Color xqC7xLZNH87hJfB9lEC()
+	{
+		return System.Drawing.Color.Transparent;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static System.Drawing.Color L1OC99Zj6Fq0xLNKMsp()
+	{
+		return System.Drawing.SystemColors.Window;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static System.Drawing.Color bo()
+	{
+		return System.Drawing.SystemColors.Control;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void Ok9kptZxKINIVY9MFKY(object comboBox, System.Windows.Forms.DrawMode mode)
+	{
+		((System.Windows.Forms.ComboBox)comboBox).DrawMode = mode;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void DnDbuFZrKicUeSPQmLV(object comboBox, System.Windows.Forms.ComboBoxStyle style)
+	{
+		((System.Windows.Forms.ComboBox)comboBox).DropDownStyle = style;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void bl(object comboBox, bool value)
+	{
+		((System.Windows.Forms.ComboBox)comboBox).FormattingEnabled = value;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void HOhqLnZGR5d2pr2CU95(object control, System.Drawing.Size size)
+	{
+		((System.Windows.Forms.Control)control).MaximumSize = size;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void ghdanrZ7xy8rEE9fMYd(object comboBox, object handler)
+	{
+		((System.Windows.Forms.ComboBox)comboBox).SelectionChangeCommitted += (System.EventHandler)handler;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void F7VP7YZlhI3JkgfiGgJ(object control, bool value)
+	{
+		((System.Windows.Forms.Control)control).AllowDrop = value;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void bm(object columns, object range)
+	{
+		((System.Windows.Forms.ListView.ColumnHeaderCollection)columns).AddRange((System.Windows.Forms.ColumnHeader[])range);
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void bn(object control, object menu)
+	{
+		((System.Windows.Forms.Control)control).ContextMenuStrip = (System.Windows.Forms.ContextMenuStrip)menu;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void ShJEAXZmn2k01iggMsF(object listView, bool value)
+	{
+		((System.Windows.Forms.ListView)listView).FullRowSelect = value;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void f5eVfbZTTrxUTIg6Kl2(object listView, System.Windows.Forms.ColumnHeaderStyle style)
+	{
+		((System.Windows.Forms.ListView)listView).HeaderStyle = style;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void sfhr47Z9yMbI1lHoT2o(object listView, bool value)
+	{
+		((System.Windows.Forms.ListView)listView).HideSelection = value;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void L4SI1SZXYqHaKfwvVr0(object listView, bool value)
+	{
+		((System.Windows.Forms.ListView)listView).UseCompatibleStateImageBehavior = value;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void QZwNEGZwJW4kTxZrUrr(object listView, System.Windows.Forms.View view)
+	{
+		((System.Windows.Forms.ListView)listView).View = view;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void q3Z3KOZSr222DdsXEKr(object listView, object handler)
+	{
+		((System.Windows.Forms.ListView)listView).SelectedIndexChanged += (System.EventHandler)handler;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void UAq9MJZJO5WVWgsGLxj(object control, object handler)
+	{
+		((System.Windows.Forms.Control)control).DragDrop += (System.Windows.Forms.DragEventHandler)handler;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void n4YF9EZfPGEWQ1w03hj(object control, object handler)
+	{
+		((System.Windows.Forms.Control)control).DragOver += (System.Windows.Forms.DragEventHandler)handler;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void TTXabjZ2kcVH0d0aTye(object control, object handler)
+	{
+		((System.Windows.Forms.Control)control).MouseDown += (System.Windows.Forms.MouseEventHandler)handler;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void bp(object control, object handler)
+	{
+		((System.Windows.Forms.Control)control).TextChanged += (System.EventHandler)handler;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void TFZ6mmhWMlKVb3eRtVN(object control)
+	{
+		((System.Windows.Forms.Control)control).Focus();
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void KTJSvkZQ5xib9kU29jo(object control, System.Windows.Forms.AutoScaleMode mode)
+	{
+		((System.Windows.Forms.ContainerControl)control).AutoScaleMode = mode;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static object DQxeaOZIBR5uDxaWmdW(object control)
+	{
+		return ((System.Windows.Forms.Control)control).Controls;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void bq(object controls, object control)
+	{
+		((System.Windows.Forms.Control.ControlCollection)controls).Add((System.Windows.Forms.Control)control);
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void bq8rF0ZYGo5g3frZ5gj(object form, System.Windows.Forms.FormBorderStyle style)
+	{
+		((System.Windows.Forms.Form)form).FormBorderStyle = style;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void gjsojtZEXb1OUNHOWrT(object form, bool value)
+	{
+		((System.Windows.Forms.Form)form).MaximizeBox = value;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void br(object form, object name)
+	{
+		((System.Windows.Forms.Form)form).Name = (string)name;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void FNa4n8ZKokkwOMkbogb(object form, object handler)
+	{
+		((System.Windows.Forms.Form)form).Activated += (System.EventHandler)handler;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void aAiAoHZ1RKSZ8lTp42p(object form, object handler)
+	{
+		((System.Windows.Forms.Form)form).Load += (System.EventHandler)handler;
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void FgDQC7ZOwpf8af1IbsP(object control, bool performLayout)
+	{
+		((System.Windows.Forms.Control)control).ResumeLayout(performLayout);
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void F33hyaZoEaRGjQNDneT(object form, bool performLayout)
+	{
+		((System.Windows.Forms.Form)form).ResumeLayout(performLayout);
+	}
+
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	internal static void WXhZJQZA15LculJcA4F(object control)
+	{
+		((System.Windows.Forms.Control)control).PerformLayout();
 	}
 }
 }

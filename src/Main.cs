@@ -25,98 +25,98 @@ namespace FreeVideoToApp
         #region Fields
 
         private bool firstrun = false;
-        private PresetCollection presets;//video presets.
-        private IAVConverter converter;//the actual convertor class
-        private IMediaTagsWriter tagsWriter = null;
-        private IAppExtender extender;
+        private PresetCollection sL3hJRuMxO;//video presets.
+        private IAVConverter I5kho37ApA;//the actual convertor class
+        private IMediaTagsWriter n = null;
+        private IAppExtender tTghOZrWlx;
         private bool firstActivation;
         private object syncObject;
         private string appTitle;
-        private ResourceManager textResources;
+        private ResourceManager WqbhmjLefE;
         private ResourceManager imageResources;
 
         public static readonly string iTunesPlaylistEnabled_PN = "CreateITunesPlaylist";
 
 
         #region Controllers
-        private FormProgress progress;
-        private OptionsForm optionsForm = null;
-        private NameFormatForm nameFormatForm = null;
-        private TagsForm tagsForm = null;
-        private IPresetEditor pse = null;
-        private AudioFilePlayer ap;
+        private FormProgress V6whfS1aYv;
+        private OptionsForm tK3hTHSYfw = null;
+        private NameFormatForm AsPhELk1tv = null;
+        private TagsForm yj9hiQExhl = null;
+        private IPresetEditor RiUhxL11do = null;
+        private AudioFilePlayer JHqhFLDsCx;
         #endregion
 
-        private IProgressDlg progressDlg;        
+        private IProgressDlg Xlth4w2Iyu;        
 
         #region Providers
         private PropsProvider provRootKey = null;
-        private PropsProvider provApp = null;
-        private PropsProvider tempProvider = null;
+        private PropsProvider aQ0hG0OFKA = null;
+        private PropsProvider LkOh8yoil8 = null;
         #endregion
 
         #region file lists
-        private IList<ConversionItem> ConversionItemsList = null;
-        private Worker worker;
-        private ContextMenuStrip ItemsContextMenu;
-        private ToolStripMenuItem RemoveToolStripMenuItem;
-        private ToolStripMenuItem RemoveAllToolStripMenuItem;
-        private ToolStripSeparator ActionsSeparator;
-        private ToolStripSeparator HiddenToolstripSeparator;
-        private ToolStripMenuItem HideToolStripMenuItem;
-        private SaveFileDialog SaveDlg;
-        private OpenFileDialog LoadDlg;
+        private IList<ConversionItem> t3khDNCDVP = null;
+        private LayoutAdjuster weEhKEFEv3 = new LayoutAdjuster();
+        private ContextMenuStrip eQUsrGMmdq;
+        private ToolStripMenuItem EuusYQNfOO;
+        private ToolStripMenuItem v;
+        private ToolStripSeparator BImsTQ8SYH;
+        private ToolStripSeparator ubbsLRsnkC;
+        private ToolStripMenuItem rr4sH7UTPt;
+        private SaveFileDialog nQpsBEs4I5;
+        private OpenFileDialog MkPs2QqrNp;
         #endregion
 
-        private ToolTip tt = new ToolTip();
+        private ToolTip UHRh5eOb02 = new ToolTip();
         private bool timerStarted = false;
-        private int timerValue = 3;
-        private int currentTimerValue = 0;
+        private int ZAjhqx6f2s = 3;
+        private int OCyhnvbX20 = 0;
         private int countdown = 3;
         private bool isPlaying = false;
         private bool mute = false;
         private int count = 0;
-        private IList<Control> disabledControls = new List<Control>();
+        private IList<Control> KpRhlYENH6;
 
         #region Designer
-        private IContainer components;
-        private TextBox OutputFolderTextBox;
-        private Button BrowseOutputFolderButton;
-        private Button OpenOutputFolderButton;
-        private FolderBrowserDialog OutputFolderBrowserDialog;
-        private Button AddFilesButton;
-        private OpenFileDialog AddFilesDialog;
-        private SkinListView FileListView;
-        private ColumnHeader FileNameColumnHeader;
-        private ColumnHeader FileInfoColumnHeader;
-        private Button ConvertButton;
-        private Button RemoveButton;
-        private Button RemoveAllButton;
-        private Button OptionsButton;
-        private Label OutputFolderLabel;
-        private Label PresetLabel;
-        private ToolStripMenuItem TagsToolStripMenuItem;
-        private ToolStripMenuItem PlayToolStripMenuItem;
-        private ToolStripMenuItem SaveListToolStripMenuItem;
-        private ToolStripSeparator ListSeparator;
-        private ToolStripMenuItem LoadListToolStripMenuItem;
-        private ComboBox ConversitonCategoryBox;
-        private DoubleCombo ConversionPresetCombo;
-        private Button EditPresetButton;
-        private Button MoveUpButton;
-        private Button MoveDownButton;
-        private System.Windows.Forms.Timer ProgressTimer;
-        private Button PlayButton;
-        private Label StatusLabel;
-        private Label HintLabel;
-        private ToolStripMenuItem OpenFolderToolStripMenuItem;
-        private ToolTip ButtonsToolTip;
-        private System.Windows.Forms.Timer UpdateTimer;
-        private ToolStripMenuItem PropertiesToolStripMenuItem;
-        private ToolStripSeparator PlaySeparator;
-        private ToolStripSeparator PropertiesSeparator;
-        private ToolStripMenuItem SelectAllToolStripMenuItem;
-        private ToolStripMenuItem InvertSelectionToolStripMenuItem;
+        private IContainer naMhaDrgVH;
+        private TextBox AWyhgPFcun;
+        private Button hoZserKmIS;
+        private Button eT5sOX6W1Q;
+        private FolderBrowserDialog GLthA5hY4j;
+        private Button t;
+        private OpenFileDialog YWvhyKiSwh;
+        private SkinListView s;
+        private ColumnHeader jJOhXLCH6m;
+        private ColumnHeader AGshIF0Ts8;
+        private Button q;
+        private Button aYAhwewZ9O;
+        private Button rluhQSemZF;
+        private Button r;
+        private Label u;
+        private Label HOlsWjFBgh;
+        private ToolStripMenuItem ln4s71kl2Q;
+        private ToolStripMenuItem w;
+        private ToolStripMenuItem aiFsRJY9lp;
+        private ToolStripSeparator JXCsPaHbgj;
+        private ToolStripMenuItem KVUs6isEfO;
+        private ComboBox YhSsVQRP4M;
+        private DoubleCombo sP3skuL7w1;
+        private Button O9JsSy1bnf;
+        private Button DBasJumj59;
+        private Button gicsotoCX5;
+        private System.Windows.Forms.Timer X1esmPugjc;
+        private Button rmYshPawZg;
+        private Label FkyssixWoi;
+        private Label gVFsN8hQ1p;
+        private ToolStripMenuItem H6csxrwnCC;
+        private ToolTip RMPsbrcHjX;
+        private System.Windows.Forms.Timer fDCs13ciud;
+        private ToolStripMenuItem lKHsd4X2YU;
+        private ToolStripSeparator Ma1sEeoegI;
+        private ToolStripSeparator JF0s3akFly;
+        private ToolStripMenuItem OCtsu7AOo3;
+        private ToolStripMenuItem q4hsiMMScD;
         #endregion
         #endregion
 
@@ -141,7 +141,7 @@ namespace FreeVideoToApp
                 Text = Programs.GetHumanName(Id);
             }
 
-            if (presets == null)
+            if (sL3hJRuMxO == null)
             {
                 throw new InitException(this.TextsMgr.GetString("MsgLogAlreadyInitialized"));
             }
@@ -160,15 +160,15 @@ namespace FreeVideoToApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ValidateIntialConfiguration()
         {
-            extender = propman.GetCodeObject("AppExtender") as IAppExtender;
+            tTghOZrWlx = propman.GetCodeObject("AppExtender") as IAppExtender;
             GetProvider();
             // A DummyExtender stands in when none is configured, so later extender calls need no
             // null checks.
-            if (extender == null)
+            if (tTghOZrWlx == null)
             {
-                extender = new DummyExtender();
+                tTghOZrWlx = new DummyExtender();
             }
-            InitPresets();
+            FillFormatCombo();
             // These defaults are registered after InitPresets runs: the first preset and category,
             // and no output folder.
             GetProvider().AddStorableValue(PN.LastPresetIndex, 0);
@@ -176,13 +176,13 @@ namespace FreeVideoToApp
             GetProvider().AddStorableValue(PN.OutputFolder, null);
 
             // Only a configured extender is initialized; the dummy skips Init.
-            if (!(extender is DummyExtender))
+            if (!(tTghOZrWlx is DummyExtender))
             {
                 if (Log.IsTraceEnabled)
                 {
                     Log.Trace("Initializing app extender");
                 }
-                extender.Init(Log, this, locMgr, GetProvider(), appRegKey);
+                tTghOZrWlx.Init(Log, this, locMgr, GetProvider(), appRegKey);
             }
 
             // The output folder is resolved in order: the saved registry value, then the
@@ -201,8 +201,8 @@ namespace FreeVideoToApp
             {
                 outputFolder = outputFolder + @"\";
             }
-            OutputFolderTextBox.Text = outputFolder;
-            InitOptions();
+            AWyhgPFcun.Text = outputFolder;
+            CreateOptionsForm();
 
             // Registers defaults stored under the root application key: playlist creation on,
             // shutdown off, and the default theme.
@@ -235,26 +235,26 @@ namespace FreeVideoToApp
             }
             // The extender changes the form before culture, columns, theme and layout are applied,
             // so those steps work on the changed form.
-            extender.DoAction(ACT.ModifyForm, this, null, themeLoader);
+            tTghOZrWlx.DoAction(ACT.ModifyForm, this, null, themeLoader);
 
-            ConversitonCategoryBox.SelectedIndexChanged += ConversitonCategoryBox_SelectedIndexChanged;
+            YhSsVQRP4M.SelectedIndexChanged += Category_OnSelectionChanged;
             locMgr.ApplyCultureForAll(null);
 
             // Sizes the info column to fit an "00:00:00" duration plus 30%. The measured width is
             // truncated before scaling, e.g. 50.7 becomes 50 and then 65 pixels.
-            FileListView.Columns[1].Width = (int)((int)FileListView.CreateGraphics().MeasureString("00:00:00", FileListView.Font).Width * 1.3);
+            s.Columns[1].Width = (int)((int)s.CreateGraphics().MeasureString("00:00:00", s.Font).Width * 1.3);
             // The name column takes the remaining width, less 4 pixels.
-            FileListView.Columns[0].Width = FileListView.Width - FileListView.Columns[1].Width - 4;
+            s.Columns[0].Width = s.Width - s.Columns[1].Width - 4;
 
-            if (!worker.Initialized)
+            if (!weEhKEFEv3.Initialized)
             {
-                worker.Init(this);
+                weEhKEFEv3.Init(this);
             }
             // Adjust runs only if Init succeeded. A worker that still fails to initialize is left
             // as is.
-            if (worker.Initialized)
+            if (weEhKEFEv3.Initialized)
             {
-                worker.Adjust(themeLoader.IsBorderless, true);
+                weEhKEFEv3.Adjust(themeLoader.IsBorderless, true);
             }
 
             // Uses the saved theme if it is available and loads. Otherwise falls back to the
@@ -269,16 +269,16 @@ namespace FreeVideoToApp
             }
             // Layout is recalculated after the theme is applied. Saved settings are loaded after
             // that.
-            UpdateLayout(true);
-            LoadSettings();
+            ApplyThemeLabels(true);
+            InitButtonsAndFilter();
 
-            if (GetProgressForm() != null)
+            if (CreateProgress() != null)
             {
                 if (Log.IsTraceEnabled)
                 {
                     Log.Trace("Main_Load: setting progress form");
                 }
-                extender.DoAction(ACT.SetProgressForm, this, GetProgressForm(), null);
+                tTghOZrWlx.DoAction(ACT.SetProgressForm, this, CreateProgress(), null);
             }
 
             if (!Log.IsTraceEnabled) return;
@@ -296,9 +296,9 @@ namespace FreeVideoToApp
             {                
                 Log.Trace("Entered Main_Shown()");
             }
-            extender.DoAction(ACT.OnShown, this, null, null);
+            tTghOZrWlx.DoAction(ACT.OnShown, this, null, null);
 
-            object itemsToHide = extender.Get(PN.ItemsToHide);
+            object itemsToHide = tTghOZrWlx.Get(PN.ItemsToHide);
             if (itemsToHide == null)
             {
                 return;
@@ -309,7 +309,7 @@ namespace FreeVideoToApp
             string[] names = ((string)itemsToHide).Split(new char[] { '|' });
             foreach (string name in names)
             {
-                foreach (ToolStripItem item in ItemsContextMenu.Items)
+                foreach (ToolStripItem item in eQUsrGMmdq.Items)
                 {
                     if (item.Name == name)
                     {
@@ -374,17 +374,17 @@ namespace FreeVideoToApp
 
             // Selects the last item in the list, so the selection lands on the most recently added
             // file.
-            if (FileListView.Items.Count > 0)
+            if (s.Items.Count > 0)
             {
-                FileListView.Items[FileListView.Items.Count - 1].Selected = true;
+                s.Items[s.Items.Count - 1].Selected = true;
             }
-            worker.Refresh();
+            weEhKEFEv3.SourceListColWidth();
 
             // Files passed on the command line are converted right away, without waiting for the
             // user to press Convert.
             if (firstrun)
             {
-                ConvertButton_Click(null, null);
+                Convert_Click(null, null);
             }
         }
         #endregion

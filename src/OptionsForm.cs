@@ -13,7 +13,7 @@ namespace FreeVideoToApp
 	/// </summary>
 	public class OptionsForm : OptionsFormBase
 	{
-		public OptionsForm()
+		public OptionsForm(Form owner) : base(owner)
 		{
 			InitializeComponent();
 

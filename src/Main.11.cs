@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Resources;
+using System.Windows.Forms;
+using DVDVideoSoft.AppFx;
+using DVDVideoSoft.DialogForms;
+using DVDVideoSoft.Utils;
+using DVDVideoSoft.VideoUtils;
+
+namespace FreeVideoToApp
+{
+    /// <summary>
+    /// The form's constructor, the state its handlers keep, and the handlers the designer wires
+    /// that had no body.
+    /// </summary>
+    public sealed partial class Main : DvsMain
+    {
+        private int G3OhvpEcb4 = -1;     // index of the single selected (playable) row, -1 if none
+        private bool? YiahNRALjF;        // cached iTunes check
+        private bool L8whj0ilSn;         // no visual styles
+        private bool p;                  // the presets file was recovered once this run
+        private object qENhHVy8kU;       // key handed to the engine and tags writer (none)
+
+        public Main()
+        {
+            Z2Vh6eH7Dj();
+            WqbhmjLefE = new ResourceManager("FreeVideoToApp.Texts", typeof(Main).Assembly);
+            JHqhFLDsCx = new AudioFilePlayer();
+            // The first activation takes the files given on the command line.
+            firstActivation = true;
+        }
+
+        private void CNxjoyQ9W(object sender, EventArgs e)
+        {
+            UpdateButtonsState();
+            UpdatePlayingIndex();
+        }
+
+        /// <summary>
+        /// Enables the items that act on rows only when there are rows to act on; adding files and
+        /// loading a list stay available on an empty list.
+        /// </summary>
+        private void ItemsContextMenu_Opening(object sender, CancelEventArgs e)
+        {
+            bool one = s.SelectedItems.Count == 1;
+            EuusYQNfOO.Enabled = ln4s71kl2Q.Enabled = s.SelectedItems.Count > 0;
+            w.Enabled = lKHsd4X2YU.Enabled = H6csxrwnCC.Enabled = one || JHqhFLDsCx.IsOpen;
+            rr4sH7UTPt.Enabled = aiFsRJY9lp.Enabled = OCtsu7AOo3.Enabled = q4hsiMMScD.Enabled = s.Items.Count > 0;
+            lKHsd4X2YU.Checked = one && GetSelectedItem().Info.SelectedAudioTrackIds.Count > 0;
+        }
+
+        /// <summary>A right click selects the row under the cursor, so the menu acts on it.</summary>
+        private void FileList_MouseDown(object sender, MouseEventArgs e)
+        {
+            ListViewItem item = s.GetItemAt(e.X, e.Y);
+            if (e.Button == MouseButtons.Right && item != null && !item.Selected)
+            {
+                s.SelectedItems.Clear();
+                item.Selected = true;
+            }
+        }
+
+        private void Tags_Click(object sender, EventArgs e)
+        {
+            IList<ConversionItem> items = GetMyListView(true);
+            if (items.Count == 0)
+                return;
+            TagsForm form = CreateTagsForm();
+            form.Items = items;
+            if (form.ShowDialog(this) == DialogResult.OK)
+                UpdateMyListView(items);
+        }
+
+        private void Options_Click(object sender, EventArgs e)
+        {
+            CreateOptionsForm().ShowDialog(this);
+        }
+
+        private void SelectAll_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in s.Items)
+                item.Selected = true;
+        }
+
+        private void InvertSelection_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in s.Items)
+                item.Selected = !item.Selected;
+        }
+
+        /// <summary>Opens the folder that holds the selected file.</summary>
+        private void OpenFileFolder_Click(object sender, EventArgs e)
+        {
+            ConversionItem item = GetSelectedItem();
+            if (item != null)
+                FileUtils.OpenDirectory(Path.GetDirectoryName(item.FileName));
+        }
+
+        /// <summary>
+        /// Steps the shown progress one point a tick towards the value UpdateProgress set, then
+        /// stops; at 0 the plain title comes back.
+        /// </summary>
+        private void UpdateTimer_Tick(object sender, EventArgs e)
+        {
+            if (OCyhnvbX20 != ZAjhqx6f2s)
+            {
+                OCyhnvbX20 += OCyhnvbX20 < ZAjhqx6f2s ? 1 : -1;
+                DisplayProgress(OCyhnvbX20);
+                return;
+            }
+            fDCs13ciud.Stop();
+            if (ZAjhqx6f2s == 0)
+                Text = GetAppTitleWithVersion();
+        }
+
+        /// <summary>Plays the selected file's audio, or stops the preview that is playing.</summary>
+        private void PlayAudio_Click(object sender, EventArgs e)
+        {
+            ConversionItem item = GetSelectedItem();
+            if (JHqhFLDsCx.IsOpen || item == null)
+            {
+                StopAudio_Click(sender, e);
+                return;
+            }
+            JHqhFLDsCx.Open(item.FileName);
+            JHqhFLDsCx.Play();
+            w.Image = Resources.Images.x16.stop;
+            X1esmPugjc.Start();
+        }
+
+        /// <summary>Stops the preview when the player reaches the end of the file.</summary>
+        private void PlayerTimer_Tick(object sender, EventArgs e)
+        {
+            if (!JHqhFLDsCx.IsPlaying || JHqhFLDsCx.Position >= JHqhFLDsCx.Length)
+                StopAudio_Click(sender, e);
+        }
+
+        /// <summary>Playing needs exactly one selected row, or a preview to stop.</summary>
+        private void UpdatePlayerControls()
+        {
+            w.Enabled = G3OhvpEcb4 != -1 || JHqhFLDsCx.IsOpen;
+        }
+
+        /// <summary>A moved row keeps no check mark.</summary>
+        private void DeactivateCheckerProperty(ListViewItem item, bool deactivate)
+        {
+            if (deactivate)
+                item.Checked = false;
+        }
+
+        private void RefreshItem(ListViewItem item)
+        {
+            s.Invalidate(item.Bounds);
+        }
+    }
+}
