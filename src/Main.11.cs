@@ -143,11 +143,14 @@ namespace FreeVideoToApp
             w.Enabled = G3OhvpEcb4 != -1 || JHqhFLDsCx.IsOpen;
         }
 
-        /// <summary>A moved row keeps no check mark.</summary>
+        /// <summary>
+        /// Clears a moved row's mark; this list marks rows by selection (see UpdateButtonsState), so
+        /// selecting the row again raises the selection change that updates the buttons.
+        /// </summary>
         private void DeactivateCheckerProperty(ListViewItem item, bool deactivate)
         {
             if (deactivate)
-                item.Checked = false;
+                item.Selected = false;
         }
 
         private void RefreshItem(ListViewItem item)

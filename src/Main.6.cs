@@ -116,9 +116,6 @@ namespace FreeVideoToApp
             CreateProgress().DisplayMode = t3khDNCDVP.Count > 1 ? ProgressDisplayMode.ProgressDetailed : ProgressDisplayMode.ProgressSimple;
             Convert(t3khDNCDVP);
             CreateProgress().ShowProgressForm(GetOutputFolder());
-            // The field holds the list only while conversion starts. It is cleared afterwards so a
-            // later click builds a fresh list.
-            t3khDNCDVP = null;
         }
 
         /// <summary>
@@ -172,10 +169,10 @@ namespace FreeVideoToApp
                     }
                     catch (FileAdditionException ex)
                     {
-                        errors.AppendFormat("", Path.GetFileName(fileName));
+                        errors.AppendFormat("\n{0}", Path.GetFileName(fileName));
                         if (ex.ErrorType == FileAdditionException.ErrorTypeEnum.AlreadyExist)
                         {
-                            errors.Append("");
+                            errors.Append(" (already in the list)");
                         }
                         else if (Log.IsErrorEnabled)
                         {
@@ -184,7 +181,7 @@ namespace FreeVideoToApp
                     }
                     catch (Exception ex)
                     {
-                        errors.AppendFormat("", Path.GetFileName(fileName));
+                        errors.AppendFormat("\n{0}", Path.GetFileName(fileName));
                         if (Log.IsErrorEnabled)
                         {
                             Log.Error("" + fileName + "" + ex.Message);

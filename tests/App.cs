@@ -111,14 +111,14 @@ namespace FreeVideoToApp.Tests
             throw new MissingMethodException(name);
         }
 
-        /// <summary>When the next modal window opens, hands it to answer (on the UI thread).</summary>
-        public static void OnDialog(Action<Form> answer)
+        /// <summary>When a modal window that fits opens, hands it to answer (on the UI thread).</summary>
+        public static void OnDialog(Func<Form, bool> fits, Action<Form> answer)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f.Modal && f.Visible)
+                    if (f.Modal && f.Visible && fits(f))
                     {
                         timer.Dispose();
                         answer(f);
@@ -128,23 +128,23 @@ namespace FreeVideoToApp.Tests
             timer.Start();
         }
 
-        /// <summary>Answers the next file dialog with the given files.</summary>
+        /// <summary>Answers the next file or folder dialog with the given files, as a user would.</summary>
         public static void Choose(CommonDialog dialog, params string[] files)
         {
-            OnDialog(f =>
+            OnDialog(f => f == Get<Form>(dialog, "form"), f =>
             {
                 if (dialog is FolderBrowserDialog)
                     Set(dialog, "selectedPath", files[0]);
                 else
-                    Set(dialog, "fileNames", files);
-                f.DialogResult = DialogResult.OK;
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = string.Join(" ", Array.ConvertAll(files, n => "\"" + n + "\""));
+                Get<Button>(dialog, dialog is FolderBrowserDialog ? "okButton" : "openSaveButton").PerformClick();
             });
         }
 
         /// <summary>Closes the next message box and hands its text to read.</summary>
         public static void OnMessage(Action<string> read)
         {
-            OnDialog(f =>
+            OnDialog(f => f.GetType().Name == "MessageBoxForm", f =>
             {
                 read(Get<string>(f, "msgbox_text"));
                 f.Close();

@@ -9,6 +9,7 @@ using System.Globalization;
 using System.IO;
 using System.Threading;
 using DVDVideoSoft.AppFx;
+using DVDVideoSoft.AppFxApi;
 using DVDVideoSoft.Utils;
 using DVDVideoSoft.VideoUtils;
 
@@ -124,10 +125,18 @@ namespace DVDVideoSoft.AVConverter
         }
 
         /// <summary>Reads the file with ffprobe; throws an IOException when it is not media.</summary>
+        /// <summary>Reads the file; one that isn't media can't be added to the list.</summary>
         public void Open(string fileName)
         {
             Close();
-            probe = MediaProbe.Read(fileName);
+            try
+            {
+                probe = MediaProbe.Read(fileName);
+            }
+            catch (IOException ex)
+            {
+                throw new FileAdditionException(ex.Message, FileAdditionException.ErrorTypeEnum.Unknown);
+            }
         }
 
         public void Close()

@@ -1,0 +1,191 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DVDVideoSoft.Controls;
+using DVDVideoSoft.Utils;
+using Xunit;
+
+namespace FreeVideoToApp.Tests
+{
+    public class FileListTests
+    {
+        static string[] Rows(Main main)
+        {
+            return App.Get<SkinListView>(main, "s").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+        }
+
+        static void Add(Main main, params string[] files)
+        {
+            App.Choose(App.Get<OpenFileDialog>(main, "YWvhyKiSwh"), files);
+            App.Get<Button>(main, "rluhQSemZF").PerformClick();
+        }
+
+        [Fact]
+        public void AddFilesRefusesDuplicatesAndUnreadableFilesInOneMessage()
+        {
+            App.Ui(() =>
+            {
+                Main main = App.Start();
+                string a = App.Video("a.mp4"), b = App.Video("b.mp4"), bad = Path.Combine(App.Dir, "bad.txt");
+                File.WriteAllText(bad, "not a video");
+                File.Copy(a, Path.Combine(App.Dir, "A.MP4"), true);
+                Add(main, a);
+                string message = null;
+                App.OnMessage(text => message = text);
+                Add(main, Path.Combine(App.Dir, "A.MP4"), bad, b);
+                SkinListView list = App.Get<SkinListView>(main, "s");
+                Assert.Equal(new[] { a, b }, Rows(main));
+                Assert.Equal("00:00:02", list.Items[0].SubItems[1].Text);
+                Assert.True(list.Items[1].Selected);
+                Assert.Contains("A.MP4 (already in the list)", message);
+                Assert.Contains("bad.txt", message);
+                Assert.DoesNotContain("b.mp4", message);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void CommandLineFilesThatExistAreAddedAndConvertedAtOnce()
+        {
+            string clip = App.Video("cmd.mp4", 3);
+            App.Ui(() => App.Start().Close());
+            // Activation needs a window manager; the child shares this display and settings.
+            Process wm = Process.Start(new ProcessStartInfo("jwm") { UseShellExecute = false, RedirectStandardError = true });
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FreeVideoToApp.exe") + "\" \"" + clip + "\" \"" + App.Dir + "/missing.mp4\"") { UseShellExecute = false };
+            Process program = Process.Start(start);
+            try
+            {
+                App.Pump(() => Directory.GetFiles(App.Out, "*cmd_0003.jpg").Length > 0, 30000);
+                Assert.Equal(3, Directory.GetFiles(App.Out, "*cmd_*.jpg").Length);
+            }
+            finally
+            {
+                program.Kill();
+                wm.Kill();
+            }
+        }
+
+        [Fact]
+        public void DroppedFilesAreAddedWhenTheirExtensionIsInTheDialogsFilter()
+        {
+            App.Ui(() =>
+            {
+                Main main = App.Start();
+                string a = App.Video("a.mp4"), notes = Path.Combine(App.Dir, "notes.txt");
+                File.WriteAllText(notes, "");
+                SkinListView list = App.Get<SkinListView>(main, "s");
+                App.Call(list, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { a, notes }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Assert.Equal(new[] { a }, Rows(main));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void RemoveSelectsANeighbourAndRemoveAllEmptiesTheList()
+        {
+            App.Ui(() =>
+            {
+                Main main = App.Start();
+                string a = App.Video("a.mp4"), b = App.Video("b.mp4"), c = App.Video("c.mp4");
+                Add(main, a, b, c);
+                App.Get<Button>(main, "aYAhwewZ9O").PerformClick();
+                Assert.Equal(new[] { a, b }, Rows(main));
+                Assert.True(App.Get<SkinListView>(main, "s").Items[1].Selected);
+                App.Get<ToolStripMenuItem>(main, "EuusYQNfOO").PerformClick();
+                Assert.Equal(new[] { a }, Rows(main));
+                App.Get<ToolStripMenuItem>(main, "rr4sH7UTPt").PerformClick();
+                Assert.Empty(Rows(main));
+                Add(main, a);
+                App.Get<Button>(main, "t").PerformClick();
+                Assert.Empty(Rows(main));
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void MovingFollowsTheButtonRulesAndCarriesTheItem()
+        {
+            App.Ui(() =>
+            {
+                Main main = App.Start();
+                string a = App.Video("a.mp4"), b = App.Video("b.mp4"), c = App.Video("c.mp4");
+                SkinListView list = App.Get<SkinListView>(main, "s");
+                Button up = App.Get<Button>(main, "DBasJumj59"), down = App.Get<Button>(main, "gicsotoCX5"), remove = App.Get<Button>(main, "aYAhwewZ9O");
+                Add(main, a);
+                Assert.False(up.Enabled || down.Enabled);
+                Add(main, b, c);
+                list.SelectedItems.Clear();
+                Assert.False(remove.Enabled || up.Enabled || down.Enabled);
+                list.Items[0].Selected = true;
+                Assert.True(remove.Enabled && down.Enabled && !up.Enabled);
+                down.PerformClick();
+                Assert.Equal(new[] { b, a, c }, Rows(main));
+                Assert.Equal(a, ((ConversionItem)list.Items[1].Tag).FileName);
+                Assert.True(list.Items[1].Selected && up.Enabled && down.Enabled);
+                list.SelectedItems.Clear();
+                list.Items[2].Selected = true;
+                Assert.True(up.Enabled && !down.Enabled);
+                up.PerformClick();
+                Assert.Equal(new[] { b, c, a }, Rows(main));
+                Assert.Equal(c, ((ConversionItem)list.Items[1].Tag).FileName);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void SaveListWritesThePathsAndLoadListStopsAtABlankLineNamingWhatFailed()
+        {
+            App.Ui(() =>
+            {
+                Main main = App.Start();
+                string a = App.Video("a.mp4"), b = App.Video("b.mp4"), saved = Path.Combine(App.Dir, "saved.txt"), load = Path.Combine(App.Dir, "load.txt");
+                Add(main, a, b);
+                App.Choose(App.Get<SaveFileDialog>(main, "nQpsBEs4I5"), saved);
+                App.Get<ToolStripMenuItem>(main, "aiFsRJY9lp").PerformClick();
+                Assert.Equal(new[] { a, b }, File.ReadAllLines(saved));
+
+                File.WriteAllLines(load, new[] { b, App.Dir + "/missing.mp4", "", a });
+                string warning = null;
+                App.Choose(App.Get<OpenFileDialog>(main, "MkPs2QqrNp"), load);
+                App.Pump(() => false, 100);
+                App.OnMessage(text => warning = text);
+                App.Get<ToolStripMenuItem>(main, "KVUs6isEfO").PerformClick();
+                Assert.Equal(new[] { b }, Rows(main));
+                Assert.Contains("missing.mp4", warning);
+                main.Close();
+            });
+        }
+
+        [Fact]
+        public void ListMenuSelectsInvertsOpensTheFolderAndFollowsTheRightClick()
+        {
+            App.Ui(() =>
+            {
+                Main main = App.Start();
+                string a = App.Video("a.mp4"), b = App.Video("b.mp4");
+                SkinListView list = App.Get<SkinListView>(main, "s");
+                ContextMenuStrip menu = App.Get<ContextMenuStrip>(main, "eQUsrGMmdq");
+                App.Call(menu, "OnOpening", new System.ComponentModel.CancelEventArgs());
+                Assert.True(App.Get<ToolStripMenuItem>(main, "v").Enabled);
+                Assert.False(App.Get<ToolStripMenuItem>(main, "aiFsRJY9lp").Enabled);
+                Add(main, a, b);
+                App.Call(menu, "OnOpening", new System.ComponentModel.CancelEventArgs());
+                App.Get<ToolStripMenuItem>(main, "OCtsu7AOo3").PerformClick();
+                Assert.Equal(2, list.SelectedItems.Count);
+                list.Items[0].Selected = false;
+                App.Get<ToolStripMenuItem>(main, "q4hsiMMScD").PerformClick();
+                Assert.True(list.Items[0].Selected && !list.Items[1].Selected);
+                System.Drawing.Rectangle row = list.Items[1].Bounds;
+                App.Call(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, row.X + 5, row.Y + 2, 0));
+                Assert.True(list.Items[1].Selected && !list.Items[0].Selected);
+                App.Call(menu, "OnOpening", new System.ComponentModel.CancelEventArgs());
+                Assert.True(App.Get<ToolStripMenuItem>(main, "w").Enabled && App.Get<ToolStripMenuItem>(main, "aiFsRJY9lp").Enabled);
+                App.Get<ToolStripMenuItem>(main, "H6csxrwnCC").PerformClick();
+                Assert.Equal(App.Dir, FileUtils.LastOpenedDirectory);
+                main.Close();
+            });
+        }
+    }
+}
