@@ -61,12 +61,13 @@ namespace DVDVideoSoft.Utils
             }
         }
 
+        /// <summary>The user's videos folder, with a trailing separator: callers join names to it.</summary>
         public static string GetMyVideoFolderPath()
         {
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyVideos);
-            return string.IsNullOrEmpty(folder)
+            return (string.IsNullOrEmpty(folder)
                 ? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Videos")
-                : folder;
+                : folder) + Path.DirectorySeparatorChar;
         }
 
         /// <summary>Characters not allowed in a file name (here or on Windows) become '_'.</summary>
