@@ -207,9 +207,15 @@ namespace DVDVideoSoft.AppFx
         }
 
         /// <summary>One provider over the program's registry key, made on first use.</summary>
+        /// <summary>The program's settings; the culture defaults to the first of the culture list.</summary>
         public PropsProvider GetProvider()
         {
-            return provider ?? (provider = new PropsProvider(new RegistryPropsReader(appRegKey)));
+            if (provider == null)
+            {
+                provider = new PropsProvider(new RegistryPropsReader(appRegKey));
+                provider.AddStorableValue(Defs.PN.CurrentCulture, locMgr.Cultures[0].Value);
+            }
+            return provider;
         }
 
         protected string GetAppTitleWithVersion()

@@ -95,7 +95,7 @@ namespace DVDVideoSoft.AppFx
                     }
                     catch (MissingManifestResourceException ex)
                     {
-                        DvsMain.Log.Error("No resources for " + form.GetType().FullName, ex);
+                        DvsMain.Log.Debug("No resources for " + form.GetType().FullName + ": " + ex.Message);
                     }
                 }
                 form.SetCulture(culture);
