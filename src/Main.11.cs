@@ -46,9 +46,11 @@ namespace FreeVideoToApp
         {
             bool one = s.SelectedItems.Count == 1;
             EuusYQNfOO.Enabled = ln4s71kl2Q.Enabled = s.SelectedItems.Count > 0;
-            w.Enabled = lKHsd4X2YU.Enabled = H6csxrwnCC.Enabled = one || JHqhFLDsCx.IsOpen;
+            w.Enabled = H6csxrwnCC.Enabled = one || JHqhFLDsCx.IsOpen;
             rr4sH7UTPt.Enabled = aiFsRJY9lp.Enabled = OCtsu7AOo3.Enabled = q4hsiMMScD.Enabled = s.Items.Count > 0;
-            lKHsd4X2YU.Checked = one && GetSelectedItem().Info.SelectedAudioTrackIds.Count > 0;
+            // The audio track item needs a file with audio.
+            lKHsd4X2YU.Enabled = one && GetSelectedItem().TrackSet.Tracks.Count > 0;
+            lKHsd4X2YU.Checked = lKHsd4X2YU.Enabled && GetSelectedItem().Info.SelectedAudioTrackIds.Count > 0;
         }
 
         /// <summary>A right click selects the row under the cursor, so the menu acts on it.</summary>
