@@ -162,9 +162,8 @@ namespace DVDVideoSoft.AppFx
         }
 
         /// <summary>
-        /// Applies the loaded theme's colours; with createBackgrounds also the background: the
-        /// picture the theme's BackgroundImage property names (in the themes folder), else a
-        /// client-sized fill of BackColor, a vertical gradient to BackColor2 when that is given.
+        /// Applies the loaded theme's colours; with createBackgrounds also a client-sized
+        /// background, a vertical gradient from BackColor to BackColor2.
         /// </summary>
         public virtual void SetTheme(bool createBackgrounds)
         {
@@ -174,39 +173,21 @@ namespace DVDVideoSoft.AppFx
                 BackColor = themeLoader.BackColor;
             if (!themeLoader.ForeColor.IsEmpty)
                 ForeColor = themeLoader.ForeColor;
-            if (!createBackgrounds)
+            if (!createBackgrounds || themeLoader.BackColor.IsEmpty)
                 return;
 
-            Bitmap background = null;
-            string picture = themeLoader.GetProperty("BackgroundImage");
             Size size = new Size(Math.Max(1, ClientSize.Width), Math.Max(1, ClientSize.Height));
-            if (!string.IsNullOrEmpty(picture))
-            {
-                try
-                {
-                    using (Image image = Image.FromFile(Path.Combine(themeLoader.Folder, picture)))
-                        background = new Bitmap(image);
-                }
-                catch (Exception ex)
-                {
-                    Log.Error("Can't read the theme's picture " + picture, ex);
-                }
-            }
-            if (background == null && !themeLoader.BackColor.IsEmpty)
-            {
-                background = new Bitmap(size.Width, size.Height);
-                Color end = themeLoader.BackColor2.IsEmpty ? themeLoader.BackColor : themeLoader.BackColor2;
-                using (Graphics g = Graphics.FromImage(background))
-                using (var brush = new LinearGradientBrush(new Rectangle(Point.Empty, size), themeLoader.BackColor, end, LinearGradientMode.Vertical))
-                    g.FillRectangle(brush, 0, 0, size.Width, size.Height);
-            }
+            Bitmap background = new Bitmap(size.Width, size.Height);
+            Color end = themeLoader.BackColor2.IsEmpty ? themeLoader.BackColor : themeLoader.BackColor2;
+            using (Graphics g = Graphics.FromImage(background))
+            using (var brush = new LinearGradientBrush(new Rectangle(Point.Empty, size), themeLoader.BackColor, end, LinearGradientMode.Vertical))
+                g.FillRectangle(brush, 0, 0, size.Width, size.Height);
             Image old = BackgroundImage;
             BackgroundImage = background;
             if (old != null && old != background)
                 old.Dispose();
         }
 
-        /// <summary>One provider over the program's registry key, made on first use.</summary>
         /// <summary>The program's settings; the culture defaults to the first of the culture list.</summary>
         public PropsProvider GetProvider()
         {

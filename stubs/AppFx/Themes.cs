@@ -24,14 +24,11 @@ namespace DVDVideoSoft.AppFx
         }
 
         public bool Loaded { get; private set; }
-        public string CurrentThemeId { get; private set; }
         public bool IsBorderless { get; private set; }
         public Color BackColor { get; private set; }
         /// <summary>With BackColor, the ends of the background's vertical gradient.</summary>
         public Color BackColor2 { get; private set; }
         public Color ForeColor { get; private set; }
-        /// <summary>The folder the theme files are in; a theme's picture names are relative to it.</summary>
-        public string Folder { get { return folder; } }
 
         /// <summary>Loads Themes/&lt;themeId&gt;.xml; false, keeping the previous theme, when missing or bad.</summary>
         public bool Load(string themeId)
@@ -52,7 +49,6 @@ namespace DVDVideoSoft.AppFx
                 BackColor = back;
                 BackColor2 = back2;
                 ForeColor = fore;
-                CurrentThemeId = themeId;
                 Loaded = true;
                 return true;
             }
