@@ -39,14 +39,14 @@ namespace FreeVideoToApp
         }
 
         /// <summary>
-        /// Enables the items that act on rows only when there are rows to act on; adding files and
-        /// loading a list stay available on an empty list.
+        /// Enables the items that act on rows only when there are rows to act on (Play follows
+        /// UpdatePlayerControls); adding files and loading a list stay available on an empty list.
         /// </summary>
         private void ItemsContextMenu_Opening(object sender, CancelEventArgs e)
         {
             bool one = s.SelectedItems.Count == 1;
             EuusYQNfOO.Enabled = ln4s71kl2Q.Enabled = s.SelectedItems.Count > 0;
-            w.Enabled = H6csxrwnCC.Enabled = one || JHqhFLDsCx.IsOpen;
+            H6csxrwnCC.Enabled = one;
             rr4sH7UTPt.Enabled = aiFsRJY9lp.Enabled = OCtsu7AOo3.Enabled = q4hsiMMScD.Enabled = s.Items.Count > 0;
             // The audio track item needs a file with audio.
             lKHsd4X2YU.Enabled = one && GetSelectedItem().TrackSet.Tracks.Count > 0;
