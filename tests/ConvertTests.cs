@@ -21,8 +21,7 @@ namespace FreeVideoToApp.Tests
         /// <summary>Adds the files, chooses the preset, presses Convert and waits for the run's end.</summary>
         static void Convert(Main main, int preset, params string[] files)
         {
-            App.Choose(App.Get<OpenFileDialog>(main, "YWvhyKiSwh"), files);
-            App.Get<Button>(main, "rluhQSemZF").PerformClick();
+            App.Add(main, files);
             App.Get<DoubleCombo>(main, "sP3skuL7w1").SelectedIndex = preset;
             App.Get<Button>(main, "q").PerformClick();
             App.Pump(() => App.Get<FormProgress>(main, "V6whfS1aYv").DisplayMode == ProgressDisplayMode.Completed);
@@ -56,8 +55,7 @@ namespace FreeVideoToApp.Tests
                 Directory.CreateDirectory(Path.Combine(App.Dir, "other"));
                 string first = App.Video("a.mp4"), second = Path.Combine(App.Dir, "other", "a.mp4");
                 File.Copy(first, second, true);
-                App.Choose(App.Get<OpenFileDialog>(main, "YWvhyKiSwh"), first, second);
-                App.Get<Button>(main, "rluhQSemZF").PerformClick();
+                App.Add(main, first, second);
                 File.WriteAllText(Path.Combine(App.Out, "2120a.jpg"), "");
                 App.Get<DoubleCombo>(main, "sP3skuL7w1").SelectedIndex = 2;
                 var items = (System.Collections.Generic.IList<ConversionItem>)App.Call(main, "GetMyListView", false);
@@ -74,8 +72,7 @@ namespace FreeVideoToApp.Tests
                 Main main = App.Start();
                 string broken = Path.Combine(App.Dir, "broken.mp4");
                 File.Copy(App.Video("a.mp4"), broken, true);
-                App.Choose(App.Get<OpenFileDialog>(main, "YWvhyKiSwh"), broken);
-                App.Get<Button>(main, "rluhQSemZF").PerformClick();
+                App.Add(main, broken);
                 File.WriteAllText(broken, "damaged");
                 Convert(main, 0, App.Video("b.mp4"));
                 Assert.Equal(new[] { broken, App.Video("b.mp4"), "Some files were not processed." }, Lines(main));
@@ -91,8 +88,7 @@ namespace FreeVideoToApp.Tests
             App.Ui(() =>
             {
                 Main main = App.Start();
-                App.Choose(App.Get<OpenFileDialog>(main, "YWvhyKiSwh"), App.Video("long.mp4", 120));
-                App.Get<Button>(main, "rluhQSemZF").PerformClick();
+                App.Add(main, App.Video("long.mp4", 120));
                 App.Get<DoubleCombo>(main, "sP3skuL7w1").SelectedIndex = 3;
                 App.Get<Button>(main, "q").PerformClick();
                 App.Pump(() => Directory.GetFiles(App.Out, "*.bmp").Length > 0);

@@ -16,12 +16,6 @@ namespace FreeVideoToApp.Tests
             return App.Get<SkinListView>(main, "s").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
         }
 
-        static void Add(Main main, params string[] files)
-        {
-            App.Choose(App.Get<OpenFileDialog>(main, "YWvhyKiSwh"), files);
-            App.Get<Button>(main, "rluhQSemZF").PerformClick();
-        }
-
         [Fact]
         public void AddFilesRefusesDuplicatesAndUnreadableFilesInOneMessage()
         {
@@ -31,10 +25,10 @@ namespace FreeVideoToApp.Tests
                 string a = App.Video("a.mp4"), b = App.Video("b.mp4"), bad = Path.Combine(App.Dir, "bad.txt");
                 File.WriteAllText(bad, "not a video");
                 File.Copy(a, Path.Combine(App.Dir, "A.MP4"), true);
-                Add(main, a);
+                App.Add(main, a);
                 string message = null;
                 App.OnMessage(text => message = text);
-                Add(main, Path.Combine(App.Dir, "A.MP4"), bad, b);
+                App.Add(main, Path.Combine(App.Dir, "A.MP4"), bad, b);
                 SkinListView list = App.Get<SkinListView>(main, "s");
                 Assert.Equal(new[] { a, b }, Rows(main));
                 Assert.Equal("00:00:02", list.Items[0].SubItems[1].Text);
@@ -89,7 +83,7 @@ namespace FreeVideoToApp.Tests
             {
                 Main main = App.Start();
                 string a = App.Video("a.mp4"), b = App.Video("b.mp4"), c = App.Video("c.mp4");
-                Add(main, a, b, c);
+                App.Add(main, a, b, c);
                 App.Get<Button>(main, "aYAhwewZ9O").PerformClick();
                 Assert.Equal(new[] { a, b }, Rows(main));
                 Assert.True(App.Get<SkinListView>(main, "s").Items[1].Selected);
@@ -97,7 +91,7 @@ namespace FreeVideoToApp.Tests
                 Assert.Equal(new[] { a }, Rows(main));
                 App.Get<ToolStripMenuItem>(main, "rr4sH7UTPt").PerformClick();
                 Assert.Empty(Rows(main));
-                Add(main, a);
+                App.Add(main, a);
                 App.Get<Button>(main, "t").PerformClick();
                 Assert.Empty(Rows(main));
                 main.Close();
@@ -113,9 +107,9 @@ namespace FreeVideoToApp.Tests
                 string a = App.Video("a.mp4"), b = App.Video("b.mp4"), c = App.Video("c.mp4");
                 SkinListView list = App.Get<SkinListView>(main, "s");
                 Button up = App.Get<Button>(main, "DBasJumj59"), down = App.Get<Button>(main, "gicsotoCX5"), remove = App.Get<Button>(main, "aYAhwewZ9O");
-                Add(main, a);
+                App.Add(main, a);
                 Assert.False(up.Enabled || down.Enabled);
-                Add(main, b, c);
+                App.Add(main, b, c);
                 list.SelectedItems.Clear();
                 Assert.False(remove.Enabled || up.Enabled || down.Enabled);
                 list.Items[0].Selected = true;
@@ -141,7 +135,7 @@ namespace FreeVideoToApp.Tests
             {
                 Main main = App.Start();
                 string a = App.Video("a.mp4"), b = App.Video("b.mp4"), saved = Path.Combine(App.Dir, "saved.txt"), load = Path.Combine(App.Dir, "load.txt");
-                Add(main, a, b);
+                App.Add(main, a, b);
                 App.Choose(App.Get<SaveFileDialog>(main, "nQpsBEs4I5"), saved);
                 App.Get<ToolStripMenuItem>(main, "aiFsRJY9lp").PerformClick();
                 Assert.Equal(new[] { a, b }, File.ReadAllLines(saved));
@@ -170,7 +164,7 @@ namespace FreeVideoToApp.Tests
                 App.Call(menu, "OnOpening", new System.ComponentModel.CancelEventArgs());
                 Assert.True(App.Get<ToolStripMenuItem>(main, "v").Enabled);
                 Assert.False(App.Get<ToolStripMenuItem>(main, "aiFsRJY9lp").Enabled);
-                Add(main, a, b);
+                App.Add(main, a, b);
                 App.Call(menu, "OnOpening", new System.ComponentModel.CancelEventArgs());
                 App.Get<ToolStripMenuItem>(main, "OCtsu7AOo3").PerformClick();
                 Assert.Equal(2, list.SelectedItems.Count);

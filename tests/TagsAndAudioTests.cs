@@ -14,8 +14,7 @@ namespace FreeVideoToApp.Tests
     {
         static ConversionItem AddOne(Main main, string file)
         {
-            App.Choose(App.Get<OpenFileDialog>(main, "YWvhyKiSwh"), file);
-            App.Get<Button>(main, "rluhQSemZF").PerformClick();
+            App.Add(main, file);
             return (ConversionItem)App.Get<SkinListView>(main, "s").Items[0].Tag;
         }
 
