@@ -217,9 +217,9 @@ namespace FreeVideoToApp
 			if ( DVDVideoSoft.AppFx.DvsMain.Log.IsTraceEnabled )
 				DVDVideoSoft.AppFx.DvsMain.Log.Trace( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(2126) + setlang );
 			
-			// The current culture is stored before the new one is applied to all forms.
-			locMgr.WriteCurrentCulture();
+			// The new culture is applied to all forms, then stored as the current one.
 			locMgr.ApplyCultureForAll(setlang);
+			locMgr.WriteCurrentCulture();
 			
 			if ( DVDVideoSoft.AppFx.DvsMain.Log.IsTraceEnabled )
 				DVDVideoSoft.AppFx.DvsMain.Log.Trace( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(2192) );

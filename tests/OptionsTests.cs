@@ -74,6 +74,12 @@ namespace FreeVideoToApp.Tests
                 Assert.Equal("Videobilder", App.Get<ComboBox>(main, "YhSsVQRP4M").Text);
                 Options(main, f => Control<ComboBox>(f, "cbLanguages").SelectedIndex = 0);
                 Assert.Equal("Convert", App.Get<Button>(main, "q").Text);
+                // Closed without OK: the language chosen is applied and still kept.
+                App.OnDialog(f => f is OptionsForm, f => { Control<ComboBox>(f, "cbLanguages").SelectedIndex = 1; f.DialogResult = DialogResult.Cancel; });
+                App.Get<Button>(main, "r").PerformClick();
+                main.Close();
+                main = App.Start(null, true);
+                Assert.Equal("Umwandeln", App.Get<Button>(main, "q").Text);
                 main.Close();
             });
         }
