@@ -265,9 +265,10 @@ namespace FreeVideoToApp
             string outputName = System.IO.Path.GetFileNameWithoutExtension(item.OutFileName);
             // addedNames holds names without extensions. Two inputs that differ only by extension,
             // such as a.avi and a.mp4, still collide here and get an index appended.
-            if (addedNames.Contains(outputName))
+            while (addedNames.Contains(outputName))
             {
-                item.OutFileName = System.IO.Path.GetDirectoryName(item.OutFileName) + "\\" + FileUtils.AppendIndexToFileName(outputName) + System.IO.Path.GetExtension(item.OutFileName);
+                outputName = FileUtils.AppendIndexToFileName(outputName);
+                item.OutFileName = System.IO.Path.GetDirectoryName(item.OutFileName) + "\\" + outputName + System.IO.Path.GetExtension(item.OutFileName);
             }
 
             // replace its extension if it's not the same as the selected preset's extension

@@ -53,13 +53,15 @@ namespace FreeVideoToApp.Tests
             {
                 Main main = App.Start();
                 Directory.CreateDirectory(Path.Combine(App.Dir, "other"));
-                string first = App.Video("a.mp4"), second = Path.Combine(App.Dir, "other", "a.mp4");
+                Directory.CreateDirectory(Path.Combine(App.Dir, "third"));
+                string first = App.Video("a.mp4"), second = Path.Combine(App.Dir, "other", "a.mp4"), third = Path.Combine(App.Dir, "third", "a.mp4");
                 File.Copy(first, second, true);
-                App.Add(main, first, second);
+                File.Copy(first, third, true);
+                App.Add(main, first, second, third);
                 File.WriteAllText(Path.Combine(App.Out, "2120a.jpg"), "");
                 App.Get<DoubleCombo>(main, "sP3skuL7w1").SelectedIndex = 2;
                 var items = (System.Collections.Generic.IList<ConversionItem>)App.Call(main, "GetMyListView", false);
-                Assert.Equal(new[] { App.Out + "\\2120a_1.png", App.Out + "\\2120a_1_1.png" }, items.Select(i => i.OutFileName));
+                Assert.Equal(new[] { App.Out + "\\2120a_1.png", App.Out + "\\2120a_1_1.png", App.Out + "\\2120a_1_1_1.png" }, items.Select(i => i.OutFileName));
                 main.Close();
             });
         }
