@@ -176,7 +176,14 @@ namespace FreeVideoToApp
 			{
 				if (YWvhyKiSwh.Filter.Contains(Path.GetExtension(temps[i]).ToLower()))
 				{
-					AddItemToList(temps[i]);
+					try
+					{
+						AddItemToList(temps[i]);
+					}
+					catch (FileAdditionException ex)
+					{
+						if (Log.IsErrorEnabled) Log.Error("FilesListViewDragDrop(): " + ex.Message);
+					}
 				}
 			}
 			if (s.Items.Count > 0)

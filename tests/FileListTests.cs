@@ -67,11 +67,12 @@ namespace FreeVideoToApp.Tests
             App.Ui(() =>
             {
                 Main main = App.Start();
-                string a = App.Video("a.mp4"), notes = Path.Combine(App.Dir, "notes.txt");
+                string a = App.Video("a.mp4"), b = App.Video("b.mp4"), notes = Path.Combine(App.Dir, "notes.txt");
                 File.WriteAllText(notes, "");
                 SkinListView list = App.Get<SkinListView>(main, "s");
-                App.Call(list, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { a, notes }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-                Assert.Equal(new[] { a }, Rows(main));
+                foreach (string[] dropped in new[] { new[] { a, notes }, new[] { a, b } })
+                    App.Call(list, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, dropped), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Assert.Equal(new[] { a, b }, Rows(main));
                 main.Close();
             });
         }
