@@ -357,8 +357,14 @@ namespace FreeVideoToApp
                     buf.AppendLine(s.Items[i].Name);
                 }
                 // The whole text is built in memory first, then written in one call.
-                sw.Write(buf.ToString());
-                sw.Close();
+                try
+                {
+                    sw.Write(buf.ToString());
+                }
+                finally
+                {
+                    sw.Close();
+                }
             }
         }
     }

@@ -208,6 +208,7 @@ namespace FreeVideoToApp
 			if (s.SelectedIndices.Count != 0 && s.SelectedIndices[0] < 1)
 			{
 				s.Focus();
+				s.ResumeLayout();
 				return;
 			}
 
@@ -238,6 +239,7 @@ namespace FreeVideoToApp
 			if (nSelectedCount != 0 && s.SelectedIndices[nSelectedCount - 1] > s.Items.Count - 2)
 			{
 				s.Focus();
+				s.ResumeLayout();
 				return;
 			}
 

@@ -242,7 +242,8 @@ namespace FreeVideoToApp
 
             // Sizes the info column to fit an "00:00:00" duration plus 30%. The measured width is
             // truncated before scaling, e.g. 50.7 becomes 50 and then 65 pixels.
-            s.Columns[1].Width = (int)((int)s.CreateGraphics().MeasureString("00:00:00", s.Font).Width * 1.3);
+            using (Graphics g = s.CreateGraphics())
+                s.Columns[1].Width = (int)((int)g.MeasureString("00:00:00", s.Font).Width * 1.3);
             // The name column takes the remaining width, less 4 pixels.
             s.Columns[0].Width = s.Width - s.Columns[1].Width - 4;
 
@@ -350,7 +351,7 @@ namespace FreeVideoToApp
             List<string> files = new List<string>();
             GetCommandLineFiles(files);
             // This is set from the raw argument count, before paths that don't exist are dropped.
-            // Any argument therefore triggers the automatic conversion below.
+            // Any argument therefore triggers the automatic conversion below, unless adding fails.
             firstrun = files.Count > 0;
             try
             {
@@ -367,9 +368,10 @@ namespace FreeVideoToApp
                 }
                 AddFiles(files);
             }
-            catch
+            catch (Exception ex)
             {
-                Log.Error(string.Format("Failed to add files from the command line: {0}", Environment.StackTrace));
+                firstrun = false;
+                Log.Error(string.Format("Failed to add files from the command line: {0}", ex));
             }
 
             // Selects the last item in the list, so the selection lands on the most recently added

@@ -20,7 +20,7 @@ namespace FreeVideoToApp
 			GetDefaultCultureCombo().SelectedIndex = 0;
 
 			{//something wrong with Width constraints
-				if (cbCreateITunesPlaylist.Left > cbCreateITunesPlaylist.Parent.Width)
+				if (cbCreateITunesPlaylist.Right > cbCreateITunesPlaylist.Parent.Width)
 					cbCreateITunesPlaylist.Width = cbCreateITunesPlaylist.Parent.Width - cbCreateITunesPlaylist.Left - 10;
 			}
 
