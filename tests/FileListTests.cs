@@ -47,7 +47,8 @@ namespace FreeVideoToApp.Tests
             App.Ui(() => App.Start().Close());
             // Activation needs a window manager; the child shares this display and settings.
             Process wm = Process.Start(new ProcessStartInfo("jwm") { UseShellExecute = false, RedirectStandardError = true });
-            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FreeVideoToApp.exe") + "\" \"" + clip + "\" \"" + App.Dir + "/missing.mp4\"") { UseShellExecute = false };
+            // Named as README's example does, relative to the folder the program starts in.
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FreeVideoToApp.exe") + "\" cmd.mp4 missing.mp4") { UseShellExecute = false, WorkingDirectory = App.Dir };
             Process program = Process.Start(start);
             try
             {

@@ -306,7 +306,7 @@ namespace DVDVideoSoft.AVConverter
                 filters.Add("fps=" + preset.FrameRate.ToString(CultureInfo.InvariantCulture));
             if (preset.VideoWidth > 0 && preset.VideoHeight > 0)
                 filters.Add("scale=" + preset.VideoWidth + ":" + preset.VideoHeight);
-            string args = "-hide_banner -nostdin -v error -y -i " + VideoFunctions.Quote(VideoFunctions.ToolPath(item.FileName))
+            string args = "-hide_banner -nostdin -v error -y -i " + VideoFunctions.Quote(Path.GetFullPath(VideoFunctions.ToolPath(item.FileName)))
                 + " -map 0:v:" + track
                 + (filters.Count > 0 ? " -vf " + VideoFunctions.Quote(string.Join(",", filters.ToArray())) : "")
                 + " -q:v 2 -progress pipe:1 -nostats " + VideoFunctions.Quote(pattern);
