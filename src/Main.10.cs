@@ -24,10 +24,10 @@ namespace FreeVideoToApp
                 base.Init(form);
                 myForm = form as Main;
 
-                initialDimensions[myForm.FkyssixWoi.Name] = myForm.FkyssixWoi.Width;
-                initialDimensions[myForm.s.Columns[0].ToString()] = myForm.s.Columns[0].Width;
-                initialLocations[myForm.FkyssixWoi.Name] = myForm.FkyssixWoi.Location;
-                initialDimensions[myForm.sP3skuL7w1.Name] = myForm.sP3skuL7w1.Width;
+                initialDimensions[myForm.DropHintLabel.Name] = myForm.DropHintLabel.Width;
+                initialDimensions[myForm.FileListView.Columns[0].ToString()] = myForm.FileListView.Columns[0].Width;
+                initialLocations[myForm.DropHintLabel.Name] = myForm.DropHintLabel.Location;
+                initialDimensions[myForm.ConversionPresetCombo.Name] = myForm.ConversionPresetCombo.Width;
             }
 
             public void DoThemeDependentStuff(bool useVistaTheme)
@@ -36,13 +36,13 @@ namespace FreeVideoToApp
                 {
                     // Offsets are applied to the starting location and width recorded in Init, so
                     // repeated calls never add up.
-                    myForm.FkyssixWoi.Location = new Point(initialLocations[myForm.FkyssixWoi.Name].X + 5, initialLocations[myForm.FkyssixWoi.Name].Y);
-                    myForm.FkyssixWoi.Width = initialDimensions[myForm.FkyssixWoi.Name] - 5;
+                    myForm.DropHintLabel.Location = new Point(initialLocations[myForm.DropHintLabel.Name].X + 5, initialLocations[myForm.DropHintLabel.Name].Y);
+                    myForm.DropHintLabel.Width = initialDimensions[myForm.DropHintLabel.Name] - 5;
                 }
                 else
                 {
-                    myForm.FkyssixWoi.Location = new Point(initialLocations[myForm.FkyssixWoi.Name].X, initialLocations[myForm.FkyssixWoi.Name].Y - 4);
-                    myForm.FkyssixWoi.Width = initialDimensions[myForm.FkyssixWoi.Name] + 4;
+                    myForm.DropHintLabel.Location = new Point(initialLocations[myForm.DropHintLabel.Name].X, initialLocations[myForm.DropHintLabel.Name].Y - 4);
+                    myForm.DropHintLabel.Width = initialDimensions[myForm.DropHintLabel.Name] + 4;
                 }
             }
 
@@ -57,19 +57,19 @@ namespace FreeVideoToApp
                 {
                     if (bSet)
                     {
-                        myForm.s.SetBackground(DVDVideoSoft.Utils.GraphicsUtils.GetBitmapClip((Bitmap)myForm.BackgroundImage,
-                            myForm.s.Location.X, myForm.s.Location.Y,
-                            myForm.s.Width, myForm.s.Height));
+                        myForm.FileListView.SetBackground(DVDVideoSoft.Utils.GraphicsUtils.GetBitmapClip((Bitmap)myForm.BackgroundImage,
+                            myForm.FileListView.Location.X, myForm.FileListView.Location.Y,
+                            myForm.FileListView.Width, myForm.FileListView.Height));
                     }
                     else
                     {
                         // Without visual styles the clip starts 2 pixels further left.
-                        myForm.s.SetBackground(DVDVideoSoft.Utils.GraphicsUtils.GetBitmapClip((Bitmap)myForm.BackgroundImage, myForm.s.Location.X - 2, myForm.s.Location.Y,
-                            myForm.s.Width, myForm.s.Height));
+                        myForm.FileListView.SetBackground(DVDVideoSoft.Utils.GraphicsUtils.GetBitmapClip((Bitmap)myForm.BackgroundImage, myForm.FileListView.Location.X - 2, myForm.FileListView.Location.Y,
+                            myForm.FileListView.Width, myForm.FileListView.Height));
 
                         if (myForm.BackgroundImage == null)
                         {
-                            myForm.s.Refresh();
+                            myForm.FileListView.Refresh();
                         }
                     }
                 }
@@ -82,9 +82,9 @@ namespace FreeVideoToApp
                 if (myForm.dpiX > 96f)
                 {
                     // Above 96 DPI the label is stretched to one pixel past the bottom of
-                    // formatCombo.
-                    myForm.HOlsWjFBgh.Height = myForm.YhSsVQRP4M.Top + myForm.YhSsVQRP4M.Height - myForm.HOlsWjFBgh.Top + 1;
-                    myForm.sP3skuL7w1.PreciseHeight = 34;
+                    // ConversionCategoryBox.
+                    myForm.FormatLabel.Height = myForm.ConversionCategoryBox.Top + myForm.ConversionCategoryBox.Height - myForm.FormatLabel.Top + 1;
+                    myForm.ConversionPresetCombo.PreciseHeight = 34;
                 }
             }
 
@@ -92,7 +92,7 @@ namespace FreeVideoToApp
             {
                 if (themeChanged)
                 {
-                    myForm.sP3skuL7w1.OnSystemThemeChanged(myForm.visualStylesEnabled);
+                    myForm.ConversionPresetCombo.OnSystemThemeChanged(myForm.visualStylesEnabled);
                     AdjustOnThemeChange(visualStylesEnabled);
                 }
 
@@ -105,28 +105,28 @@ namespace FreeVideoToApp
             public void SourceListColWidth()
             {
                 System.Drawing.Rectangle itemsRect;
-                if (myForm.s.Items.Count > 0)
+                if (myForm.FileListView.Items.Count > 0)
                 {
-                    itemsRect = myForm.s.Items[0].Bounds;
+                    itemsRect = myForm.FileListView.Items[0].Bounds;
                     // Rows are assumed to share the first row's height. When they overflow the
                     // list, the column narrows by 22 pixels from its starting width and the
                     // background image is turned off. With no rows, or rows that fit, the starting
                     // width and background come back.
-                    if (itemsRect.Height * myForm.s.Items.Count > myForm.s.Height)
+                    if (itemsRect.Height * myForm.FileListView.Items.Count > myForm.FileListView.Height)
                     {
-                        myForm.s.DrawBackgroundImage = false;
-                        myForm.s.Columns[0].Width = initialDimensions[myForm.s.Columns[0].ToString()] - 22;
+                        myForm.FileListView.DrawBackgroundImage = false;
+                        myForm.FileListView.Columns[0].Width = initialDimensions[myForm.FileListView.Columns[0].ToString()] - 22;
                     }
                     else
                     {
-                        myForm.s.DrawBackgroundImage = true;
-                        myForm.s.Columns[0].Width = initialDimensions[myForm.s.Columns[0].ToString()];
+                        myForm.FileListView.DrawBackgroundImage = true;
+                        myForm.FileListView.Columns[0].Width = initialDimensions[myForm.FileListView.Columns[0].ToString()];
                     }
                 }
                 else
                 {
-                    myForm.s.DrawBackgroundImage = true;
-                    myForm.s.Columns[0].Width = initialDimensions[myForm.s.Columns[0].ToString()];
+                    myForm.FileListView.DrawBackgroundImage = true;
+                    myForm.FileListView.Columns[0].Width = initialDimensions[myForm.FileListView.Columns[0].ToString()];
                 }
             }
 
@@ -138,31 +138,31 @@ namespace FreeVideoToApp
                 // combo's current left edge. Later calls shift the combo back to it and change the
                 // width by the same amount, so the right edge stays where it is.
                 if (myCombosMargin == 0)
-                    myCombosMargin = myForm.sP3skuL7w1.Location.X;
+                    myCombosMargin = myForm.ConversionPresetCombo.Location.X;
 
-                difference = myCombosMargin - myForm.sP3skuL7w1.Location.X;
-                myForm.sP3skuL7w1.Location = new System.Drawing.Point(myCombosMargin,
-                    myForm.sP3skuL7w1.Location.Y);
-                myForm.sP3skuL7w1.Size = new System.Drawing.Size(myForm.sP3skuL7w1.Size.Width - difference,
-                    myForm.sP3skuL7w1.Size.Height);
+                difference = myCombosMargin - myForm.ConversionPresetCombo.Location.X;
+                myForm.ConversionPresetCombo.Location = new System.Drawing.Point(myCombosMargin,
+                    myForm.ConversionPresetCombo.Location.Y);
+                myForm.ConversionPresetCombo.Size = new System.Drawing.Size(myForm.ConversionPresetCombo.Size.Width - difference,
+                    myForm.ConversionPresetCombo.Size.Height);
 
                 // A recorded width of zero is replaced by the current one, so the width used later
                 // is taken after the margin correction.
-                if (initialDimensions[myForm.sP3skuL7w1.Name] == 0)
-                    initialDimensions[myForm.sP3skuL7w1.Name] = myForm.sP3skuL7w1.Width;
+                if (initialDimensions[myForm.ConversionPresetCombo.Name] == 0)
+                    initialDimensions[myForm.ConversionPresetCombo.Name] = myForm.ConversionPresetCombo.Width;
 
                 if (thumbnailsMode)
                 {
-                    myForm.YhSsVQRP4M.Visible = false;
-                    myForm.YhSsVQRP4M.Visible = false;
+                    myForm.ConversionCategoryBox.Visible = false;
+                    myForm.ConversionCategoryBox.Visible = false;
 
-                    // Takes the space freed by the hidden format combo: mainCombo widens by the
-                    // gap between its left edge and formatCombo's, then moves onto formatCombo's
-                    // left edge. The width must be set before the move, because it reads
-                    // mainCombo's current X.
-                    myForm.sP3skuL7w1.Width = initialDimensions[myForm.sP3skuL7w1.Name] + (myForm.sP3skuL7w1.Location.X - myForm.YhSsVQRP4M.Location.X);
-                    myForm.sP3skuL7w1.Location = new System.Drawing.Point(myForm.YhSsVQRP4M.Location.X,
-                        myForm.sP3skuL7w1.Location.Y);
+                    // Takes the space freed by the hidden category combo: the preset combo widens
+                    // by the gap between its left edge and the category combo's, then moves onto
+                    // the category combo's left edge. The width must be set before the move,
+                    // because it reads the preset combo's current X.
+                    myForm.ConversionPresetCombo.Width = initialDimensions[myForm.ConversionPresetCombo.Name] + (myForm.ConversionPresetCombo.Location.X - myForm.ConversionCategoryBox.Location.X);
+                    myForm.ConversionPresetCombo.Location = new System.Drawing.Point(myForm.ConversionCategoryBox.Location.X,
+                        myForm.ConversionPresetCombo.Location.Y);
                 }
             }
         }

@@ -17,17 +17,17 @@ namespace FreeVideoToApp
     /// </summary>
     public sealed partial class Main : DvsMain
     {
-        private int G3OhvpEcb4 = -1;     // index of the single selected (playable) row, -1 if none
-        private bool? YiahNRALjF;        // cached iTunes check
-        private bool L8whj0ilSn;         // no visual styles
-        private bool p;                  // the presets file was recovered once this run
+        private int playingIndex = -1;   // index of the single selected (playable) row, -1 if none
+        private bool? iTunesInstalled;   // cached iTunes check
+        private bool noVisualStyles;     // no visual styles
+        private bool presetsRecovered;   // the presets file was recovered once this run
         private object qENhHVy8kU;       // key handed to the engine and tags writer (none)
 
         public Main()
         {
             Z2Vh6eH7Dj();
-            WqbhmjLefE = new ResourceManager("FreeVideoToApp.Texts", typeof(Main).Assembly);
-            JHqhFLDsCx = new AudioFilePlayer();
+            textResources = new ResourceManager("FreeVideoToApp.Texts", typeof(Main).Assembly);
+            audioPlayer = new AudioFilePlayer();
             // The first activation takes the files given on the command line.
             firstActivation = true;
         }
@@ -44,22 +44,22 @@ namespace FreeVideoToApp
         /// </summary>
         private void ItemsContextMenu_Opening(object sender, CancelEventArgs e)
         {
-            bool one = s.SelectedItems.Count == 1;
-            EuusYQNfOO.Enabled = ln4s71kl2Q.Enabled = s.SelectedItems.Count > 0;
-            H6csxrwnCC.Enabled = one;
-            rr4sH7UTPt.Enabled = aiFsRJY9lp.Enabled = OCtsu7AOo3.Enabled = q4hsiMMScD.Enabled = s.Items.Count > 0;
+            bool one = FileListView.SelectedItems.Count == 1;
+            RemoveToolStripMenuItem.Enabled = TagsToolStripMenuItem.Enabled = FileListView.SelectedItems.Count > 0;
+            OpenFileFolderToolStripMenuItem.Enabled = one;
+            RemoveAllToolStripMenuItem.Enabled = SaveListToolStripMenuItem.Enabled = SelectAllToolStripMenuItem.Enabled = InvertSelectionToolStripMenuItem.Enabled = FileListView.Items.Count > 0;
             // The audio track item needs a file with audio.
-            lKHsd4X2YU.Enabled = one && GetSelectedItem().TrackSet.Tracks.Count > 0;
-            lKHsd4X2YU.Checked = lKHsd4X2YU.Enabled && GetSelectedItem().Info.SelectedAudioTrackIds.Count > 0;
+            FirstAudioTrackToolStripMenuItem.Enabled = one && GetSelectedItem().TrackSet.Tracks.Count > 0;
+            FirstAudioTrackToolStripMenuItem.Checked = FirstAudioTrackToolStripMenuItem.Enabled && GetSelectedItem().Info.SelectedAudioTrackIds.Count > 0;
         }
 
         /// <summary>A right click selects the row under the cursor, so the menu acts on it.</summary>
         private void FileList_MouseDown(object sender, MouseEventArgs e)
         {
-            ListViewItem item = s.GetItemAt(e.X, e.Y);
+            ListViewItem item = FileListView.GetItemAt(e.X, e.Y);
             if (e.Button == MouseButtons.Right && item != null && !item.Selected)
             {
-                s.SelectedItems.Clear();
+                FileListView.SelectedItems.Clear();
                 item.Selected = true;
             }
         }
@@ -82,13 +82,13 @@ namespace FreeVideoToApp
 
         private void SelectAll_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in s.Items)
+            foreach (ListViewItem item in FileListView.Items)
                 item.Selected = true;
         }
 
         private void InvertSelection_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in s.Items)
+            foreach (ListViewItem item in FileListView.Items)
                 item.Selected = !item.Selected;
         }
 
@@ -106,14 +106,14 @@ namespace FreeVideoToApp
         /// </summary>
         private void UpdateTimer_Tick(object sender, EventArgs e)
         {
-            if (OCyhnvbX20 != ZAjhqx6f2s)
+            if (currentTimerValue != timerValue)
             {
-                OCyhnvbX20 += OCyhnvbX20 < ZAjhqx6f2s ? 1 : -1;
-                DisplayProgress(OCyhnvbX20);
+                currentTimerValue += currentTimerValue < timerValue ? 1 : -1;
+                DisplayProgress(currentTimerValue);
                 return;
             }
-            fDCs13ciud.Stop();
-            if (ZAjhqx6f2s == 0)
+            UpdateTimer.Stop();
+            if (timerValue == 0)
                 Text = GetAppTitleWithVersion();
         }
 
@@ -121,28 +121,28 @@ namespace FreeVideoToApp
         private void PlayAudio_Click(object sender, EventArgs e)
         {
             ConversionItem item = GetSelectedItem();
-            if (JHqhFLDsCx.IsOpen || item == null)
+            if (audioPlayer.IsOpen || item == null)
             {
                 StopAudio_Click(sender, e);
                 return;
             }
-            JHqhFLDsCx.Open(item.FileName);
-            JHqhFLDsCx.Play();
-            w.Image = Resources.Images.x16.stop;
-            X1esmPugjc.Start();
+            audioPlayer.Open(item.FileName);
+            audioPlayer.Play();
+            PlayToolStripMenuItem.Image = Resources.Images.x16.stop;
+            PlayerTimer.Start();
         }
 
         /// <summary>Stops the preview when the player reaches the end of the file.</summary>
         private void PlayerTimer_Tick(object sender, EventArgs e)
         {
-            if (!JHqhFLDsCx.IsPlaying || JHqhFLDsCx.Position >= JHqhFLDsCx.Length)
+            if (!audioPlayer.IsPlaying || audioPlayer.Position >= audioPlayer.Length)
                 StopAudio_Click(sender, e);
         }
 
         /// <summary>Playing needs exactly one selected row, or a preview to stop.</summary>
         private void UpdatePlayerControls()
         {
-            w.Enabled = G3OhvpEcb4 != -1 || JHqhFLDsCx.IsOpen;
+            PlayToolStripMenuItem.Enabled = playingIndex != -1 || audioPlayer.IsOpen;
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace FreeVideoToApp
 
         private void RefreshItem(ListViewItem item)
         {
-            s.Invalidate(item.Bounds);
+            FileListView.Invalidate(item.Bounds);
         }
     }
 }

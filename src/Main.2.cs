@@ -30,15 +30,15 @@ namespace FreeVideoToApp
 			if (Log.IsTraceEnabled)
 				Log.Trace("sending 'save state' command.");
 			// State is saved before the selected indices are written and before base closing runs.
-			tTghOZrWlx.DoAction(Defs.ACT.SaveState, null, null, null);
+			extender.DoAction(Defs.ACT.SaveState, null, null, null);
 
 			OutputTextboxValidation();
 
 			// Without a provider, the last preset and category indices are not stored.
 			if (GetProvider() != null)
 			{
-				GetProvider().Set(Defs.PN.LastPresetIndex, sP3skuL7w1.SelectedIndex);
-				GetProvider().Set(Defs.PN.LastCategoryIndex, YhSsVQRP4M.SelectedIndex);
+				GetProvider().Set(Defs.PN.LastPresetIndex, ConversionPresetCombo.SelectedIndex);
+				GetProvider().Set(Defs.PN.LastCategoryIndex, ConversionCategoryBox.SelectedIndex);
 			}
 			showOfferScreen = false;
 
@@ -49,7 +49,7 @@ namespace FreeVideoToApp
 		private IList<Control> GetAllRelocatingControls()
 		{
 			bool isRelocatingControlsEnabled = true;
-			object obj = tTghOZrWlx.Get(Defs.PN.IsRelocatingControlsEnabled);
+			object obj = extender.Get(Defs.PN.IsRelocatingControlsEnabled);
 			if (obj != null)
 				isRelocatingControlsEnabled = (bool)obj;
 
@@ -60,26 +60,26 @@ namespace FreeVideoToApp
 
 			// The list is built on first use only, so extra controls registered later are not
 			// picked up.
-			if (this.KpRhlYENH6 == null)
+			if (this.relocatingControls == null)
 			{
-				this.KpRhlYENH6 = new List<Control>();
-				this.KpRhlYENH6.Add(this.AWyhgPFcun);
-				this.KpRhlYENH6.Add(this.u);
+				this.relocatingControls = new List<Control>();
+				this.relocatingControls.Add(this.OutputFolderTextBox);
+				this.relocatingControls.Add(this.OutputFolderLabel);
 
-				if (tTghOZrWlx != null)
+				if (extender != null)
 				{
-					IList<Control> extendedRelocatingControls = tTghOZrWlx.Get(Defs.PN.RelocatedControls.ToString()) as IList<Control>;
+					IList<Control> extendedRelocatingControls = extender.Get(Defs.PN.RelocatedControls.ToString()) as IList<Control>;
 					if (extendedRelocatingControls != null)
 					{
 						foreach (Control control in extendedRelocatingControls)
 						{
-							this.KpRhlYENH6.Add(control);
+							this.relocatingControls.Add(control);
 						}
 					}
 				}
 			}
 
-			return this.KpRhlYENH6;
+			return this.relocatingControls;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -92,55 +92,55 @@ namespace FreeVideoToApp
 
 			// The converter is built once and cached, so its event handlers are attached only one
 			// time.
-			if (this.I5kho37ApA == null)
+			if (this.converter == null)
 			{
-				this.I5kho37ApA = new AVConverter(Log);
+				this.converter = new AVConverter(Log);
 				// The value passed to Init depends on isActivated; when it is false, null is
 				// passed instead.
-				this.I5kho37ApA.Init(isActivated ? qENhHVy8kU : null, false);
-				this.I5kho37ApA.SetTempPath(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+				this.converter.Init(isActivated ? qENhHVy8kU : null, false);
+				this.converter.SetTempPath(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
 
-				this.I5kho37ApA.ProgressChanged += avc_ProgressChanged;
-				this.I5kho37ApA.Complete += OnConversionComplete;
-				this.I5kho37ApA.ItemProcessed += OnItemProcessed;
-				this.I5kho37ApA.ProceedToNextItem += OnItemStarted;
+				this.converter.ProgressChanged += avc_ProgressChanged;
+				this.converter.Complete += OnConversionComplete;
+				this.converter.ItemProcessed += OnItemProcessed;
+				this.converter.ProceedToNextItem += OnItemStarted;
 
 				// Creating the converter also creates the progress form, and the converter only
 				// starts sending notifications once that form has been shown.
-				CreateProgress().Shown += this.I5kho37ApA.ClientIsReadyToReceiveNotifications;
+				CreateProgress().Shown += this.converter.ClientIsReadyToReceiveNotifications;
 			}
 
-			return this.I5kho37ApA;
+			return this.converter;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private FormProgress CreateProgress()
 		{
-			if (V6whfS1aYv == null)
+			if (progressForm == null)
 			{
-				V6whfS1aYv = new FormProgress(CancelProcessing, this);
-				V6whfS1aYv.ShowProgressInCaption = false;
-				V6whfS1aYv.Icon = Icon;
-				locMgr.Add(this.V6whfS1aYv);
+				progressForm = new FormProgress(CancelProcessing, this);
+				progressForm.ShowProgressInCaption = false;
+				progressForm.Icon = Icon;
+				locMgr.Add(this.progressForm);
 			}
-			return V6whfS1aYv;
+			return progressForm;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private IMediaTagsWriter CreateMediaTagsWriter()
 		{
-			if (n == null)
+			if (tagsWriter == null)
 			{
-				this.n = new MediaTagsWriter();
-				n.Init(qENhHVy8kU);
+				this.tagsWriter = new MediaTagsWriter();
+				tagsWriter.Init(qENhHVy8kU);
 			}
 
 			// Null is returned whenever initialisation failed, and Init is not retried on later
 			// calls.
-			if (n != null &&
-				n.Initialized)
+			if (tagsWriter != null &&
+				tagsWriter.Initialized)
 			{
-				return n;
+				return tagsWriter;
 			}
 			else
 			{
@@ -152,70 +152,70 @@ namespace FreeVideoToApp
 		private IPresetEditor CreatePresetEditor()
 		{
 			// This editor is fetched anew on every call and subscribes to theme changes each time.
-			this.RiUhxL11do = propman.GetCodeObject(DvsMain.PresetEditor_PN) as IPresetEditor;
+			this.presetEditor = propman.GetCodeObject(DvsMain.PresetEditor_PN) as IPresetEditor;
 
-			if (this.RiUhxL11do != null)
+			if (this.presetEditor != null)
 			{
-				SystemThemeChangedEvent += ((ILocalizable)this.RiUhxL11do).OnSystemThemeChanged;
+				SystemThemeChangedEvent += ((ILocalizable)this.presetEditor).OnSystemThemeChanged;
 
-				locMgr.Add((ILocalizable)this.RiUhxL11do);
+				locMgr.Add((ILocalizable)this.presetEditor);
 
-				((Form)this.RiUhxL11do).Icon = Icon;
+				((Form)this.presetEditor).Icon = Icon;
 			}
 
-			this.LkOh8yoil8 = new PropsProvider(new RegistryPropsReader(appRegKey));
+			this.tempProvider = new PropsProvider(new RegistryPropsReader(appRegKey));
 
-			this.UHRh5eOb02 = new ToolTip(this.naMhaDrgVH);
+			this.toolTip = new ToolTip(this.components);
 
-			return this.RiUhxL11do;
+			return this.presetEditor;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private OptionsForm CreateOptionsForm()
 		{
-			if (tK3hTHSYfw == null)
+			if (optionsForm == null)
 			{
-				tK3hTHSYfw = new OptionsForm(this);
-				tK3hTHSYfw.Icon = Icon;
+				optionsForm = new OptionsForm(this);
+				optionsForm.Icon = Icon;
 
-				tK3hTHSYfw.AppThemeChanged += LoadTheme;
-				tK3hTHSYfw.CultureChanged += ApplyCulture;
-				tK3hTHSYfw.CheckUpdatesClicked += OnCheckForUpdatesClick;
+				optionsForm.AppThemeChanged += LoadTheme;
+				optionsForm.CultureChanged += ApplyCulture;
+				optionsForm.CheckUpdatesClicked += OnCheckForUpdatesClick;
 
 				Log.Trace("sending 'modify options form' command.");
-				tTghOZrWlx.DoAction(Defs.ACT.ModifyOptionsForm, tK3hTHSYfw, null, null);
+				extender.DoAction(Defs.ACT.ModifyOptionsForm, optionsForm, null, null);
 
-				locMgr.Add(this.tK3hTHSYfw);
+				locMgr.Add(this.optionsForm);
 			}
 
-			return tK3hTHSYfw;
+			return optionsForm;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private NameFormatForm CreateNameFormatForm()
 		{
-			if (AsPhELk1tv == null)
+			if (nameFormatForm == null)
 			{
-				AsPhELk1tv = new NameFormatForm("VIDEOconvert - name format", appRegKey, false);
-				AsPhELk1tv.Icon = Icon;
-				locMgr.Add(this.AsPhELk1tv);
+				nameFormatForm = new NameFormatForm("VIDEOconvert - name format", appRegKey, false);
+				nameFormatForm.Icon = Icon;
+				locMgr.Add(this.nameFormatForm);
 			}
-			return AsPhELk1tv;
+			return nameFormatForm;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private TagsForm CreateTagsForm()
 		{
-			if (yj9hiQExhl == null)
+			if (tagsForm == null)
 			{
-				yj9hiQExhl = new TagsForm();
-				yj9hiQExhl.Icon = Icon;
-				locMgr.Add(yj9hiQExhl);
+				tagsForm = new TagsForm();
+				tagsForm.Icon = Icon;
+				locMgr.Add(tagsForm);
 
-				aQ0hG0OFKA = new PropsProvider(new RegistryPropsReader(appRegKey));
+				provApp = new PropsProvider(new RegistryPropsReader(appRegKey));
 			}
 
-			return yj9hiQExhl;
+			return tagsForm;
 		}
 
 		/// <summary>
@@ -229,7 +229,7 @@ namespace FreeVideoToApp
 			{
 				// Every item is checked; an empty list counts as having no taggable items.
 				bool flag = false;
-				foreach (ListViewItem i in s.Items)
+				foreach (ListViewItem i in FileListView.Items)
 					flag |= VideoDefs.IsTaggableFormat(((ConversionItem)i.Tag).OutFileName);
 				return !flag;
 			}
@@ -241,16 +241,16 @@ namespace FreeVideoToApp
 		{
 			base.OnSystemThemeChanged(visualStylesEnabled);
 
-			sP3skuL7w1.AdjustTheme();
+			ConversionPresetCombo.AdjustTheme();
 
 			ApplyThemeLabels(true);
 
 			// This runs after the base handler, which updates visualStylesEnabled.
-			L8whj0ilSn = !this.visualStylesEnabled;
+			noVisualStyles = !this.visualStylesEnabled;
 
-			if (weEhKEFEv3.Initialized)
+			if (layoutAdjuster.Initialized)
 			{
-				weEhKEFEv3.Adjust(themeLoader.IsBorderless, true);
+				layoutAdjuster.Adjust(themeLoader.IsBorderless, true);
 			}
 
 			SetTheme(false);
@@ -274,18 +274,18 @@ namespace FreeVideoToApp
 
 			// With a single item, per-item progress is the same as total progress, so both kinds
 			// update the main display.
-			if (state.IsTotal || s.Items.Count == 1)
+			if (state.IsTotal || FileListView.Items.Count == 1)
 			{
 				DisplayProgress((float)state.Value);
 			}
 
 			if (state.IsTotal)
 			{
-				Xlth4w2Iyu.SetTotalProgress((int)state.Value);
+				progressDlg.SetTotalProgress((int)state.Value);
 			}
 			else
 			{
-				Xlth4w2Iyu.SetProgress((int)state.Value);
+				progressDlg.SetProgress((int)state.Value);
 			}
 		}
 		#endregion

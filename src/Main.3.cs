@@ -38,12 +38,12 @@ namespace FreeVideoToApp
                     item = sender as ConversionItem;
                     info = item.Info as ConversionInfo;
 
-                    n.SetTempPath(GetOutputFolder());
+                    tagsWriter.SetTempPath(GetOutputFolder());
 
                     if (legacyDvsProgId == Programs.ID.FreeVideoToAndroidConverter)
-                        n.SetOptions(true);
+                        tagsWriter.SetOptions(true);
 
-                    n.Write(item.OutFileName, info);
+                    tagsWriter.Write(item.OutFileName, info);
                 }
 
                 if (Log.IsTraceEnabled)
@@ -51,7 +51,7 @@ namespace FreeVideoToApp
 
                 // The last argument tells the action whether this item failed, since State holds a
                 // BasicErrorInfo only on failure.
-                tTghOZrWlx.DoAction(Defs.ACT.OnItemComplete, null, t3khDNCDVP[e.Index], e.State is BasicErrorInfo);
+                extender.DoAction(Defs.ACT.OnItemComplete, null, ConversionItemsList[e.Index], e.State is BasicErrorInfo);
 
                 errorInfo = e.State as BasicErrorInfo;
 
@@ -60,13 +60,13 @@ namespace FreeVideoToApp
                     // Two strings are removed: the current-file line added when the item started
                     // and the in-progress marker after it. The same pair is added back below with
                     // the error text.
-                    Xlth4w2Iyu.RemoveLastProcessString();
-                    Xlth4w2Iyu.RemoveLastProcessString();
+                    progressDlg.RemoveLastProcessString();
+                    progressDlg.RemoveLastProcessString();
 
                     // The error line always starts with the file name; only an INVALID_PRESET
                     // converter code gets a detail appended, and other failures show the bare
                     // name.
-                    message = new StringBuilder(t3khDNCDVP[e.Index].FileName);
+                    message = new StringBuilder(ConversionItemsList[e.Index].FileName);
 
                     converterException = errorInfo.Exc as MediaConverterException;
 
@@ -80,8 +80,8 @@ namespace FreeVideoToApp
                         }
                     }
 
-                    Xlth4w2Iyu.AddProcessString(new ProcessingString(message.ToString(), Xlth4w2Iyu.GetColor(ProgressColorKind.Error)));
-                    Xlth4w2Iyu.AddProcessString(new ProcessingString(ProcessingString.StringKind.InProgress));
+                    progressDlg.AddProcessString(new ProcessingString(message.ToString(), progressDlg.GetColor(ProgressColorKind.Error)));
+                    progressDlg.AddProcessString(new ProcessingString(ProcessingString.StringKind.InProgress));
                 }
 
                 if (Log.IsTraceEnabled)
@@ -98,12 +98,12 @@ namespace FreeVideoToApp
             {
                 // Removes the trailing in-progress marker so the new file name replaces it; the
                 // marker is re-added last so it stays at the bottom of the list.
-                Xlth4w2Iyu.RemoveLastProcessString();
+                progressDlg.RemoveLastProcessString();
                 // Progress restarts at 1 for each item rather than carrying over from the previous
                 // file.
-                Xlth4w2Iyu.SetProgress(1);
-                Xlth4w2Iyu.AddProcessString(new ProcessingString(t3khDNCDVP[e.Value].FileName, Xlth4w2Iyu.GetColor(ProgressColorKind.Current)));
-                Xlth4w2Iyu.AddProcessString(new ProcessingString(ProcessingString.StringKind.InProgress));
+                progressDlg.SetProgress(1);
+                progressDlg.AddProcessString(new ProcessingString(ConversionItemsList[e.Value].FileName, progressDlg.GetColor(ProgressColorKind.Current)));
+                progressDlg.AddProcessString(new ProcessingString(ProcessingString.StringKind.InProgress));
             }
         }
 
@@ -117,7 +117,7 @@ namespace FreeVideoToApp
             if (Log.IsTraceEnabled)
                 Log.Trace(Resources.Main_OnConversionComplete_Start_);
 
-            Xlth4w2Iyu.RemoveLastProcessString();
+            progressDlg.RemoveLastProcessString();
             Text = GetAppTitleWithVersion();
             ChangeProgressState(UIProgressState.NoProgress);
 
@@ -165,14 +165,14 @@ namespace FreeVideoToApp
             if (Log.IsTraceEnabled)
                 Log.Trace(Resources.Main_OnConversionComplete_All_items_complete_);
 
-            tTghOZrWlx.DoAction(Defs.ACT.OnAllItemsComplete, null, new Point(SelectedPreset.VideoWidth, SelectedPreset.VideoHeight), null);
+            extender.DoAction(Defs.ACT.OnAllItemsComplete, null, new Point(SelectedPreset.VideoWidth, SelectedPreset.VideoHeight), null);
 
             if (Log.IsTraceEnabled)
                 Log.Trace(Resources.Main_OnConversionComplete_Post_convert_);
 
-            tTghOZrWlx.DoAction(Defs.ACT.PostConvert, this, GetOutputFolder(), errorCount);
+            extender.DoAction(Defs.ACT.PostConvert, this, GetOutputFolder(), errorCount);
 
-            completed = tTghOZrWlx.Get(Defs.PN.Completed);
+            completed = extender.Get(Defs.PN.Completed);
             // Hiding at the end stays on only if it was already on and the post-convert action
             // reports Completed as true; a missing value counts as false.
             firstrun = firstrun && completed != null && (bool)completed;
@@ -193,7 +193,7 @@ namespace FreeVideoToApp
 
             if (errorCount == 0)
                 CreateProgress().AddProcessString(new ProcessingString(ProcessingString.StringKind.Success));
-            else if (errorCount < s.Items.Count)
+            else if (errorCount < FileListView.Items.Count)
                 CreateProgress().AddProcessString((String)GetSomeFilesNotProcessedText(), FormProgress.CommonIcons.Info, CreateProgress().GetColor(ProgressColorKind.Current));
             else
                 CreateProgress().AddProcessString((String)GetConversionFailedText(), FormProgress.CommonIcons.Error, CreateProgress().GetColor(ProgressColorKind.Error));
@@ -226,35 +226,35 @@ namespace FreeVideoToApp
             {
                 // Resets the counter and sets the target value, then lets the timer drive the
                 // visible update rather than setting it directly.
-                OCyhnvbX20 = 0;
-                ZAjhqx6f2s = progress;
-                fDCs13ciud.Start();
+                currentTimerValue = 0;
+                timerValue = progress;
+                UpdateTimer.Start();
             }
         }
 
         private void FillCategories()
         {
             // The old selection is read before Clear, which resets SelectedIndex to -1.
-            Int32 selectedIndex = YhSsVQRP4M.SelectedIndex;
+            Int32 selectedIndex = ConversionCategoryBox.SelectedIndex;
 
-            YhSsVQRP4M.Items.Clear();
+            ConversionCategoryBox.Items.Clear();
             
-            foreach (String category in sL3hJRuMxO.Categories)
+            foreach (String category in presets.Categories)
             {
                 // An empty lookup result shows the raw category name instead.
-                String text = WqbhmjLefE.GetString(category);
+                String text = textResources.GetString(category);
 
-                YhSsVQRP4M.Items.Add(String.IsNullOrEmpty(text) ? category : text);
+                ConversionCategoryBox.Items.Add(String.IsNullOrEmpty(text) ? category : text);
             }
 
             // With no prior selection, the stored last category is used; its fallback is the
             // current index, which is -1 after Clear.
             if (selectedIndex == -1)
-                selectedIndex = ExtensionMethods.Get(GetProvider(), Defs.PN.LastCategoryIndex, YhSsVQRP4M.SelectedIndex);
+                selectedIndex = ExtensionMethods.Get(GetProvider(), Defs.PN.LastCategoryIndex, ConversionCategoryBox.SelectedIndex);
             
             // An out-of-range or missing index falls back to the default category, e.g. index 5
             // with 3 categories selects the default.
-            YhSsVQRP4M.SelectedIndex = (selectedIndex == -1 || selectedIndex >= YhSsVQRP4M.Items.Count) ? GetFormatIndex(sL3hJRuMxO.DefaultCategory) : selectedIndex;
+            ConversionCategoryBox.SelectedIndex = (selectedIndex == -1 || selectedIndex >= ConversionCategoryBox.Items.Count) ? GetFormatIndex(presets.DefaultCategory) : selectedIndex;
         }
 
         private void FillPresets(Int32 selectedIndex)
@@ -266,7 +266,7 @@ namespace FreeVideoToApp
 
             // An index past the category list is treated as the first category rather than
             // throwing.
-            if (selectedIndex >= sL3hJRuMxO.Categories.Count)
+            if (selectedIndex >= presets.Categories.Count)
             {
                 selectedIndex = 0;
             }
@@ -276,11 +276,11 @@ namespace FreeVideoToApp
 
             // The preset index is captured before SetItems replaces the list, so the same position
             // is kept when switching categories if it still exists.
-            i = sP3skuL7w1.SelectedIndex;
-            lastcategory = sL3hJRuMxO.Categories[selectedIndex];
+            i = ConversionPresetCombo.SelectedIndex;
+            lastcategory = presets.Categories[selectedIndex];
             list = new List<Preset>();
         
-            foreach (Preset j in sL3hJRuMxO.Presets)
+            foreach (Preset j in presets.Presets)
             {
                 if (!j.Category.Equals(lastcategory))
                     continue;
@@ -288,25 +288,25 @@ namespace FreeVideoToApp
                 list.Add(j);
             }
         
-            sP3skuL7w1.SetItems(GuiLib.CreateCustomItemsList(list));
+            ConversionPresetCombo.SetItems(GuiLib.CreateCustomItemsList(list));
 
-            if (i != -1 && i < sP3skuL7w1.Items.Count)
+            if (i != -1 && i < ConversionPresetCombo.Items.Count)
             {
-                sP3skuL7w1.SelectedIndex = i;
+                ConversionPresetCombo.SelectedIndex = i;
             }
-            else if (sP3skuL7w1.Items.Count > 0)
+            else if (ConversionPresetCombo.Items.Count > 0)
             {
                 // The stored last preset is used only when no valid prior selection exists;
                 // anything out of range selects the first preset.
                 lastpreset = ExtensionMethods.Get(GetProvider(), Defs.PN.LastPresetIndex, 0);
 
-                if (lastpreset != -1 && lastpreset < sP3skuL7w1.Items.Count)
-                    sP3skuL7w1.SelectedIndex = lastpreset;
+                if (lastpreset != -1 && lastpreset < ConversionPresetCombo.Items.Count)
+                    ConversionPresetCombo.SelectedIndex = lastpreset;
                 else
-                    sP3skuL7w1.SelectedIndex = 0;
+                    ConversionPresetCombo.SelectedIndex = 0;
             }
 
-            RefreshControl(sP3skuL7w1);
+            RefreshControl(ConversionPresetCombo);
         }
     }
 }

@@ -19,11 +19,11 @@ namespace FreeVideoToApp
 		{
 			// Items hold localized names, so the key is translated first; -1 is returned when the
 			// name is absent.
-			string localized = (string)WqbhmjLefE.GetString(name);
+			string localized = (string)textResources.GetString(name);
 			if ( !string.IsNullOrEmpty(localized) )
 				name = localized;
 			
-			return YhSsVQRP4M.Items.IndexOf(name);
+			return ConversionCategoryBox.Items.IndexOf(name);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -32,44 +32,44 @@ namespace FreeVideoToApp
 			try
 			{
 				// Missing images are ignored so the buttons still work without icons.
-				DBasJumj59.Image = new Bitmap(typeof(Main).Assembly.GetManifestResourceStream( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(1576) ));
+				MoveUpButton.Image = new Bitmap(typeof(Main).Assembly.GetManifestResourceStream( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(1576) ));
 				
-				gicsotoCX5.Image = new Bitmap(typeof(Main).Assembly.GetManifestResourceStream( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(1642) ));
+				MoveDownButton.Image = new Bitmap(typeof(Main).Assembly.GetManifestResourceStream( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(1642) ));
 				
-				O9JsSy1bnf.Image = new Bitmap(typeof(Main).Assembly.GetManifestResourceStream( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(1712) ));
+				EditPresetButton.Image = new Bitmap(typeof(Main).Assembly.GetManifestResourceStream( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(1712) ));
 				
-				eT5sOX6W1Q.Image = new Bitmap(typeof(Main).Assembly.GetManifestResourceStream( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(1810) ));
+				OpenOutputFolderButton.Image = new Bitmap(typeof(Main).Assembly.GetManifestResourceStream( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(1810) ));
 			}
 			catch{}
 			
 			if ( !DVDVideoSoft.Utils.FormattingFunctions.IsTrueValue( propman[DvsMain.App_TagsEditingEnabled_EN] ) )
-				rmYshPawZg.Visible = false ;
+				TagsButton.Visible = false ;
 			
-			YWvhyKiSwh.Filter = GetInputFileFilter();
+			AddFilesDialog.Filter = GetInputFileFilter();
 			// An empty filter falls back to all video formats so the dialog still lists files.
-			if ( string.IsNullOrEmpty( YWvhyKiSwh.Filter ) )
-				YWvhyKiSwh.Filter = DVDVideoSoft.Utils.VideoDefs.AllVideoFormatsFileDialogFilter;
+			if ( string.IsNullOrEmpty( AddFilesDialog.Filter ) )
+				AddFilesDialog.Filter = DVDVideoSoft.Utils.VideoDefs.AllVideoFormatsFileDialogFilter;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void FillFormatCombo ( )
 		{
-			L8whj0ilSn = DVDVideoSoft.Utils.NativeMethods.IsThemeActive () == 0 ;
+			noVisualStyles = DVDVideoSoft.Utils.NativeMethods.IsThemeActive () == 0 ;
 			
 			// The handler is detached while the list is rebuilt so clearing and refilling the
 			// items does not fire a selection change for each step.
-			YhSsVQRP4M.SelectedIndexChanged -= new EventHandler ( Category_OnSelectionChanged ) ;
-			YhSsVQRP4M.Items.Clear();
+			ConversionCategoryBox.SelectedIndexChanged -= new EventHandler ( Category_OnSelectionChanged ) ;
+			ConversionCategoryBox.Items.Clear();
 			
-			foreach ( string category in sL3hJRuMxO.Categories )
+			foreach ( string category in presets.Categories )
 			{
-				string localized = (string)WqbhmjLefE.GetString(category);
+				string localized = (string)textResources.GetString(category);
 				// Falls back to the raw category name when no localized text exists, matching the
 				// lookup in GetFormatIndex.
-				YhSsVQRP4M.Items.Add( string.IsNullOrEmpty(localized) ? category : localized ) ;
+				ConversionCategoryBox.Items.Add( string.IsNullOrEmpty(localized) ? category : localized ) ;
 			}
 			
-			YhSsVQRP4M.SelectedIndexChanged += new EventHandler ( Category_OnSelectionChanged ) ;
+			ConversionCategoryBox.SelectedIndexChanged += new EventHandler ( Category_OnSelectionChanged ) ;
 			FillCategories();
 		}
 		
@@ -79,19 +79,19 @@ namespace FreeVideoToApp
 			string themeSetting = null;
 			
 			if ( adjust )
-				weEhKEFEv3.Adjust ( themeLoader.IsBorderless, adjust );
+				layoutAdjuster.Adjust ( themeLoader.IsBorderless, adjust );
 			
 			if ( themeLoader.Loaded )
 				themeSetting = themeLoader.GetProperty(j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(1892));
 			
 			// Labels are shown unless the theme explicitly sets the property to a false value; a
 			// missing or empty setting counts as shown.
-			FkyssixWoi.Visible = ( string.IsNullOrEmpty(themeSetting) || DVDVideoSoft.Utils.FormattingFunctions.IsFalseValue(themeSetting) == false );
+			DropHintLabel.Visible = ( string.IsNullOrEmpty(themeSetting) || DVDVideoSoft.Utils.FormattingFunctions.IsFalseValue(themeSetting) == false );
 			
-			gVFsN8hQ1p.Visible = FkyssixWoi.Visible;
+			OutputHintLabel.Visible = DropHintLabel.Visible;
 			
 			if ( adjust )
-				RunHelperAction(weEhKEFEv3);
+				RunHelperAction(layoutAdjuster);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -127,16 +127,16 @@ namespace FreeVideoToApp
 			}
 			try
 			{
-				sL3hJRuMxO.Load(usettings);
+				presets.Load(usettings);
 			}
 			catch ( System.Exception )
 			{
-				// The flag p allows only one recovery per run: the unreadable file is renamed
-				// aside and the load retried, which copies a fresh file from the application
+				// The flag presetsRecovered allows only one recovery per run: the unreadable file is
+				// renamed aside and the load retried, which copies a fresh file from the application
 				// folder. A second failure returns false instead of recursing again.
-				if ( ! p )
+				if ( ! presetsRecovered )
 				{
-					p = true ;
+					presetsRecovered = true ;
 					string f = Path.GetDirectoryName(usettings)
 					+ j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(2004)
 					+ Path.GetFileNameWithoutExtension(usettings)
@@ -154,49 +154,49 @@ namespace FreeVideoToApp
 		
 		void m_profilesInit ( )
 		{
-			sL3hJRuMxO = new DVDVideoSoft.Utils.PresetCollection();
+			presets = new DVDVideoSoft.Utils.PresetCollection();
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void UpdateButtonsState ( )
 		{
-			aYAhwewZ9O.Enabled = s.SelectedIndices.Count > 0 ;
+			RemoveButton.Enabled = FileListView.SelectedIndices.Count > 0 ;
 			
 			// With no real extender the tag button follows the remove button; otherwise the
 			// extender decides the button state.
-			if ( tTghOZrWlx is DVDVideoSoft.AppFxApi.DummyExtender )
+			if ( extender is DVDVideoSoft.AppFxApi.DummyExtender )
 			{
-				rmYshPawZg.Enabled = aYAhwewZ9O.Enabled ;
+				TagsButton.Enabled = RemoveButton.Enabled ;
 			}
 			else
 			{
 				if ( DVDVideoSoft.AppFx.DvsMain.Log.IsTraceEnabled )
 					DVDVideoSoft.AppFx.DvsMain.Log.Trace( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(2042) );
-				tTghOZrWlx.DoAction( DVDVideoSoft.AppFxApi.Defs.ACT.CheckButtonsState, null, null, null );
+				extender.DoAction( DVDVideoSoft.AppFxApi.Defs.ACT.CheckButtonsState, null, null, null );
 			}
 			
-			q.Enabled = s.Items.Count > 0 ;
+			ConvertButton.Enabled = FileListView.Items.Count > 0 ;
 			
 			// These first assignments are overwritten below by the selected-item rules, which are
 			// the ones that take effect.
-			gicsotoCX5.Enabled = s.Items.Count > 1 && s.SelectedItems.Count == 1 ;
-			DBasJumj59.Enabled = gicsotoCX5.Enabled ;
+			MoveDownButton.Enabled = FileListView.Items.Count > 1 && FileListView.SelectedItems.Count == 1 ;
+			MoveUpButton.Enabled = MoveDownButton.Enabled ;
 			
 			// Moving down needs at least one selected item and more than one item, and is disabled
 			// when the last item is selected.
-			gicsotoCX5.Enabled = s.SelectedIndices.Count != 0 && s.Items.Count > 1 ;
-			foreach ( int index in s.SelectedIndices )
+			MoveDownButton.Enabled = FileListView.SelectedIndices.Count != 0 && FileListView.Items.Count > 1 ;
+			foreach ( int index in FileListView.SelectedIndices )
 			{
-				if ( index == s.Items.Count - 1 )
-					gicsotoCX5.Enabled = false ;
+				if ( index == FileListView.Items.Count - 1 )
+					MoveDownButton.Enabled = false ;
 			}
 			
 			// Moving up is disabled when the first item is selected.
-			DBasJumj59.Enabled = s.SelectedIndices.Count != 0 && s.Items.Count > 1 ;
-			foreach ( int index in s.SelectedIndices )
+			MoveUpButton.Enabled = FileListView.SelectedIndices.Count != 0 && FileListView.Items.Count > 1 ;
+			foreach ( int index in FileListView.SelectedIndices )
 			{
 				if ( index == 0 )
-					DBasJumj59.Enabled = false ;
+					MoveUpButton.Enabled = false ;
 			}
 		}
 		
@@ -208,7 +208,7 @@ namespace FreeVideoToApp
 			
 			return DVDVideoSoft.Utils.FileUtils.GetMyVideoFolderPath ();
 			
-			return GetProvider().GetString(Defs.PN.OutputFolder) + ( AWyhgPFcun.Text.Contains(j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(2114)) ? "" : j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(2120) );
+			return GetProvider().GetString(Defs.PN.OutputFolder) + ( OutputFolderTextBox.Text.Contains(j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(2114)) ? "" : j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(2120) );
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -224,7 +224,7 @@ namespace FreeVideoToApp
 			if ( DVDVideoSoft.AppFx.DvsMain.Log.IsTraceEnabled )
 				DVDVideoSoft.AppFx.DvsMain.Log.Trace( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(2192) );
 			
-			tTghOZrWlx.DoAction( DVDVideoSoft.AppFxApi.Defs.ACT.OnFinalCultureChanged, this, null, null);
+			extender.DoAction( DVDVideoSoft.AppFxApi.Defs.ACT.OnFinalCultureChanged, this, null, null);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -237,8 +237,8 @@ namespace FreeVideoToApp
 			
 			// Only adjusts the frame once it has been initialized; ApplyThemeLabels adjusts it
 			// again.
-			if ( weEhKEFEv3.Initialized )
-				weEhKEFEv3.Adjust(themeLoader.IsBorderless, true);
+			if ( layoutAdjuster.Initialized )
+				layoutAdjuster.Adjust(themeLoader.IsBorderless, true);
 			
 			SetTheme(true);
 			ApplyThemeLabels(true);
@@ -246,7 +246,7 @@ namespace FreeVideoToApp
 			if ( DVDVideoSoft.AppFx.DvsMain.Log.IsTraceEnabled )
 				DVDVideoSoft.AppFx.DvsMain.Log.Trace( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(2344) );
 			
-			tTghOZrWlx.DoAction( DVDVideoSoft.AppFxApi.Defs.ACT.OnAppThemeChanged, this, themeLoader, null );
+			extender.DoAction( DVDVideoSoft.AppFxApi.Defs.ACT.OnAppThemeChanged, this, themeLoader, null );
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -263,7 +263,7 @@ namespace FreeVideoToApp
 			if ( DVDVideoSoft.AppFx.DvsMain.Log.IsTraceEnabled )
 				DVDVideoSoft.AppFx.DvsMain.Log.Trace( j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(2416) );
 			
-			tTghOZrWlx.DoAction( DVDVideoSoft.AppFxApi.Defs.ACT.OnProcessingCancelled , this, null, null );
+			extender.DoAction( DVDVideoSoft.AppFxApi.Defs.ACT.OnProcessingCancelled , this, null, null );
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -29,12 +29,12 @@ namespace FreeVideoToApp
             {
                 // The result is cached after the first read. It is set to false before the call,
                 // so an exception from the helper leaves it false and the check is not retried.
-                if (YiahNRALjF == null)
+                if (iTunesInstalled == null)
                 {
-                    YiahNRALjF = false;
+                    iTunesInstalled = false;
                     try
                     {
-                        YiahNRALjF = DVDVideoSoft.VideoUtils.iTunesHelper.IsITtunesInstalled;
+                        iTunesInstalled = DVDVideoSoft.VideoUtils.iTunesHelper.IsITtunesInstalled;
                     }
                     catch
                     {
@@ -42,7 +42,7 @@ namespace FreeVideoToApp
                 }
 
                 // Not null here: the branch above always assigns a value first.
-                return (bool)YiahNRALjF;
+                return (bool)iTunesInstalled;
             }
         }
         #endregion
@@ -77,32 +77,32 @@ namespace FreeVideoToApp
 
             // Only when the list holds exactly one category named "Video Frames" is the true flag
             // passed.
-            if (weEhKEFEv3.Initialized)
-                SetHelperFlag(weEhKEFEv3, sL3hJRuMxO.Categories.Count == 1 && sL3hJRuMxO.Categories[0] == "Video Frames");
+            if (layoutAdjuster.Initialized)
+                SetHelperFlag(layoutAdjuster, presets.Categories.Count == 1 && presets.Categories[0] == "Video Frames");
 
             CreateProgress().SetCaptionBase((string)GetConversionProgressText(), true);
 
             // The handler is detached before y() and attached again after it, so changes made in
             // between do not raise the selection handler.
-            RemoveComboSelectedIndexChanged(YhSsVQRP4M, new System.EventHandler(Category_OnSelectionChanged));
+            RemoveComboSelectedIndexChanged(ConversionCategoryBox, new System.EventHandler(Category_OnSelectionChanged));
             FillCategories();
-            AddComboSelectedIndexChanged(YhSsVQRP4M, new System.EventHandler(Category_OnSelectionChanged));
+            AddComboSelectedIndexChanged(ConversionCategoryBox, new System.EventHandler(Category_OnSelectionChanged));
 
-            if (weEhKEFEv3.Initialized)
+            if (layoutAdjuster.Initialized)
             {
-                SetHelperState(weEhKEFEv3, themeLoader.IsBorderless);
-                weEhKEFEv3.AdjustOnDpiChange();
+                SetHelperState(layoutAdjuster, themeLoader.IsBorderless);
+                layoutAdjuster.AdjustOnDpiChange();
             }
 
             if (Log.IsTraceEnabled)
                 Log.Trace("Main.SetCulture(): notifying the extender");
 
-            tTghOZrWlx.DoAction(DVDVideoSoft.AppFxApi.Defs.ACT.OnCultureChanged, this, hasShown, null);
+            extender.DoAction(DVDVideoSoft.AppFxApi.Defs.ACT.OnCultureChanged, this, hasShown, null);
 
             // The list's handler is raised again so that any existing rows refresh for the new
             // culture.
-            if (s.Items.Count > 0)
-                CNxjoyQ9W(s, new System.EventArgs());
+            if (FileListView.Items.Count > 0)
+                CNxjoyQ9W(FileListView, new System.EventArgs());
         }
 
         /// <summary>
@@ -114,8 +114,8 @@ namespace FreeVideoToApp
             // Nothing is applied, not even the base theme, until the theme has loaded.
             if (themeLoader.Loaded)
             {
-                s.BorderStyle = themeLoader.IsBorderless ? BorderStyle.None : BorderStyle.Fixed3D;
-                AWyhgPFcun.BorderStyle = themeLoader.IsBorderless ? BorderStyle.None : BorderStyle.Fixed3D;
+                FileListView.BorderStyle = themeLoader.IsBorderless ? BorderStyle.None : BorderStyle.Fixed3D;
+                OutputFolderTextBox.BorderStyle = themeLoader.IsBorderless ? BorderStyle.None : BorderStyle.Fixed3D;
                 base.SetTheme(createBackgrounds);
             }
         }
@@ -163,9 +163,9 @@ namespace FreeVideoToApp
             // An empty preset extension also qualifies, alongside an MP3 preset.
             bCreateItuneTrack &= isMp3 || SelectedPreset.Extension.ToLower() == "";
 
-            Xlth4w2Iyu = CreateProgress();
-            Xlth4w2Iyu.SetProgress(1);
-            Xlth4w2Iyu.SetTotalProgress(1);
+            progressDlg = CreateProgress();
+            progressDlg.SetProgress(1);
+            progressDlg.SetTotalProgress(1);
 
             Preset preset = SelectedPreset;
             if (Log.IsInfoEnabled) Log.Info(string.Format("Convert(items): preset={0}; description={1}", preset.Name, preset.Description));
@@ -183,12 +183,12 @@ namespace FreeVideoToApp
             {
                 // Returns null with no selection. Convert and GetMyListView use the result without
                 // a check.
-                if (sP3skuL7w1.SelectedItem == null)
+                if (ConversionPresetCombo.SelectedItem == null)
                 {
                     return null;
                 }
 
-                return (sP3skuL7w1.SelectedItem as CustomListItem<CustomListItemRow>).Object as Preset;
+                return (ConversionPresetCombo.SelectedItem as CustomListItem<CustomListItemRow>).Object as Preset;
             }
         }
 
@@ -213,9 +213,9 @@ namespace FreeVideoToApp
         /// <returns>The item, or null if not exactly one item is selected.</returns>
         ConversionItem GetSelectedItem()
         {
-            if (s.SelectedItems.Count == 1)
+            if (FileListView.SelectedItems.Count == 1)
             {
-                return (ConversionItem)s.SelectedItems[0].Tag;
+                return (ConversionItem)FileListView.SelectedItems[0].Tag;
             }
 
             return null;
@@ -249,7 +249,7 @@ namespace FreeVideoToApp
         ConversionItem GetItemFromIndex(int i, string ext, bool selOnly, List<string> addedNames)
         {
             // get the selected item if selOnly is true otherwise the normal item
-            ConversionItem item = (selOnly == true) ? (ConversionItem)this.s.SelectedItems[i].Tag : (ConversionItem)this.s.Items[i].Tag;
+            ConversionItem item = (selOnly == true) ? (ConversionItem)this.FileListView.SelectedItems[i].Tag : (ConversionItem)this.FileListView.Items[i].Tag;
 
             // update the item's out file name
             UpdateItem(item);
@@ -291,9 +291,9 @@ namespace FreeVideoToApp
         {
             // Matches items to selected rows by position, so the list must have the same order and
             // count as SelectedItems, as GetMyListView(true) produces.
-            for (int i = 0; i < this.s.SelectedItems.Count; i++)
+            for (int i = 0; i < this.FileListView.SelectedItems.Count; i++)
             {
-                this.s.SelectedItems[i].Tag = items[i];
+                this.FileListView.SelectedItems[i].Tag = items[i];
             }
         }
 
@@ -314,7 +314,7 @@ namespace FreeVideoToApp
             if (selOnly)
             {
                 // get the selected items
-                for (int i = 0; i < this.s.SelectedItems.Count; i++)
+                for (int i = 0; i < this.FileListView.SelectedItems.Count; i++)
                 {
                     items.Add(GetItemFromIndex(i, selectedPreset.Extension, selOnly, addedNames));
                     // Uses items[i] because items starts empty and gains exactly one entry per
@@ -325,7 +325,7 @@ namespace FreeVideoToApp
             else
             {
                 // get all the items
-                for (int i = 0; i < this.s.Items.Count; i++)
+                for (int i = 0; i < this.FileListView.Items.Count; i++)
                 {
                     items.Add(GetItemFromIndex(i, selectedPreset.Extension, selOnly, addedNames));
                     addedNames.Add(System.IO.Path.GetFileNameWithoutExtension(items[i].OutFileName));
@@ -345,7 +345,7 @@ namespace FreeVideoToApp
         public void AddItemToList(string fileName)
         {
             // refuse files that are already in the list
-            foreach (ListViewItem listItem in s.Items)
+            foreach (ListViewItem listItem in FileListView.Items)
             {
                 // Compares paths without regard to case, so the same file typed with different
                 // capitals is rejected as a duplicate.
@@ -375,9 +375,9 @@ namespace FreeVideoToApp
 
             try
             {
-                duration = I5kho37ApA.Duration;
+                duration = converter.Duration;
                 info.Duration = duration;
-                info.OriginalFrameRate = I5kho37ApA.OriginalFrameRate;
+                info.OriginalFrameRate = converter.OriginalFrameRate;
             }
             catch (Exception ex)
             {
@@ -408,7 +408,7 @@ namespace FreeVideoToApp
                 Log.Info(message.ToString());
             }
 
-            ListViewItem item = s.Items.Add(fileName, fileName, -1);
+            ListViewItem item = FileListView.Items.Add(fileName, fileName, -1);
             item.SubItems.Add(durationText);
 
             fileNameConvention.Extension = GetSelectedPresetExtension();
@@ -451,11 +451,11 @@ namespace FreeVideoToApp
 
             item.Tag = new ConversionItem(fileName, Path.GetFileName(fileName), info, audioTracks);
             // Records the index of the row just added.
-            G3OhvpEcb4 = item.Index;
+            playingIndex = item.Index;
 
             if (Log.IsTraceEnabled) Log.Trace("AddItemToList(): item added");
 
-            tTghOZrWlx.DoAction(DVDVideoSoft.AppFxApi.Defs.ACT.AddItem, this, null, null);
+            extender.DoAction(DVDVideoSoft.AppFxApi.Defs.ACT.AddItem, this, null, null);
         }
 
         #endregion
@@ -465,12 +465,12 @@ namespace FreeVideoToApp
         private void buttonChange_Click(object sender, System.EventArgs e)
         {
             // If the dialog is cancelled, the current output folder is kept.
-            if (GLthA5hY4j.ShowDialog() != DialogResult.OK)
+            if (OutputFolderBrowserDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            AWyhgPFcun.Text = GLthA5hY4j.SelectedPath;
-            TFZ6mmhWMlKVb3eRtVN(AWyhgPFcun);
+            OutputFolderTextBox.Text = OutputFolderBrowserDialog.SelectedPath;
+            TFZ6mmhWMlKVb3eRtVN(OutputFolderTextBox);
         }
 
         #endregion
@@ -484,22 +484,22 @@ namespace FreeVideoToApp
         /// <param name="selPreset">Preset to set.</param>
         void SelectPreset(Preset selPreset)
         {
-            int index = sP3skuL7w1.IndexOf(selPreset);
+            int index = ConversionPresetCombo.IndexOf(selPreset);
             if (index == -1)
             {
                 // A preset missing from both the current list and the full preset set is ignored.
-                if (sL3hJRuMxO.Presets.IndexOf(selPreset) == -1)
+                if (presets.Presets.IndexOf(selPreset) == -1)
                 {
                     return;
                 }
 
                 // Switching the category reloads the preset list, so the index is looked up again
                 // afterwards.
-                YhSsVQRP4M.SelectedIndex = GetFormatIndex(selPreset.Category);
-                index = sP3skuL7w1.IndexOf(selPreset);
+                ConversionCategoryBox.SelectedIndex = GetFormatIndex(selPreset.Category);
+                index = ConversionPresetCombo.IndexOf(selPreset);
             }
-            sP3skuL7w1.SelectedIndex = index;
-            RefreshControl(sP3skuL7w1);
+            ConversionPresetCombo.SelectedIndex = index;
+            RefreshControl(ConversionPresetCombo);
         }
 
         #endregion

@@ -49,7 +49,7 @@ namespace FreeVideoToApp
             // A non-null result that is true means the action was handled elsewhere. In that case
             // nothing is converted and the output folder is not created. A null result counts as
             // not handled.
-            object actionResult = tTghOZrWlx.DoAction(Defs.ACT.OnMainAction, this, GetMainActionParameter(), null);
+            object actionResult = extender.DoAction(Defs.ACT.OnMainAction, this, GetMainActionParameter(), null);
             bool handled = actionResult != null && (bool)actionResult;
             if (handled)
             {
@@ -64,7 +64,7 @@ namespace FreeVideoToApp
 
             // Chooses the progress style from the list's current selection. Line 109 overwrites it
             // once the real item count is known, so this value only lasts until then.
-            if (s.SelectedItems.Count > 1)
+            if (FileListView.SelectedItems.Count > 1)
             {
                 CreateProgress().DisplayMode = ProgressDisplayMode.ProgressDetailed;
             }
@@ -73,7 +73,7 @@ namespace FreeVideoToApp
                 CreateProgress().DisplayMode = ProgressDisplayMode.ProgressSimple;
             }
 
-            t3khDNCDVP = GetMyListView(false);
+            ConversionItemsList = GetMyListView(false);
 
             StringBuilder trackInfo = new StringBuilder();
             if (Log.IsDebugEnabled)
@@ -81,7 +81,7 @@ namespace FreeVideoToApp
                 Log.Debug("");
             }
 
-            foreach (ConversionItem item in t3khDNCDVP)
+            foreach (ConversionItem item in ConversionItemsList)
             {
                 // The builder is reused for each item. It is emptied first so each debug line
                 // describes only one item.
@@ -110,11 +110,11 @@ namespace FreeVideoToApp
                 Log.Trace("");
             }
 
-            tTghOZrWlx.DoAction(Defs.ACT.OnCreateConversionItems, this, t3khDNCDVP, null);
+            extender.DoAction(Defs.ACT.OnCreateConversionItems, this, ConversionItemsList, null);
             // The mode is decided again from the items actually built. For example, 3 items give
             // the detailed view and 1 item gives the simple view.
-            CreateProgress().DisplayMode = t3khDNCDVP.Count > 1 ? ProgressDisplayMode.ProgressDetailed : ProgressDisplayMode.ProgressSimple;
-            Convert(t3khDNCDVP);
+            CreateProgress().DisplayMode = ConversionItemsList.Count > 1 ? ProgressDisplayMode.ProgressDetailed : ProgressDisplayMode.ProgressSimple;
+            Convert(ConversionItemsList);
             CreateProgress().ShowProgressForm(GetOutputFolder());
         }
 
@@ -137,8 +137,8 @@ namespace FreeVideoToApp
             DialogResult result;
             if (fileNames == null)
             {
-                result = YWvhyKiSwh.ShowDialog();
-                fileNames = YWvhyKiSwh.FileNames;
+                result = AddFilesDialog.ShowDialog();
+                fileNames = AddFilesDialog.FileNames;
             }
             else
             {
@@ -155,9 +155,9 @@ namespace FreeVideoToApp
                 // With more than 10 files, either new or in total, the list is hidden while
                 // filling so it is not redrawn for every item. It is always made visible again
                 // below, even after a cancel.
-                if (fileNames.Count > 10 || fileNames.Count + s.Items.Count > 10)
+                if (fileNames.Count > 10 || fileNames.Count + FileListView.Items.Count > 10)
                 {
-                    s.Visible = false;
+                    FileListView.Visible = false;
                 }
 
                 for (int i = 0; i < fileNames.Count; i++)
@@ -190,17 +190,17 @@ namespace FreeVideoToApp
                 }
             }
 
-            s.Visible = true;
+            FileListView.Visible = true;
             // The last item in the list gets selection and focus, and is scrolled into view. This
             // holds even when the dialog was cancelled.
-            if (s.Items.Count > 0)
+            if (FileListView.Items.Count > 0)
             {
-                s.SelectedItems.Clear();
-                s.Items[s.Items.Count - 1].Selected = true;
-                s.Select();
-                s.Items[s.Items.Count - 1].Focused = true;
-                s.EnsureVisible(s.Items.Count - 1);
-                weEhKEFEv3.SourceListColWidth();
+                FileListView.SelectedItems.Clear();
+                FileListView.Items[FileListView.Items.Count - 1].Selected = true;
+                FileListView.Select();
+                FileListView.Items[FileListView.Items.Count - 1].Focused = true;
+                FileListView.EnsureVisible(FileListView.Items.Count - 1);
+                layoutAdjuster.SourceListColWidth();
             }
 
             Cursor.Current = Cursors.Default;
@@ -215,7 +215,7 @@ namespace FreeVideoToApp
                 Log.Trace("");
             }
 
-            tTghOZrWlx.DoAction(Defs.ACT.ItemsChanged, this, null, null);
+            extender.DoAction(Defs.ACT.ItemsChanged, this, null, null);
         }
 
         /// <summary>
@@ -223,10 +223,10 @@ namespace FreeVideoToApp
         /// </summary>
         private void UpdatePlayingIndex()
         {
-            G3OhvpEcb4 = -1;
-            if (s.Items.Count != 0 && s.SelectedItems.Count == 1)
+            playingIndex = -1;
+            if (FileListView.Items.Count != 0 && FileListView.SelectedItems.Count == 1)
             {
-                G3OhvpEcb4 = s.SelectedItems[0].Index;
+                playingIndex = FileListView.SelectedItems[0].Index;
             }
 
             UpdatePlayerControls();
@@ -237,53 +237,53 @@ namespace FreeVideoToApp
         /// </summary>
         private void RemoveSelected_Click(object sender, EventArgs e)
         {
-            s.BeginUpdate();
+            FileListView.BeginUpdate();
             // The count is read before removal starts, because the selected collection shrinks as
             // items are removed.
-            int selectedCount = s.SelectedItems.Count;
+            int selectedCount = FileListView.SelectedItems.Count;
             // EndUpdate must pair with BeginUpdate on every path, including this early exit.
             if (selectedCount < 1)
             {
-                s.EndUpdate();
+                FileListView.EndUpdate();
                 return;
             }
 
-            int index = s.SelectedItems[0].Index;
+            int index = FileListView.SelectedItems[0].Index;
             // Removing always takes the first selected item, since each removal shifts the rest of
             // the selection forward.
             for (int i = 0; i < selectedCount; i++)
             {
                 // If the item being removed is the file now open for playback, the play handler is
                 // called with the play button first, before the item goes.
-                if (string.Equals(JHqhFLDsCx.FileName, s.SelectedItems[0].Name))
+                if (string.Equals(audioPlayer.FileName, FileListView.SelectedItems[0].Name))
                 {
-                    PlayAudio_Click(w, new EventArgs());
+                    PlayAudio_Click(PlayToolStripMenuItem, new EventArgs());
                 }
 
-                s.SelectedItems[0].Remove();
+                FileListView.SelectedItems[0].Remove();
             }
 
-            if (s.Focused && s.FocusedItem != null)
+            if (FileListView.Focused && FileListView.FocusedItem != null)
             {
-                s.FocusedItem.Selected = true;
-                s.FocusedItem.EnsureVisible();
+                FileListView.FocusedItem.Selected = true;
+                FileListView.FocusedItem.EnsureVisible();
             }
-            else if (s.Items.Count != 0)
+            else if (FileListView.Items.Count != 0)
             {
                 // The first removed index may now be past the end of the list. Clamping it to the
                 // last item keeps a nearby item selected.
-                if (index >= s.Items.Count)
+                if (index >= FileListView.Items.Count)
                 {
-                    index = s.Items.Count - 1;
+                    index = FileListView.Items.Count - 1;
                 }
 
-                s.Items[index].Focused = true;
-                s.Items[index].Selected = true;
+                FileListView.Items[index].Focused = true;
+                FileListView.Items[index].Selected = true;
             }
 
-            s.Select();
-            s.EndUpdate();
-            weEhKEFEv3.SourceListColWidth();
+            FileListView.Select();
+            FileListView.EndUpdate();
+            layoutAdjuster.SourceListColWidth();
             // The playing index is set again from the new selection, because the indices have
             // shifted.
             UpdatePlayingIndex();
@@ -293,7 +293,7 @@ namespace FreeVideoToApp
                 Log.Trace("");
             }
 
-            tTghOZrWlx.DoAction(Defs.ACT.ItemsChanged, this, null, null);
+            extender.DoAction(Defs.ACT.ItemsChanged, this, null, null);
         }
 
         /// <summary>
@@ -302,14 +302,14 @@ namespace FreeVideoToApp
         private void StopAudio_Click(object sender, EventArgs e)
         {
             // The player is stopped and disposed before the list is redrawn.
-            X1esmPugjc.Stop();
-            X1esmPugjc.Dispose();
-            s.Refresh(false);
+            PlayerTimer.Stop();
+            PlayerTimer.Dispose();
+            FileListView.Refresh(false);
             // The play image is restored only when a file was actually open.
-            if (JHqhFLDsCx.IsOpen)
+            if (audioPlayer.IsOpen)
             {
-                JHqhFLDsCx.Close();
-                w.Image = global::FreeVideoToApp.Resources.Images.x16.play;
+                audioPlayer.Close();
+                PlayToolStripMenuItem.Image = global::FreeVideoToApp.Resources.Images.x16.play;
             }
         }
 
@@ -337,8 +337,8 @@ namespace FreeVideoToApp
         private void ClearList_Click(object sender, EventArgs e)
         {
             // Clearing the list does not stop a preview that is already playing.
-            s.Items.Clear();
-            weEhKEFEv3.SourceListColWidth();
+            FileListView.Items.Clear();
+            layoutAdjuster.SourceListColWidth();
             UpdatePlayingIndex();
         }
 
@@ -347,14 +347,14 @@ namespace FreeVideoToApp
         /// </summary>
         private void ExportMenuItem_Click(object sender, EventArgs e)
         {
-            if (nQpsBEs4I5.ShowDialog(this) == DialogResult.OK)
+            if (SaveDlg.ShowDialog(this) == DialogResult.OK)
             {
                 // Each line of the export holds the item's Name, in list order.
-                StreamWriter sw = new StreamWriter(nQpsBEs4I5.FileName);
+                StreamWriter sw = new StreamWriter(SaveDlg.FileName);
                 StringBuilder buf = new StringBuilder();
-                for (int i = 0; i < s.Items.Count; i++)
+                for (int i = 0; i < FileListView.Items.Count; i++)
                 {
-                    buf.AppendLine(s.Items[i].Name);
+                    buf.AppendLine(FileListView.Items[i].Name);
                 }
                 // The whole text is built in memory first, then written in one call.
                 try

@@ -28,7 +28,7 @@ namespace FreeVideoToApp
 		{
 			// The list file is read only after the user confirms the dialog; cancelling leaves the
 			// current list untouched.
-			if (MkPs2QqrNp.ShowDialog(this) != DialogResult.OK)
+			if (LoadDlg.ShowDialog(this) != DialogResult.OK)
 				return;
 
 			// Loading a list replaces the current contents, so the list is cleared before any line
@@ -37,7 +37,7 @@ namespace FreeVideoToApp
 
 			StringBuilder failStr = new StringBuilder();
 
-			StreamReader reader = new StreamReader(MkPs2QqrNp.FileName);
+			StreamReader reader = new StreamReader(LoadDlg.FileName);
 			String temp;
 			// Reading stops at the first empty line as well as at end of file, so entries after a
 			// blank line are never added.
@@ -78,7 +78,7 @@ namespace FreeVideoToApp
 		private void OutputTextboxTextChanged(Object o, EventArgs e)
 		{
 			if (!OutputTextboxValidation())
-				AWyhgPFcun.Focus();
+				OutputFolderTextBox.Focus();
 		}
 
 		// OutputTextboxValidation - check existance and access rights
@@ -91,51 +91,51 @@ namespace FreeVideoToApp
 
 			// The comparison ignores case, so a path that differs from the stored one only in
 			// letter case is accepted without further checks.
-			if (String.Compare(oldPath, AWyhgPFcun.Text, true) == 0)
+			if (String.Compare(oldPath, OutputFolderTextBox.Text, true) == 0)
 				return true;
 
 			try
 			{
 				// The return value is ignored; the call only serves to raise ArgumentException for
 				// malformed paths, which restores the previous folder.
-				Directory.Exists(AWyhgPFcun.Text);
+				Directory.Exists(OutputFolderTextBox.Text);
 			}
 			catch (ArgumentException ex)
 			{
 				if (Log.IsErrorEnabled)
 					Log.Error("exception while validate path", ex, "initial ABLue");
-				AWyhgPFcun.Text = oldPath;
+				OutputFolderTextBox.Text = oldPath;
 				return false;
 			}
 
 			// An empty or missing folder falls back to the stored path before the access check
 			// runs.
-			if (String.Equals(AWyhgPFcun.Text, "") || !Directory.Exists(AWyhgPFcun.Text))
+			if (String.Equals(OutputFolderTextBox.Text, "") || !Directory.Exists(OutputFolderTextBox.Text))
 			{
-				AWyhgPFcun.Text = oldPath;
+				OutputFolderTextBox.Text = oldPath;
 			}
 
-			if (!AWyhgPFcun.Text.StartsWith(@"%personal%"))
-				AWyhgPFcun.Text += "";
+			if (!OutputFolderTextBox.Text.StartsWith(@"%personal%"))
+				OutputFolderTextBox.Text += "";
 
 			sPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
 			// check current folder access rights
-			if (!DVDVideoSoft.Utils.FileUtils.CreateDirectoryWithAlternate(AWyhgPFcun.Text, sPath))
+			if (!DVDVideoSoft.Utils.FileUtils.CreateDirectoryWithAlternate(OutputFolderTextBox.Text, sPath))
 			{
 				if (!SetDefaultOutputFolder(sPath))
 				{
 					return false;
 				}
 				GetProvider().Set(PN.OutputFolder, sPath);
-				AWyhgPFcun.Text = sPath;
+				OutputFolderTextBox.Text = sPath;
 				return false;
 			}
 
 			// The folder is stored in both the settings provider and the registry only when
 			// validation succeeds.
-			GetProvider().Set(PN.OutputFolder, AWyhgPFcun.Text);
-			registry.SetValueSafe(PN.OutputFolder.ToString(), AWyhgPFcun.Text);
+			GetProvider().Set(PN.OutputFolder, OutputFolderTextBox.Text);
+			registry.SetValueSafe(PN.OutputFolder.ToString(), OutputFolderTextBox.Text);
 
 			return true;
 		}
@@ -151,7 +151,7 @@ namespace FreeVideoToApp
 		private void MainWindowActivated(Object sender, EventArgs e)
 		{
 			if (Log.IsTraceEnabled) Log.Trace("Activated");
-			tTghOZrWlx.DoAction(ACT.CheckButtonsState, null, null, null);
+			extender.DoAction(ACT.CheckButtonsState, null, null, null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -174,7 +174,7 @@ namespace FreeVideoToApp
 			}
 			for (int i = 0; i < temps.Length; i++)
 			{
-				if (YWvhyKiSwh.Filter.Contains(Path.GetExtension(temps[i]).ToLower()))
+				if (AddFilesDialog.Filter.Contains(Path.GetExtension(temps[i]).ToLower()))
 				{
 					try
 					{
@@ -186,9 +186,9 @@ namespace FreeVideoToApp
 					}
 				}
 			}
-			if (s.Items.Count > 0)
-				s.EnsureVisible(s.Items.Count - 1);
-			weEhKEFEv3.SourceListColWidth();
+			if (FileListView.Items.Count > 0)
+				FileListView.EnsureVisible(FileListView.Items.Count - 1);
+			layoutAdjuster.SourceListColWidth();
 			UpdateButtonsState();
 		}
 
@@ -201,45 +201,45 @@ namespace FreeVideoToApp
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MoveBeforeSelectedItem(Object o, EventArgs e)
 		{
-			s.SuspendLayout();
+			FileListView.SuspendLayout();
 
 			// Moving up is refused when the first selected item is already at the top, so index -
 			// 1 never goes below zero.
-			if (s.SelectedIndices.Count != 0 && s.SelectedIndices[0] < 1)
+			if (FileListView.SelectedIndices.Count != 0 && FileListView.SelectedIndices[0] < 1)
 			{
-				s.Focus();
-				s.ResumeLayout();
+				FileListView.Focus();
+				FileListView.ResumeLayout();
 				return;
 			}
 
-			foreach (int index in s.SelectedIndices)
+			foreach (int index in FileListView.SelectedIndices)
 			{
-				ListViewItem vi = s.Items[index].Clone() as ListViewItem;
-				s.Items[index] = s.Items[index - 1].Clone() as ListViewItem;
-				s.Items[index - 1] = vi;
-				s.Focus();
-				s.Items[index].Selected = false;
-				DeactivateCheckerProperty(s.Items[index - 1], true);
-				s.Items[index - 1].Selected = true;
-				RefreshItem(s.Items[index - 1]);
+				ListViewItem vi = FileListView.Items[index].Clone() as ListViewItem;
+				FileListView.Items[index] = FileListView.Items[index - 1].Clone() as ListViewItem;
+				FileListView.Items[index - 1] = vi;
+				FileListView.Focus();
+				FileListView.Items[index].Selected = false;
+				DeactivateCheckerProperty(FileListView.Items[index - 1], true);
+				FileListView.Items[index - 1].Selected = true;
+				RefreshItem(FileListView.Items[index - 1]);
 			}
 
-			s.ResumeLayout();
+			FileListView.ResumeLayout();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MoveDownSelectedItem(Object o, EventArgs e)
 		{
-			s.SuspendLayout();
+			FileListView.SuspendLayout();
 
-			int nSelectedCount = s.SelectedIndices.Count;
+			int nSelectedCount = FileListView.SelectedIndices.Count;
 
 			// Moving down is refused when the last selected item is at the bottom, so index + 1
 			// stays in range.
-			if (nSelectedCount != 0 && s.SelectedIndices[nSelectedCount - 1] > s.Items.Count - 2)
+			if (nSelectedCount != 0 && FileListView.SelectedIndices[nSelectedCount - 1] > FileListView.Items.Count - 2)
 			{
-				s.Focus();
-				s.ResumeLayout();
+				FileListView.Focus();
+				FileListView.ResumeLayout();
 				return;
 			}
 
@@ -247,18 +247,18 @@ namespace FreeVideoToApp
 			// waiting to be processed.
 			for (int i = nSelectedCount - 1; i >= 0; i--)
 			{
-				int index = s.SelectedIndices[i];
-				ListViewItem vi = s.Items[index].Clone() as ListViewItem;
-				s.Items[index] = s.Items[index + 1].Clone() as ListViewItem;
-				s.Items[index + 1] = vi;
-				s.Focus();
-				s.Items[index].Selected = false;
-				DeactivateCheckerProperty(s.Items[index + 1], true);
-				s.Items[index + 1].Selected = true;
-				RefreshItem(s.Items[index + 1]);
+				int index = FileListView.SelectedIndices[i];
+				ListViewItem vi = FileListView.Items[index].Clone() as ListViewItem;
+				FileListView.Items[index] = FileListView.Items[index + 1].Clone() as ListViewItem;
+				FileListView.Items[index + 1] = vi;
+				FileListView.Focus();
+				FileListView.Items[index].Selected = false;
+				DeactivateCheckerProperty(FileListView.Items[index + 1], true);
+				FileListView.Items[index + 1].Selected = true;
+				RefreshItem(FileListView.Items[index + 1]);
 			}
 
-			s.ResumeLayout();
+			FileListView.ResumeLayout();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -268,23 +268,23 @@ namespace FreeVideoToApp
 			if (editor == null)
 				return;
 
-			int categoryIndex = YhSsVQRP4M.SelectedIndex;
-			int presetIndex = sP3skuL7w1.SelectedIndex;
+			int categoryIndex = ConversionCategoryBox.SelectedIndex;
+			int presetIndex = ConversionPresetCombo.SelectedIndex;
 
-			LkOh8yoil8.Set(editor.CapabilityKey, CreateAVConverter().GetCapability());
+			tempProvider.Set(editor.CapabilityKey, CreateAVConverter().GetCapability());
 
-			if (!(tTghOZrWlx is DummyExtender) && !LkOh8yoil8.ContainsKey(editor.ExtenderKey))
+			if (!(extender is DummyExtender) && !tempProvider.ContainsKey(editor.ExtenderKey))
 			{
-				LkOh8yoil8.Set(editor.ExtenderKey, tTghOZrWlx);
+				tempProvider.Set(editor.ExtenderKey, extender);
 			}
 
-			editor.Presets = sL3hJRuMxO;
+			editor.Presets = presets;
 
 			Preset preSelected = null;
 
-			if (sP3skuL7w1.SelectedItem != null)
+			if (ConversionPresetCombo.SelectedItem != null)
 			{
-				preSelected = (sP3skuL7w1.SelectedItem as CustomListItem<CustomListItemRow>).Object as Preset;
+				preSelected = (ConversionPresetCombo.SelectedItem as CustomListItem<CustomListItemRow>).Object as Preset;
 			}
 			else
 			{
@@ -293,36 +293,36 @@ namespace FreeVideoToApp
 
 			Preset pOut;
 
-			if (editor.ShowModal(this, LkOh8yoil8, preSelected, out pOut))
+			if (editor.ShowModal(this, tempProvider, preSelected, out pOut))
 			{
-				sL3hJRuMxO = editor.Presets;
-				sL3hJRuMxO.Save();
+				presets = editor.Presets;
+				presets.Save();
 
-				FillPresets(YhSsVQRP4M.SelectedIndex);
-				YhSsVQRP4M.Items.Clear();
+				FillPresets(ConversionCategoryBox.SelectedIndex);
+				ConversionCategoryBox.Items.Clear();
 
-				foreach (String s in sL3hJRuMxO.Categories)
+				foreach (String s in presets.Categories)
 				{
-					YhSsVQRP4M.Items.Add(s);
+					ConversionCategoryBox.Items.Add(s);
 				}
 
 				// Editing can remove categories; an out-of-range index falls back to the first
 				// category.
-				if (categoryIndex >= YhSsVQRP4M.Items.Count)
+				if (categoryIndex >= ConversionCategoryBox.Items.Count)
 					categoryIndex = 0;
 
 				FillFormatCombo();
-				YhSsVQRP4M.SelectedIndex = categoryIndex;
+				ConversionCategoryBox.SelectedIndex = categoryIndex;
 
 				// Index 0 is not restored from the old selection, but the else branch selects it
 				// anyway when the list has items.
-				if (presetIndex < sP3skuL7w1.Items.Count && presetIndex > 0)
-					sP3skuL7w1.SelectedIndex = presetIndex;
+				if (presetIndex < ConversionPresetCombo.Items.Count && presetIndex > 0)
+					ConversionPresetCombo.SelectedIndex = presetIndex;
 				else
-					sP3skuL7w1.SelectedIndex = sP3skuL7w1.Items.Count > 0 ? 0 : -1;
+					ConversionPresetCombo.SelectedIndex = ConversionPresetCombo.Items.Count > 0 ? 0 : -1;
 
-				sP3skuL7w1.Refresh();
-				YhSsVQRP4M.Refresh();
+				ConversionPresetCombo.Refresh();
+				ConversionCategoryBox.Refresh();
 			}
 
 			// The returned preset is selected even when the editor reports no change.

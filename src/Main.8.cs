@@ -22,389 +22,389 @@ namespace FreeVideoToApp
 			// Components built on this container (the context menu, both timers, the tooltip) are
 			// disposed along with it. Controls are not added to it; they are owned through the
 			// form's control collection instead.
-			this.naMhaDrgVH = new System.ComponentModel.Container();
+			this.components = new System.ComponentModel.Container();
 			// Resources keyed to this form are applied to each component below, so a renamed field
 			// must keep its resource keys in step or it loses its stored layout and text.
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Main));
-			this.GLthA5hY4j = new System.Windows.Forms.FolderBrowserDialog();
-			this.YWvhyKiSwh = new System.Windows.Forms.OpenFileDialog();
+			this.OutputFolderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
+			this.AddFilesDialog = new System.Windows.Forms.OpenFileDialog();
 			// Every component is created before any is configured, because the menu's item list,
 			// the list view's columns and the tooltip assignments refer to objects built further
 			// down.
-			this.eQUsrGMmdq = new System.Windows.Forms.ContextMenuStrip(this.naMhaDrgVH);
-			this.v = new System.Windows.Forms.ToolStripMenuItem();
-			this.ubbsLRsnkC = new System.Windows.Forms.ToolStripSeparator();
-			this.rr4sH7UTPt = new System.Windows.Forms.ToolStripMenuItem();
-			this.EuusYQNfOO = new System.Windows.Forms.ToolStripMenuItem();
-			this.lKHsd4X2YU = new System.Windows.Forms.ToolStripMenuItem();
-			this.JF0s3akFly = new System.Windows.Forms.ToolStripSeparator();
-			this.ln4s71kl2Q = new System.Windows.Forms.ToolStripMenuItem();
-			this.JXCsPaHbgj = new System.Windows.Forms.ToolStripSeparator();
-			this.aiFsRJY9lp = new System.Windows.Forms.ToolStripMenuItem();
-			this.KVUs6isEfO = new System.Windows.Forms.ToolStripMenuItem();
-			this.Ma1sEeoegI = new System.Windows.Forms.ToolStripSeparator();
-			this.w = new System.Windows.Forms.ToolStripMenuItem();
-			this.BImsTQ8SYH = new System.Windows.Forms.ToolStripSeparator();
-			this.OCtsu7AOo3 = new System.Windows.Forms.ToolStripMenuItem();
-			this.q4hsiMMScD = new System.Windows.Forms.ToolStripMenuItem();
-			this.H6csxrwnCC = new System.Windows.Forms.ToolStripMenuItem();
-			this.nQpsBEs4I5 = new System.Windows.Forms.SaveFileDialog();
-			this.MkPs2QqrNp = new System.Windows.Forms.OpenFileDialog();
-			this.fDCs13ciud = new System.Windows.Forms.Timer(this.naMhaDrgVH);
-			this.RMPsbrcHjX = new System.Windows.Forms.ToolTip(this.naMhaDrgVH);
-			this.O9JsSy1bnf = new System.Windows.Forms.Button();
-			this.DBasJumj59 = new System.Windows.Forms.Button();
-			this.gicsotoCX5 = new System.Windows.Forms.Button();
-			this.r = new System.Windows.Forms.Button();
-			this.eT5sOX6W1Q = new System.Windows.Forms.Button();
-			this.X1esmPugjc = new System.Windows.Forms.Timer(this.naMhaDrgVH);
-			this.gVFsN8hQ1p = new System.Windows.Forms.Label();
-			this.sP3skuL7w1 = new DVDVideoSoft.Controls.DoubleCombo();
-			this.YhSsVQRP4M = new System.Windows.Forms.ComboBox();
-			this.HOlsWjFBgh = new System.Windows.Forms.Label();
-			this.FkyssixWoi = new System.Windows.Forms.Label();
-			this.t = new System.Windows.Forms.Button();
-			this.s = new DVDVideoSoft.Controls.SkinListView();
-			this.jJOhXLCH6m = new System.Windows.Forms.ColumnHeader();
-			this.AGshIF0Ts8 = new System.Windows.Forms.ColumnHeader();
-			this.aYAhwewZ9O = new System.Windows.Forms.Button();
-			this.rluhQSemZF = new System.Windows.Forms.Button();
-			this.q = new System.Windows.Forms.Button();
-			this.AWyhgPFcun = new System.Windows.Forms.TextBox();
-			this.rmYshPawZg = new System.Windows.Forms.Button();
-			this.hoZserKmIS = new System.Windows.Forms.Button();
-			this.u = new System.Windows.Forms.Label();
+			this.ItemsContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.AddFilesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.AddFilesSeparator = new System.Windows.Forms.ToolStripSeparator();
+			this.RemoveAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.RemoveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.FirstAudioTrackToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.AudioTrackSeparator = new System.Windows.Forms.ToolStripSeparator();
+			this.TagsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.ListSeparator = new System.Windows.Forms.ToolStripSeparator();
+			this.SaveListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.LoadListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.PlaySeparator = new System.Windows.Forms.ToolStripSeparator();
+			this.PlayToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.SelectionSeparator = new System.Windows.Forms.ToolStripSeparator();
+			this.SelectAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.InvertSelectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.OpenFileFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.SaveDlg = new System.Windows.Forms.SaveFileDialog();
+			this.LoadDlg = new System.Windows.Forms.OpenFileDialog();
+			this.UpdateTimer = new System.Windows.Forms.Timer(this.components);
+			this.ButtonsToolTip = new System.Windows.Forms.ToolTip(this.components);
+			this.EditPresetButton = new System.Windows.Forms.Button();
+			this.MoveUpButton = new System.Windows.Forms.Button();
+			this.MoveDownButton = new System.Windows.Forms.Button();
+			this.OptionsButton = new System.Windows.Forms.Button();
+			this.OpenOutputFolderButton = new System.Windows.Forms.Button();
+			this.PlayerTimer = new System.Windows.Forms.Timer(this.components);
+			this.OutputHintLabel = new System.Windows.Forms.Label();
+			this.ConversionPresetCombo = new DVDVideoSoft.Controls.DoubleCombo();
+			this.ConversionCategoryBox = new System.Windows.Forms.ComboBox();
+			this.FormatLabel = new System.Windows.Forms.Label();
+			this.DropHintLabel = new System.Windows.Forms.Label();
+			this.RemoveAllButton = new System.Windows.Forms.Button();
+			this.FileListView = new DVDVideoSoft.Controls.SkinListView();
+			this.FileNameColumnHeader = new System.Windows.Forms.ColumnHeader();
+			this.FileInfoColumnHeader = new System.Windows.Forms.ColumnHeader();
+			this.RemoveButton = new System.Windows.Forms.Button();
+			this.AddFilesButton = new System.Windows.Forms.Button();
+			this.ConvertButton = new System.Windows.Forms.Button();
+			this.OutputFolderTextBox = new System.Windows.Forms.TextBox();
+			this.TagsButton = new System.Windows.Forms.Button();
+			this.BrowseOutputFolderButton = new System.Windows.Forms.Button();
+			this.OutputFolderLabel = new System.Windows.Forms.Label();
 			// This call and the next run after every field exists and before any property is set;
 			// the closing calls at the end of the method pair with them.
-			SuspendControlLayout(this.eQUsrGMmdq);
+			SuspendControlLayout(this.ItemsContextMenu);
 			SuspendControlLayout(this);
 			// 
-			// YWvhyKiSwh
+			// AddFilesDialog
 			// 
-			mNpnPTZZO0EjPjrb8dE(this.YWvhyKiSwh, true);
-			rbqw1aZMyF9D9swxN6Q(this.YWvhyKiSwh, true);
+			mNpnPTZZO0EjPjrb8dE(this.AddFilesDialog, true);
+			rbqw1aZMyF9D9swxN6Q(this.AddFilesDialog, true);
 			// 
-			// eQUsrGMmdq
+			// ItemsContextMenu
 			// 
-			JIaEVCZC0HQjgGCx55d(GetToolStripItems(this.eQUsrGMmdq), new System.Windows.Forms.ToolStripItem[]
+			JIaEVCZC0HQjgGCx55d(GetToolStripItems(this.ItemsContextMenu), new System.Windows.Forms.ToolStripItem[]
 			{
-				this.v,
-				this.ubbsLRsnkC,
-				this.rr4sH7UTPt,
-				this.EuusYQNfOO,
-				this.lKHsd4X2YU,
-				this.JF0s3akFly,
-				this.ln4s71kl2Q,
-				this.JXCsPaHbgj,
-				this.aiFsRJY9lp,
-				this.KVUs6isEfO,
-				this.Ma1sEeoegI,
-				this.w,
-				this.BImsTQ8SYH,
-				this.OCtsu7AOo3,
-				this.q4hsiMMScD,
-				this.H6csxrwnCC
+				this.AddFilesToolStripMenuItem,
+				this.AddFilesSeparator,
+				this.RemoveAllToolStripMenuItem,
+				this.RemoveToolStripMenuItem,
+				this.FirstAudioTrackToolStripMenuItem,
+				this.AudioTrackSeparator,
+				this.TagsToolStripMenuItem,
+				this.ListSeparator,
+				this.SaveListToolStripMenuItem,
+				this.LoadListToolStripMenuItem,
+				this.PlaySeparator,
+				this.PlayToolStripMenuItem,
+				this.SelectionSeparator,
+				this.SelectAllToolStripMenuItem,
+				this.InvertSelectionToolStripMenuItem,
+				this.OpenFileFolderToolStripMenuItem
 			});
-			mh4OCXZijdN65imZ8Jr(this.eQUsrGMmdq, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4484));
-			bg8XgqZdDJv8aQdu50V(resources, this.eQUsrGMmdq, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4520));
+			mh4OCXZijdN65imZ8Jr(this.ItemsContextMenu, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4484));
+			bg8XgqZdDJv8aQdu50V(resources, this.ItemsContextMenu, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4520));
 			// The handler takes a CancelEventHandler, so it can stop the menu from opening, for
 			// example when there is nothing under the cursor.
-			wYFdHeZ8W9CYtUoxiel(this.eQUsrGMmdq, new System.ComponentModel.CancelEventHandler(this.ItemsContextMenu_Opening));
+			wYFdHeZ8W9CYtUoxiel(this.ItemsContextMenu, new System.ComponentModel.CancelEventHandler(this.ItemsContextMenu_Opening));
 			// 
-			// v
+			// AddFilesToolStripMenuItem
 			// 
-			bk(this.v, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4556));
-			bg8XgqZdDJv8aQdu50V(resources, this.v, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4592));
+			bk(this.AddFilesToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4556));
+			bg8XgqZdDJv8aQdu50V(resources, this.AddFilesToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4592));
 			// This menu item and the button set up below share one click handler, so both run the
 			// same action. A change to the handler affects both.
-			DewosKZaBlXaJDFiOYV(this.v, new System.EventHandler(this.AddFiles_Click));
+			DewosKZaBlXaJDFiOYV(this.AddFilesToolStripMenuItem, new System.EventHandler(this.AddFiles_Click));
 			// 
-			// ubbsLRsnkC
+			// AddFilesSeparator
 			// 
-			bk(this.ubbsLRsnkC, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4628));
-			bg8XgqZdDJv8aQdu50V(resources, this.ubbsLRsnkC, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4670));
+			bk(this.AddFilesSeparator, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4628));
+			bg8XgqZdDJv8aQdu50V(resources, this.AddFilesSeparator, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4670));
 			// 
-			// rr4sH7UTPt
+			// RemoveAllToolStripMenuItem
 			// 
-			bk(this.rr4sH7UTPt, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4712));
-			bg8XgqZdDJv8aQdu50V(resources, this.rr4sH7UTPt, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4750));
-			DewosKZaBlXaJDFiOYV(this.rr4sH7UTPt, new System.EventHandler(this.ClearList_Click));
+			bk(this.RemoveAllToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4712));
+			bg8XgqZdDJv8aQdu50V(resources, this.RemoveAllToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4750));
+			DewosKZaBlXaJDFiOYV(this.RemoveAllToolStripMenuItem, new System.EventHandler(this.ClearList_Click));
 			// 
-			// EuusYQNfOO
+			// RemoveToolStripMenuItem
 			// 
-			bk(this.EuusYQNfOO, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4788));
-			bg8XgqZdDJv8aQdu50V(resources, this.EuusYQNfOO, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4820));
+			bk(this.RemoveToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4788));
+			bg8XgqZdDJv8aQdu50V(resources, this.RemoveToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4820));
 			// This handler is shared with a button below.
-			DewosKZaBlXaJDFiOYV(this.EuusYQNfOO, new System.EventHandler(this.RemoveSelected_Click));
+			DewosKZaBlXaJDFiOYV(this.RemoveToolStripMenuItem, new System.EventHandler(this.RemoveSelected_Click));
 			// 
-			// lKHsd4X2YU
+			// FirstAudioTrackToolStripMenuItem
 			// 
-			bk(this.lKHsd4X2YU, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4852));
-			bg8XgqZdDJv8aQdu50V(resources, this.lKHsd4X2YU, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4890));
-			DewosKZaBlXaJDFiOYV(this.lKHsd4X2YU, new System.EventHandler(this.FirstAudioTrack_Click));
+			bk(this.FirstAudioTrackToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4852));
+			bg8XgqZdDJv8aQdu50V(resources, this.FirstAudioTrackToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4890));
+			DewosKZaBlXaJDFiOYV(this.FirstAudioTrackToolStripMenuItem, new System.EventHandler(this.FirstAudioTrack_Click));
 			// 
-			// JF0s3akFly
+			// AudioTrackSeparator
 			// 
-			bk(this.JF0s3akFly, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4928));
-			bg8XgqZdDJv8aQdu50V(resources, this.JF0s3akFly, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4970));
+			bk(this.AudioTrackSeparator, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4928));
+			bg8XgqZdDJv8aQdu50V(resources, this.AudioTrackSeparator, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(4970));
 			// 
-			// ln4s71kl2Q
+			// TagsToolStripMenuItem
 			// 
-			bk(this.ln4s71kl2Q, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5012));
-			bg8XgqZdDJv8aQdu50V(resources, this.ln4s71kl2Q, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5058));
+			bk(this.TagsToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5012));
+			bg8XgqZdDJv8aQdu50V(resources, this.TagsToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5058));
 			// This handler is shared with a button below.
-			DewosKZaBlXaJDFiOYV(this.ln4s71kl2Q, new System.EventHandler(this.Tags_Click));
+			DewosKZaBlXaJDFiOYV(this.TagsToolStripMenuItem, new System.EventHandler(this.Tags_Click));
 			// 
-			// JXCsPaHbgj
+			// ListSeparator
 			// 
-			bk(this.JXCsPaHbgj, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5104));
-			bg8XgqZdDJv8aQdu50V(resources, this.JXCsPaHbgj, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5146));
+			bk(this.ListSeparator, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5104));
+			bg8XgqZdDJv8aQdu50V(resources, this.ListSeparator, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5146));
 			// 
-			// aiFsRJY9lp
+			// SaveListToolStripMenuItem
 			// 
-			bk(this.aiFsRJY9lp, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5188));
-			bg8XgqZdDJv8aQdu50V(resources, this.aiFsRJY9lp, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5224));
-			DewosKZaBlXaJDFiOYV(this.aiFsRJY9lp, new System.EventHandler(this.ExportMenuItem_Click));
+			bk(this.SaveListToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5188));
+			bg8XgqZdDJv8aQdu50V(resources, this.SaveListToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5224));
+			DewosKZaBlXaJDFiOYV(this.SaveListToolStripMenuItem, new System.EventHandler(this.ExportMenuItem_Click));
 			// 
-			// KVUs6isEfO
+			// LoadListToolStripMenuItem
 			// 
-			bk(this.KVUs6isEfO, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5260));
-			bg8XgqZdDJv8aQdu50V(resources, this.KVUs6isEfO, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5314));
-			DewosKZaBlXaJDFiOYV(this.KVUs6isEfO, new System.EventHandler(this.BrowseButtonClick));
+			bk(this.LoadListToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5260));
+			bg8XgqZdDJv8aQdu50V(resources, this.LoadListToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5314));
+			DewosKZaBlXaJDFiOYV(this.LoadListToolStripMenuItem, new System.EventHandler(this.BrowseButtonClick));
 			// 
-			// Ma1sEeoegI
+			// PlaySeparator
 			// 
-			bk(this.Ma1sEeoegI, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5368));
-			bg8XgqZdDJv8aQdu50V(resources, this.Ma1sEeoegI, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5410));
+			bk(this.PlaySeparator, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5368));
+			bg8XgqZdDJv8aQdu50V(resources, this.PlaySeparator, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5410));
 			// 
-			// w
+			// PlayToolStripMenuItem
 			// 
-			bk(this.w, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5452));
-			bg8XgqZdDJv8aQdu50V(resources, this.w, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5498));
-			DewosKZaBlXaJDFiOYV(this.w, new System.EventHandler(this.PlayAudio_Click));
+			bk(this.PlayToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5452));
+			bg8XgqZdDJv8aQdu50V(resources, this.PlayToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5498));
+			DewosKZaBlXaJDFiOYV(this.PlayToolStripMenuItem, new System.EventHandler(this.PlayAudio_Click));
 			// 
-			// BImsTQ8SYH
+			// SelectionSeparator
 			// 
-			bk(this.BImsTQ8SYH, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5544));
-			bg8XgqZdDJv8aQdu50V(resources, this.BImsTQ8SYH, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5620));
+			bk(this.SelectionSeparator, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5544));
+			bg8XgqZdDJv8aQdu50V(resources, this.SelectionSeparator, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5620));
 			// 
-			// OCtsu7AOo3
+			// SelectAllToolStripMenuItem
 			// 
-			bk(this.OCtsu7AOo3, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5696));
-			bg8XgqZdDJv8aQdu50V(resources, this.OCtsu7AOo3, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5758));
-			DewosKZaBlXaJDFiOYV(this.OCtsu7AOo3, new System.EventHandler(this.SelectAll_Click));
+			bk(this.SelectAllToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5696));
+			bg8XgqZdDJv8aQdu50V(resources, this.SelectAllToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5758));
+			DewosKZaBlXaJDFiOYV(this.SelectAllToolStripMenuItem, new System.EventHandler(this.SelectAll_Click));
 			// 
-			// q4hsiMMScD
+			// InvertSelectionToolStripMenuItem
 			// 
-			bk(this.q4hsiMMScD, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5820));
-			bg8XgqZdDJv8aQdu50V(resources, this.q4hsiMMScD, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5884));
-			DewosKZaBlXaJDFiOYV(this.q4hsiMMScD, new System.EventHandler(this.InvertSelection_Click));
+			bk(this.InvertSelectionToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5820));
+			bg8XgqZdDJv8aQdu50V(resources, this.InvertSelectionToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5884));
+			DewosKZaBlXaJDFiOYV(this.InvertSelectionToolStripMenuItem, new System.EventHandler(this.InvertSelection_Click));
 			// 
-			// H6csxrwnCC
+			// OpenFileFolderToolStripMenuItem
 			// 
-			bk(this.H6csxrwnCC, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5948));
-			bg8XgqZdDJv8aQdu50V(resources, this.H6csxrwnCC, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6012));
-			DewosKZaBlXaJDFiOYV(this.H6csxrwnCC, new System.EventHandler(this.OpenFileFolder_Click));
+			bk(this.OpenFileFolderToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(5948));
+			bg8XgqZdDJv8aQdu50V(resources, this.OpenFileFolderToolStripMenuItem, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6012));
+			DewosKZaBlXaJDFiOYV(this.OpenFileFolderToolStripMenuItem, new System.EventHandler(this.OpenFileFolder_Click));
 			// 
-			// nQpsBEs4I5
+			// SaveDlg
 			// 
-			NwRlYyZRcw5B6iCavgY(this.nQpsBEs4I5, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6076));
-			bg8XgqZdDJv8aQdu50V(resources, this.nQpsBEs4I5, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6088));
+			NwRlYyZRcw5B6iCavgY(this.SaveDlg, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6076));
+			bg8XgqZdDJv8aQdu50V(resources, this.SaveDlg, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6088));
 			// 
-			// MkPs2QqrNp
+			// LoadDlg
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.MkPs2QqrNp, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6128));
+			bg8XgqZdDJv8aQdu50V(resources, this.LoadDlg, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6128));
 			// 
-			// fDCs13ciud
+			// UpdateTimer
 			// 
-			G0GSAwZ0Z35djFZXh3r(this.fDCs13ciud, new System.EventHandler(this.UpdateTimer_Tick));
+			G0GSAwZ0Z35djFZXh3r(this.UpdateTimer, new System.EventHandler(this.UpdateTimer_Tick));
 			// 
-			// O9JsSy1bnf
+			// EditPresetButton
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.O9JsSy1bnf, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6168));
-			mh4OCXZijdN65imZ8Jr(this.O9JsSy1bnf, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6208));
+			bg8XgqZdDJv8aQdu50V(resources, this.EditPresetButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6168));
+			mh4OCXZijdN65imZ8Jr(this.EditPresetButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6208));
 			// Each button gets its tooltip text from resources through the one shared ToolTip. A
 			// new button needs its own entry there to show a hint.
-			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.O9JsSy1bnf, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6248)));
-			WCJouhZPlXVDgj9Uk2D(this.O9JsSy1bnf, true);
-			oL8VuJZc4Iq8j5WVJ84(this.O9JsSy1bnf, new System.EventHandler(this.AddPresetButtonClick));
+			EYHZ4EZgAUNjrJ0SrN9(this.ButtonsToolTip, this.EditPresetButton, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6248)));
+			WCJouhZPlXVDgj9Uk2D(this.EditPresetButton, true);
+			oL8VuJZc4Iq8j5WVJ84(this.EditPresetButton, new System.EventHandler(this.AddPresetButtonClick));
 			// 
-			// DBasJumj59
+			// MoveUpButton
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.DBasJumj59, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6304));
-			mh4OCXZijdN65imZ8Jr(this.DBasJumj59, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6332));
-			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.DBasJumj59, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6360)));
-			WCJouhZPlXVDgj9Uk2D(this.DBasJumj59, true);
-			oL8VuJZc4Iq8j5WVJ84(this.DBasJumj59, new System.EventHandler(this.MoveBeforeSelectedItem));
+			bg8XgqZdDJv8aQdu50V(resources, this.MoveUpButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6304));
+			mh4OCXZijdN65imZ8Jr(this.MoveUpButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6332));
+			EYHZ4EZgAUNjrJ0SrN9(this.ButtonsToolTip, this.MoveUpButton, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6360)));
+			WCJouhZPlXVDgj9Uk2D(this.MoveUpButton, true);
+			oL8VuJZc4Iq8j5WVJ84(this.MoveUpButton, new System.EventHandler(this.MoveBeforeSelectedItem));
 			// 
-			// gicsotoCX5
+			// MoveDownButton
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.gicsotoCX5, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6404));
-			mh4OCXZijdN65imZ8Jr(this.gicsotoCX5, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6436));
-			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.gicsotoCX5, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6468)));
-			WCJouhZPlXVDgj9Uk2D(this.gicsotoCX5, true);
-			oL8VuJZc4Iq8j5WVJ84(this.gicsotoCX5, new System.EventHandler(this.MoveDownSelectedItem));
+			bg8XgqZdDJv8aQdu50V(resources, this.MoveDownButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6404));
+			mh4OCXZijdN65imZ8Jr(this.MoveDownButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6436));
+			EYHZ4EZgAUNjrJ0SrN9(this.ButtonsToolTip, this.MoveDownButton, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6468)));
+			WCJouhZPlXVDgj9Uk2D(this.MoveDownButton, true);
+			oL8VuJZc4Iq8j5WVJ84(this.MoveDownButton, new System.EventHandler(this.MoveDownSelectedItem));
 			// 
-			// r
+			// OptionsButton
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.r, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6516));
-			mh4OCXZijdN65imZ8Jr(this.r, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6544));
-			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.r, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6572)));
-			WCJouhZPlXVDgj9Uk2D(this.r, true);
-			oL8VuJZc4Iq8j5WVJ84(this.r, new System.EventHandler(this.Options_Click));
+			bg8XgqZdDJv8aQdu50V(resources, this.OptionsButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6516));
+			mh4OCXZijdN65imZ8Jr(this.OptionsButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6544));
+			EYHZ4EZgAUNjrJ0SrN9(this.ButtonsToolTip, this.OptionsButton, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6572)));
+			WCJouhZPlXVDgj9Uk2D(this.OptionsButton, true);
+			oL8VuJZc4Iq8j5WVJ84(this.OptionsButton, new System.EventHandler(this.Options_Click));
 			// 
-			// eT5sOX6W1Q
+			// OpenOutputFolderButton
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.eT5sOX6W1Q, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6616));
-			mh4OCXZijdN65imZ8Jr(this.eT5sOX6W1Q, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6644));
-			EYHZ4EZgAUNjrJ0SrN9(this.RMPsbrcHjX, this.eT5sOX6W1Q, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6672)));
-			WCJouhZPlXVDgj9Uk2D(this.eT5sOX6W1Q, true);
-			oL8VuJZc4Iq8j5WVJ84(this.eT5sOX6W1Q, new System.EventHandler(this.OpenOutputFolder_Click));
+			bg8XgqZdDJv8aQdu50V(resources, this.OpenOutputFolderButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6616));
+			mh4OCXZijdN65imZ8Jr(this.OpenOutputFolderButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6644));
+			EYHZ4EZgAUNjrJ0SrN9(this.ButtonsToolTip, this.OpenOutputFolderButton, GetResourceString(resources, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6672)));
+			WCJouhZPlXVDgj9Uk2D(this.OpenOutputFolderButton, true);
+			oL8VuJZc4Iq8j5WVJ84(this.OpenOutputFolderButton, new System.EventHandler(this.OpenOutputFolder_Click));
 			// 
-			// X1esmPugjc
+			// PlayerTimer
 			// 
-			G0GSAwZ0Z35djFZXh3r(this.X1esmPugjc, new System.EventHandler(this.PlayerTimer_Tick));
+			G0GSAwZ0Z35djFZXh3r(this.PlayerTimer, new System.EventHandler(this.PlayerTimer_Tick));
 			// 
-			// gVFsN8hQ1p
+			// OutputHintLabel
 			// 
-			pR9ivnZLtoGchuroKpX(this.gVFsN8hQ1p, hAYxlHZt7YT5VWwvuaS());
-			bg8XgqZdDJv8aQdu50V(resources, this.gVFsN8hQ1p, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6716));
-			mh4OCXZijdN65imZ8Jr(this.gVFsN8hQ1p, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6746));
+			pR9ivnZLtoGchuroKpX(this.OutputHintLabel, hAYxlHZt7YT5VWwvuaS());
+			bg8XgqZdDJv8aQdu50V(resources, this.OutputHintLabel, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6716));
+			mh4OCXZijdN65imZ8Jr(this.OutputHintLabel, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6746));
 			// 
-			// sP3skuL7w1
+			// ConversionPresetCombo
 			// 
-			Ok9kptZxKINIVY9MFKY(this.sP3skuL7w1, System.Windows.Forms.DrawMode.OwnerDrawVariable);
-			DnDbuFZrKicUeSPQmLV(this.sP3skuL7w1, System.Windows.Forms.ComboBoxStyle.DropDownList);
-			this.sP3skuL7w1.DynamicItemHeight = true;
-			bg8XgqZdDJv8aQdu50V(resources, this.sP3skuL7w1, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6776));
-			bl(this.sP3skuL7w1, true);
+			Ok9kptZxKINIVY9MFKY(this.ConversionPresetCombo, System.Windows.Forms.DrawMode.OwnerDrawVariable);
+			DnDbuFZrKicUeSPQmLV(this.ConversionPresetCombo, System.Windows.Forms.ComboBoxStyle.DropDownList);
+			this.ConversionPresetCombo.DynamicItemHeight = true;
+			bg8XgqZdDJv8aQdu50V(resources, this.ConversionPresetCombo, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6776));
+			bl(this.ConversionPresetCombo, true);
 			// Font sizes are in points. The first line is drawn slightly larger (8.1) than the
 			// second (7.9).
-			this.sP3skuL7w1.Line1Font = new System.Drawing.Font(j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6802), 8.1F);
-			this.sP3skuL7w1.Line2Font = new System.Drawing.Font(j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6818), 7.9F);
+			this.ConversionPresetCombo.Line1Font = new System.Drawing.Font(j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6802), 8.1F);
+			this.ConversionPresetCombo.Line2Font = new System.Drawing.Font(j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6818), 7.9F);
 			// The height of 0 is given on purpose: in a drop-down list the box height comes from
 			// the item height, so only the width of 560 matters here.
-			HOhqLnZGR5d2pr2CU95(this.sP3skuL7w1, new System.Drawing.Size(560, 0));
-			mh4OCXZijdN65imZ8Jr(this.sP3skuL7w1, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6834));
+			HOhqLnZGR5d2pr2CU95(this.ConversionPresetCombo, new System.Drawing.Size(560, 0));
+			mh4OCXZijdN65imZ8Jr(this.ConversionPresetCombo, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6834));
 			// This sets the box height directly. It is not taken from the Size above.
-			this.sP3skuL7w1.PreciseHeight = 30;
+			this.ConversionPresetCombo.PreciseHeight = 30;
 			// 
-			// YhSsVQRP4M
+			// ConversionCategoryBox
 			// 
-			DnDbuFZrKicUeSPQmLV(this.YhSsVQRP4M, System.Windows.Forms.ComboBoxStyle.DropDownList);
-			bg8XgqZdDJv8aQdu50V(resources, this.YhSsVQRP4M, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6860));
-			bl(this.YhSsVQRP4M, true);
-			mh4OCXZijdN65imZ8Jr(this.YhSsVQRP4M, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6890));
+			DnDbuFZrKicUeSPQmLV(this.ConversionCategoryBox, System.Windows.Forms.ComboBoxStyle.DropDownList);
+			bg8XgqZdDJv8aQdu50V(resources, this.ConversionCategoryBox, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6860));
+			bl(this.ConversionCategoryBox, true);
+			mh4OCXZijdN65imZ8Jr(this.ConversionCategoryBox, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6890));
 			// This starts the quality picker with empty text. Its items are filled elsewhere.
-			SetControlText(this.YhSsVQRP4M, "");
-			ghdanrZ7xy8rEE9fMYd(this.YhSsVQRP4M, new System.EventHandler(this.Category_OnSelectionChanged));
+			SetControlText(this.ConversionCategoryBox, "");
+			ghdanrZ7xy8rEE9fMYd(this.ConversionCategoryBox, new System.EventHandler(this.Category_OnSelectionChanged));
 			// 
-			// HOlsWjFBgh
+			// FormatLabel
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.HOlsWjFBgh, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6920));
-			pR9ivnZLtoGchuroKpX(this.HOlsWjFBgh, xqC7xLZNH87hJfB9lEC());
-			mh4OCXZijdN65imZ8Jr(this.HOlsWjFBgh, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6950));
+			bg8XgqZdDJv8aQdu50V(resources, this.FormatLabel, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6920));
+			pR9ivnZLtoGchuroKpX(this.FormatLabel, xqC7xLZNH87hJfB9lEC());
+			mh4OCXZijdN65imZ8Jr(this.FormatLabel, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6950));
 			// 
-			// FkyssixWoi
+			// DropHintLabel
 			// 
-			pR9ivnZLtoGchuroKpX(this.FkyssixWoi, hAYxlHZt7YT5VWwvuaS());
-			bg8XgqZdDJv8aQdu50V(resources, this.FkyssixWoi, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6980));
-			mh4OCXZijdN65imZ8Jr(this.FkyssixWoi, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7010));
+			pR9ivnZLtoGchuroKpX(this.DropHintLabel, hAYxlHZt7YT5VWwvuaS());
+			bg8XgqZdDJv8aQdu50V(resources, this.DropHintLabel, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(6980));
+			mh4OCXZijdN65imZ8Jr(this.DropHintLabel, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7010));
 			// 
-			// t
+			// RemoveAllButton
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.t, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7040));
-			mh4OCXZijdN65imZ8Jr(this.t, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7070));
-			WCJouhZPlXVDgj9Uk2D(this.t, true);
-			oL8VuJZc4Iq8j5WVJ84(this.t, new System.EventHandler(this.ClearList_Click));
+			bg8XgqZdDJv8aQdu50V(resources, this.RemoveAllButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7040));
+			mh4OCXZijdN65imZ8Jr(this.RemoveAllButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7070));
+			WCJouhZPlXVDgj9Uk2D(this.RemoveAllButton, true);
+			oL8VuJZc4Iq8j5WVJ84(this.RemoveAllButton, new System.EventHandler(this.ClearList_Click));
 			// 
-			// s
+			// FileListView
 			// 
-			F7VP7YZlhI3JkgfiGgJ(this.s, true);
+			F7VP7YZlhI3JkgfiGgJ(this.FileListView, true);
 			// The two columns are added here, but the header row is hidden below. They only set
 			// how item text is split and how wide each part is.
-			bm(GetListViewColumns(this.s), new System.Windows.Forms.ColumnHeader[]
+			bm(GetListViewColumns(this.FileListView), new System.Windows.Forms.ColumnHeader[]
 			{
-				this.jJOhXLCH6m,
-				this.AGshIF0Ts8
+				this.FileNameColumnHeader,
+				this.FileInfoColumnHeader
 			});
 			// The file list uses the context menu built above as its right-click menu.
-			bn(this.s, this.eQUsrGMmdq);
-			this.s.DrawBackgroundImage = true;
-			ShJEAXZmn2k01iggMsF(this.s, true);
+			bn(this.FileListView, this.ItemsContextMenu);
+			this.FileListView.DrawBackgroundImage = true;
+			ShJEAXZmn2k01iggMsF(this.FileListView, true);
 			// The column headers are hidden, so the user cannot click them to sort or resize.
-			f5eVfbZTTrxUTIg6Kl2(this.s, System.Windows.Forms.ColumnHeaderStyle.None);
-			sfhr47Z9yMbI1lHoT2o(this.s, false);
-			bg8XgqZdDJv8aQdu50V(resources, this.s, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7100));
-			mh4OCXZijdN65imZ8Jr(this.s, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7124));
-			L4SI1SZXYqHaKfwvVr0(this.s, false);
+			f5eVfbZTTrxUTIg6Kl2(this.FileListView, System.Windows.Forms.ColumnHeaderStyle.None);
+			sfhr47Z9yMbI1lHoT2o(this.FileListView, false);
+			bg8XgqZdDJv8aQdu50V(resources, this.FileListView, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7100));
+			mh4OCXZijdN65imZ8Jr(this.FileListView, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7124));
+			L4SI1SZXYqHaKfwvVr0(this.FileListView, false);
 			// Details view is required for the columns to show at all. In the other views only the
 			// first column's text is drawn.
-			QZwNEGZwJW4kTxZrUrr(this.s, System.Windows.Forms.View.Details);
-			q3Z3KOZSr222DdsXEKr(this.s, new System.EventHandler(this.CNxjoyQ9W));
+			QZwNEGZwJW4kTxZrUrr(this.FileListView, System.Windows.Forms.View.Details);
+			q3Z3KOZSr222DdsXEKr(this.FileListView, new System.EventHandler(this.CNxjoyQ9W));
 			// One handler decides whether a drag over the list is accepted, and the other takes
 			// the dropped files. Both are needed for dropping files to work.
-			UAq9MJZJO5WVWgsGLxj(this.s, new System.Windows.Forms.DragEventHandler(this.FilesListViewDragDrop));
-			n4YF9EZfPGEWQ1w03hj(this.s, new System.Windows.Forms.DragEventHandler(this.FilesListViewDragOver));
+			UAq9MJZJO5WVWgsGLxj(this.FileListView, new System.Windows.Forms.DragEventHandler(this.FilesListViewDragDrop));
+			n4YF9EZfPGEWQ1w03hj(this.FileListView, new System.Windows.Forms.DragEventHandler(this.FilesListViewDragOver));
 			// This mouse handler is wired apart from the context menu, so clicks on the list can
 			// change the selection before the menu's Opening check runs.
-			TTXabjZ2kcVH0d0aTye(this.s, new System.Windows.Forms.MouseEventHandler(this.FileList_MouseDown));
+			TTXabjZ2kcVH0d0aTye(this.FileListView, new System.Windows.Forms.MouseEventHandler(this.FileList_MouseDown));
 			// 
-			// jJOhXLCH6m
+			// FileNameColumnHeader
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.jJOhXLCH6m, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7148));
+			bg8XgqZdDJv8aQdu50V(resources, this.FileNameColumnHeader, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7148));
 			// 
-			// aYAhwewZ9O
+			// RemoveButton
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.aYAhwewZ9O, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7178));
-			mh4OCXZijdN65imZ8Jr(this.aYAhwewZ9O, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7206));
-			WCJouhZPlXVDgj9Uk2D(this.aYAhwewZ9O, true);
+			bg8XgqZdDJv8aQdu50V(resources, this.RemoveButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7178));
+			mh4OCXZijdN65imZ8Jr(this.RemoveButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7206));
+			WCJouhZPlXVDgj9Uk2D(this.RemoveButton, true);
 			// This is the same handler as the one on a context menu item.
-			oL8VuJZc4Iq8j5WVJ84(this.aYAhwewZ9O, new System.EventHandler(this.RemoveSelected_Click));
+			oL8VuJZc4Iq8j5WVJ84(this.RemoveButton, new System.EventHandler(this.RemoveSelected_Click));
 			// 
-			// rluhQSemZF
+			// AddFilesButton
 			// 
-			pR9ivnZLtoGchuroKpX(this.rluhQSemZF, bo());
-			bg8XgqZdDJv8aQdu50V(resources, this.rluhQSemZF, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7234));
-			mh4OCXZijdN65imZ8Jr(this.rluhQSemZF, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7266));
-			WCJouhZPlXVDgj9Uk2D(this.rluhQSemZF, true);
+			pR9ivnZLtoGchuroKpX(this.AddFilesButton, bo());
+			bg8XgqZdDJv8aQdu50V(resources, this.AddFilesButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7234));
+			mh4OCXZijdN65imZ8Jr(this.AddFilesButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7266));
+			WCJouhZPlXVDgj9Uk2D(this.AddFilesButton, true);
 			// This is the same handler as the first context menu item.
-			oL8VuJZc4Iq8j5WVJ84(this.rluhQSemZF, new System.EventHandler(this.AddFiles_Click));
+			oL8VuJZc4Iq8j5WVJ84(this.AddFilesButton, new System.EventHandler(this.AddFiles_Click));
 			// 
-			// q
+			// ConvertButton
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.q, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7298));
-			mh4OCXZijdN65imZ8Jr(this.q, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7328));
-			WCJouhZPlXVDgj9Uk2D(this.q, true);
-			oL8VuJZc4Iq8j5WVJ84(this.q, new System.EventHandler(this.Convert_Click));
+			bg8XgqZdDJv8aQdu50V(resources, this.ConvertButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7298));
+			mh4OCXZijdN65imZ8Jr(this.ConvertButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7328));
+			WCJouhZPlXVDgj9Uk2D(this.ConvertButton, true);
+			oL8VuJZc4Iq8j5WVJ84(this.ConvertButton, new System.EventHandler(this.Convert_Click));
 			// 
-			// AWyhgPFcun
+			// OutputFolderTextBox
 			// 
-			pR9ivnZLtoGchuroKpX(this.AWyhgPFcun, L1OC99Zj6Fq0xLNKMsp());
-			bg8XgqZdDJv8aQdu50V(resources, this.AWyhgPFcun, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7358));
-			mh4OCXZijdN65imZ8Jr(this.AWyhgPFcun, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7394));
-			bp(this.AWyhgPFcun, new System.EventHandler(this.OutputTextboxTextChanged));
+			pR9ivnZLtoGchuroKpX(this.OutputFolderTextBox, L1OC99Zj6Fq0xLNKMsp());
+			bg8XgqZdDJv8aQdu50V(resources, this.OutputFolderTextBox, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7358));
+			mh4OCXZijdN65imZ8Jr(this.OutputFolderTextBox, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7394));
+			bp(this.OutputFolderTextBox, new System.EventHandler(this.OutputTextboxTextChanged));
 			// 
-			// rmYshPawZg
+			// TagsButton
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.rmYshPawZg, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7430));
-			mh4OCXZijdN65imZ8Jr(this.rmYshPawZg, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7454));
-			WCJouhZPlXVDgj9Uk2D(this.rmYshPawZg, true);
+			bg8XgqZdDJv8aQdu50V(resources, this.TagsButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7430));
+			mh4OCXZijdN65imZ8Jr(this.TagsButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7454));
+			WCJouhZPlXVDgj9Uk2D(this.TagsButton, true);
 			// This is the same handler as a context menu item.
-			oL8VuJZc4Iq8j5WVJ84(this.rmYshPawZg, new System.EventHandler(this.Tags_Click));
+			oL8VuJZc4Iq8j5WVJ84(this.TagsButton, new System.EventHandler(this.Tags_Click));
 			// 
-			// hoZserKmIS
+			// BrowseOutputFolderButton
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.hoZserKmIS, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7478));
-			mh4OCXZijdN65imZ8Jr(this.hoZserKmIS, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7514));
-			WCJouhZPlXVDgj9Uk2D(this.hoZserKmIS, true);
-			oL8VuJZc4Iq8j5WVJ84(this.hoZserKmIS, new System.EventHandler(this.buttonChange_Click));
+			bg8XgqZdDJv8aQdu50V(resources, this.BrowseOutputFolderButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7478));
+			mh4OCXZijdN65imZ8Jr(this.BrowseOutputFolderButton, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7514));
+			WCJouhZPlXVDgj9Uk2D(this.BrowseOutputFolderButton, true);
+			oL8VuJZc4Iq8j5WVJ84(this.BrowseOutputFolderButton, new System.EventHandler(this.buttonChange_Click));
 			// 
-			// u
+			// OutputFolderLabel
 			// 
-			bg8XgqZdDJv8aQdu50V(resources, this.u, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7550));
-			pR9ivnZLtoGchuroKpX(this.u, xqC7xLZNH87hJfB9lEC());
-			mh4OCXZijdN65imZ8Jr(this.u, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7576));
+			bg8XgqZdDJv8aQdu50V(resources, this.OutputFolderLabel, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7550));
+			pR9ivnZLtoGchuroKpX(this.OutputFolderLabel, xqC7xLZNH87hJfB9lEC());
+			mh4OCXZijdN65imZ8Jr(this.OutputFolderLabel, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7576));
 			// 
 			// Main
 			// 
@@ -412,25 +412,25 @@ namespace FreeVideoToApp
 			bg8XgqZdDJv8aQdu50V(resources, this, j6KeG6WIyjJECBvLYO.kP2iOJJ6xMOrXX3IpF.LHUhhThsJ(7602));
 			// Controls are added in this order, and the order sets the z-order: earlier ones are
 			// drawn on top where they overlap. It also sets their place in the control collection.
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.gVFsN8hQ1p);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.O9JsSy1bnf);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.sP3skuL7w1);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.DBasJumj59);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.gicsotoCX5);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.YhSsVQRP4M);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.HOlsWjFBgh);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.FkyssixWoi);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.t);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.s);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.aYAhwewZ9O);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.rluhQSemZF);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.q);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.AWyhgPFcun);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.rmYshPawZg);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.r);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.eT5sOX6W1Q);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.hoZserKmIS);
-			bq(DQxeaOZIBR5uDxaWmdW(this), this.u);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.OutputHintLabel);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.EditPresetButton);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.ConversionPresetCombo);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.MoveUpButton);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.MoveDownButton);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.ConversionCategoryBox);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.FormatLabel);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.DropHintLabel);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.RemoveAllButton);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.FileListView);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.RemoveButton);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.AddFilesButton);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.ConvertButton);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.OutputFolderTextBox);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.TagsButton);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.OptionsButton);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.OpenOutputFolderButton);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.BrowseOutputFolderButton);
+			bq(DQxeaOZIBR5uDxaWmdW(this), this.OutputFolderLabel);
 			// The border is fixed, so the window cannot be resized and the layout above never has
 			// to stretch.
 			bq8rF0ZYGo5g3frZ5gj(this, System.Windows.Forms.FormBorderStyle.FixedDialog);
@@ -443,7 +443,7 @@ namespace FreeVideoToApp
 			AddFormShown(this, new System.EventHandler(this.Main_Shown));
 			// The closing calls must stay last. They run after every control has been configured
 			// and added to the form.
-			FgDQC7ZOwpf8af1IbsP(this.eQUsrGMmdq, false);
+			FgDQC7ZOwpf8af1IbsP(this.ItemsContextMenu, false);
 			F33hyaZoEaRGjQNDneT(this, false);
 			WXhZJQZA15LculJcA4F(this);
 		}

@@ -25,98 +25,98 @@ namespace FreeVideoToApp
         #region Fields
 
         private bool firstrun = false;
-        private PresetCollection sL3hJRuMxO;//video presets.
-        private IAVConverter I5kho37ApA;//the actual convertor class
-        private IMediaTagsWriter n = null;
-        private IAppExtender tTghOZrWlx;
+        private PresetCollection presets;//video presets.
+        private IAVConverter converter;//the actual convertor class
+        private IMediaTagsWriter tagsWriter = null;
+        private IAppExtender extender;
         private bool firstActivation;
         private object syncObject;
         private string appTitle;
-        private ResourceManager WqbhmjLefE;
+        private ResourceManager textResources;
         private ResourceManager imageResources;
 
         public static readonly string iTunesPlaylistEnabled_PN = "CreateITunesPlaylist";
 
 
         #region Controllers
-        private FormProgress V6whfS1aYv;
-        private OptionsForm tK3hTHSYfw = null;
-        private NameFormatForm AsPhELk1tv = null;
-        private TagsForm yj9hiQExhl = null;
-        private IPresetEditor RiUhxL11do = null;
-        private AudioFilePlayer JHqhFLDsCx;
+        private FormProgress progressForm;
+        private OptionsForm optionsForm = null;
+        private NameFormatForm nameFormatForm = null;
+        private TagsForm tagsForm = null;
+        private IPresetEditor presetEditor = null;
+        private AudioFilePlayer audioPlayer;
         #endregion
 
-        private IProgressDlg Xlth4w2Iyu;        
+        private IProgressDlg progressDlg;        
 
         #region Providers
         private PropsProvider provRootKey = null;
-        private PropsProvider aQ0hG0OFKA = null;
-        private PropsProvider LkOh8yoil8 = null;
+        private PropsProvider provApp = null;
+        private PropsProvider tempProvider = null;
         #endregion
 
         #region file lists
-        private IList<ConversionItem> t3khDNCDVP = null;
-        private LayoutAdjuster weEhKEFEv3 = new LayoutAdjuster();
-        private ContextMenuStrip eQUsrGMmdq;
-        private ToolStripMenuItem EuusYQNfOO;
-        private ToolStripMenuItem v;
-        private ToolStripSeparator BImsTQ8SYH;
-        private ToolStripSeparator ubbsLRsnkC;
-        private ToolStripMenuItem rr4sH7UTPt;
-        private SaveFileDialog nQpsBEs4I5;
-        private OpenFileDialog MkPs2QqrNp;
+        private IList<ConversionItem> ConversionItemsList = null;
+        private LayoutAdjuster layoutAdjuster = new LayoutAdjuster();
+        private ContextMenuStrip ItemsContextMenu;
+        private ToolStripMenuItem RemoveToolStripMenuItem;
+        private ToolStripMenuItem AddFilesToolStripMenuItem;
+        private ToolStripSeparator SelectionSeparator;
+        private ToolStripSeparator AddFilesSeparator;
+        private ToolStripMenuItem RemoveAllToolStripMenuItem;
+        private SaveFileDialog SaveDlg;
+        private OpenFileDialog LoadDlg;
         #endregion
 
-        private ToolTip UHRh5eOb02 = new ToolTip();
+        private ToolTip toolTip = new ToolTip();
         private bool timerStarted = false;
-        private int ZAjhqx6f2s = 3;
-        private int OCyhnvbX20 = 0;
+        private int timerValue = 3;
+        private int currentTimerValue = 0;
         private int countdown = 3;
         private bool isPlaying = false;
         private bool mute = false;
         private int count = 0;
-        private IList<Control> KpRhlYENH6;
+        private IList<Control> relocatingControls;
 
         #region Designer
-        private IContainer naMhaDrgVH;
-        private TextBox AWyhgPFcun;
-        private Button hoZserKmIS;
-        private Button eT5sOX6W1Q;
-        private FolderBrowserDialog GLthA5hY4j;
-        private Button t;
-        private OpenFileDialog YWvhyKiSwh;
-        private SkinListView s;
-        private ColumnHeader jJOhXLCH6m;
-        private ColumnHeader AGshIF0Ts8;
-        private Button q;
-        private Button aYAhwewZ9O;
-        private Button rluhQSemZF;
-        private Button r;
-        private Label u;
-        private Label HOlsWjFBgh;
-        private ToolStripMenuItem ln4s71kl2Q;
-        private ToolStripMenuItem w;
-        private ToolStripMenuItem aiFsRJY9lp;
-        private ToolStripSeparator JXCsPaHbgj;
-        private ToolStripMenuItem KVUs6isEfO;
-        private ComboBox YhSsVQRP4M;
-        private DoubleCombo sP3skuL7w1;
-        private Button O9JsSy1bnf;
-        private Button DBasJumj59;
-        private Button gicsotoCX5;
-        private System.Windows.Forms.Timer X1esmPugjc;
-        private Button rmYshPawZg;
-        private Label FkyssixWoi;
-        private Label gVFsN8hQ1p;
-        private ToolStripMenuItem H6csxrwnCC;
-        private ToolTip RMPsbrcHjX;
-        private System.Windows.Forms.Timer fDCs13ciud;
-        private ToolStripMenuItem lKHsd4X2YU;
-        private ToolStripSeparator Ma1sEeoegI;
-        private ToolStripSeparator JF0s3akFly;
-        private ToolStripMenuItem OCtsu7AOo3;
-        private ToolStripMenuItem q4hsiMMScD;
+        private IContainer components;
+        private TextBox OutputFolderTextBox;
+        private Button BrowseOutputFolderButton;
+        private Button OpenOutputFolderButton;
+        private FolderBrowserDialog OutputFolderBrowserDialog;
+        private Button RemoveAllButton;
+        private OpenFileDialog AddFilesDialog;
+        private SkinListView FileListView;
+        private ColumnHeader FileNameColumnHeader;
+        private ColumnHeader FileInfoColumnHeader;
+        private Button ConvertButton;
+        private Button RemoveButton;
+        private Button AddFilesButton;
+        private Button OptionsButton;
+        private Label OutputFolderLabel;
+        private Label FormatLabel;
+        private ToolStripMenuItem TagsToolStripMenuItem;
+        private ToolStripMenuItem PlayToolStripMenuItem;
+        private ToolStripMenuItem SaveListToolStripMenuItem;
+        private ToolStripSeparator ListSeparator;
+        private ToolStripMenuItem LoadListToolStripMenuItem;
+        private ComboBox ConversionCategoryBox;
+        private DoubleCombo ConversionPresetCombo;
+        private Button EditPresetButton;
+        private Button MoveUpButton;
+        private Button MoveDownButton;
+        private System.Windows.Forms.Timer PlayerTimer;
+        private Button TagsButton;
+        private Label DropHintLabel;
+        private Label OutputHintLabel;
+        private ToolStripMenuItem OpenFileFolderToolStripMenuItem;
+        private ToolTip ButtonsToolTip;
+        private System.Windows.Forms.Timer UpdateTimer;
+        private ToolStripMenuItem FirstAudioTrackToolStripMenuItem;
+        private ToolStripSeparator PlaySeparator;
+        private ToolStripSeparator AudioTrackSeparator;
+        private ToolStripMenuItem SelectAllToolStripMenuItem;
+        private ToolStripMenuItem InvertSelectionToolStripMenuItem;
         #endregion
         #endregion
 
@@ -141,7 +141,7 @@ namespace FreeVideoToApp
                 Text = Programs.GetHumanName(Id);
             }
 
-            if (sL3hJRuMxO == null)
+            if (presets == null)
             {
                 throw new InitException(this.TextsMgr.GetString("MsgLogAlreadyInitialized"));
             }
@@ -160,29 +160,29 @@ namespace FreeVideoToApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ValidateIntialConfiguration()
         {
-            tTghOZrWlx = propman.GetCodeObject("AppExtender") as IAppExtender;
+            extender = propman.GetCodeObject("AppExtender") as IAppExtender;
             GetProvider();
             // A DummyExtender stands in when none is configured, so later extender calls need no
             // null checks.
-            if (tTghOZrWlx == null)
+            if (extender == null)
             {
-                tTghOZrWlx = new DummyExtender();
+                extender = new DummyExtender();
             }
             FillFormatCombo();
-            // These defaults are registered after InitPresets runs: the first preset and category,
+            // These defaults are registered after FillFormatCombo runs: the first preset and category,
             // and no output folder.
             GetProvider().AddStorableValue(PN.LastPresetIndex, 0);
             GetProvider().AddStorableValue(PN.LastCategoryIndex, 0);
             GetProvider().AddStorableValue(PN.OutputFolder, null);
 
             // Only a configured extender is initialized; the dummy skips Init.
-            if (!(tTghOZrWlx is DummyExtender))
+            if (!(extender is DummyExtender))
             {
                 if (Log.IsTraceEnabled)
                 {
                     Log.Trace("Initializing app extender");
                 }
-                tTghOZrWlx.Init(Log, this, locMgr, GetProvider(), appRegKey);
+                extender.Init(Log, this, locMgr, GetProvider(), appRegKey);
             }
 
             // The output folder is resolved in order: the saved registry value, then the
@@ -201,7 +201,7 @@ namespace FreeVideoToApp
             {
                 outputFolder = outputFolder + @"\";
             }
-            AWyhgPFcun.Text = outputFolder;
+            OutputFolderTextBox.Text = outputFolder;
             CreateOptionsForm();
 
             // Registers defaults stored under the root application key: playlist creation on,
@@ -235,27 +235,27 @@ namespace FreeVideoToApp
             }
             // The extender changes the form before culture, columns, theme and layout are applied,
             // so those steps work on the changed form.
-            tTghOZrWlx.DoAction(ACT.ModifyForm, this, null, themeLoader);
+            extender.DoAction(ACT.ModifyForm, this, null, themeLoader);
 
-            YhSsVQRP4M.SelectedIndexChanged += Category_OnSelectionChanged;
+            ConversionCategoryBox.SelectedIndexChanged += Category_OnSelectionChanged;
             locMgr.ApplyCultureForAll(null);
 
             // Sizes the info column to fit an "00:00:00" duration plus 30%. The measured width is
             // truncated before scaling, e.g. 50.7 becomes 50 and then 65 pixels.
-            using (Graphics g = s.CreateGraphics())
-                s.Columns[1].Width = (int)((int)g.MeasureString("00:00:00", s.Font).Width * 1.3);
+            using (Graphics g = FileListView.CreateGraphics())
+                FileListView.Columns[1].Width = (int)((int)g.MeasureString("00:00:00", FileListView.Font).Width * 1.3);
             // The name column takes the remaining width, less 4 pixels.
-            s.Columns[0].Width = s.Width - s.Columns[1].Width - 4;
+            FileListView.Columns[0].Width = FileListView.Width - FileListView.Columns[1].Width - 4;
 
-            if (!weEhKEFEv3.Initialized)
+            if (!layoutAdjuster.Initialized)
             {
-                weEhKEFEv3.Init(this);
+                layoutAdjuster.Init(this);
             }
-            // Adjust runs only if Init succeeded. A worker that still fails to initialize is left
+            // Adjust runs only if Init succeeded. An adjuster that still fails to initialize is left
             // as is.
-            if (weEhKEFEv3.Initialized)
+            if (layoutAdjuster.Initialized)
             {
-                weEhKEFEv3.Adjust(themeLoader.IsBorderless, true);
+                layoutAdjuster.Adjust(themeLoader.IsBorderless, true);
             }
 
             // Uses the saved theme if it is available and loads. Otherwise falls back to the
@@ -279,7 +279,7 @@ namespace FreeVideoToApp
                 {
                     Log.Trace("Main_Load: setting progress form");
                 }
-                tTghOZrWlx.DoAction(ACT.SetProgressForm, this, CreateProgress(), null);
+                extender.DoAction(ACT.SetProgressForm, this, CreateProgress(), null);
             }
 
             if (!Log.IsTraceEnabled) return;
@@ -297,9 +297,9 @@ namespace FreeVideoToApp
             {                
                 Log.Trace("Entered Main_Shown()");
             }
-            tTghOZrWlx.DoAction(ACT.OnShown, this, null, null);
+            extender.DoAction(ACT.OnShown, this, null, null);
 
-            object itemsToHide = tTghOZrWlx.Get(PN.ItemsToHide);
+            object itemsToHide = extender.Get(PN.ItemsToHide);
             if (itemsToHide == null)
             {
                 return;
@@ -310,7 +310,7 @@ namespace FreeVideoToApp
             string[] names = ((string)itemsToHide).Split(new char[] { '|' });
             foreach (string name in names)
             {
-                foreach (ToolStripItem item in eQUsrGMmdq.Items)
+                foreach (ToolStripItem item in ItemsContextMenu.Items)
                 {
                     if (item.Name == name)
                     {
@@ -376,11 +376,11 @@ namespace FreeVideoToApp
 
             // Selects the last item in the list, so the selection lands on the most recently added
             // file.
-            if (s.Items.Count > 0)
+            if (FileListView.Items.Count > 0)
             {
-                s.Items[s.Items.Count - 1].Selected = true;
+                FileListView.Items[FileListView.Items.Count - 1].Selected = true;
             }
-            weEhKEFEv3.SourceListColWidth();
+            layoutAdjuster.SourceListColWidth();
 
             // Files passed on the command line are converted right away, without waiting for the
             // user to press Convert.

@@ -144,8 +144,8 @@ namespace FreeVideoToApp.Tests
         /// <summary>Presses Add files and answers its dialog with the given files.</summary>
         public static void Add(Main main, params string[] files)
         {
-            Choose(Get<OpenFileDialog>(main, "YWvhyKiSwh"), files);
-            Get<Button>(main, "rluhQSemZF").PerformClick();
+            Choose(Get<OpenFileDialog>(main, "AddFilesDialog"), files);
+            Get<Button>(main, "AddFilesButton").PerformClick();
         }
 
         /// <summary>Closes the next message box and hands its text to read.</summary>

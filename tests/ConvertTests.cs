@@ -14,7 +14,7 @@ namespace FreeVideoToApp.Tests
     {
         static string[] Lines(Main main)
         {
-            FormProgress progress = App.Get<FormProgress>(main, "V6whfS1aYv");
+            FormProgress progress = App.Get<FormProgress>(main, "progressForm");
             return ((ListBox)progress.Controls.Find("lines", true)[0]).Items.Cast<object>().Select(l => l.ToString()).ToArray();
         }
 
@@ -22,9 +22,9 @@ namespace FreeVideoToApp.Tests
         static void Convert(Main main, int preset, params string[] files)
         {
             App.Add(main, files);
-            App.Get<DoubleCombo>(main, "sP3skuL7w1").SelectedIndex = preset;
-            App.Get<Button>(main, "q").PerformClick();
-            App.Pump(() => App.Get<FormProgress>(main, "V6whfS1aYv").DisplayMode == ProgressDisplayMode.Completed);
+            App.Get<DoubleCombo>(main, "ConversionPresetCombo").SelectedIndex = preset;
+            App.Get<Button>(main, "ConvertButton").PerformClick();
+            App.Pump(() => App.Get<FormProgress>(main, "progressForm").DisplayMode == ProgressDisplayMode.Completed);
         }
 
         [Fact]
@@ -59,7 +59,7 @@ namespace FreeVideoToApp.Tests
                 File.Copy(first, third, true);
                 App.Add(main, first, second, third);
                 File.WriteAllText(Path.Combine(App.Out, "2120a.jpg"), "");
-                App.Get<DoubleCombo>(main, "sP3skuL7w1").SelectedIndex = 2;
+                App.Get<DoubleCombo>(main, "ConversionPresetCombo").SelectedIndex = 2;
                 var items = (System.Collections.Generic.IList<ConversionItem>)App.Call(main, "GetMyListView", false);
                 Assert.Equal(new[] { App.Out + "\\2120a_1.png", App.Out + "\\2120a_1_1.png", App.Out + "\\2120a_1_1_1.png" }, items.Select(i => i.OutFileName));
                 main.Close();
@@ -91,10 +91,10 @@ namespace FreeVideoToApp.Tests
             {
                 Main main = App.Start();
                 App.Add(main, App.Video("long.mp4", 120));
-                App.Get<DoubleCombo>(main, "sP3skuL7w1").SelectedIndex = 3;
-                App.Get<Button>(main, "q").PerformClick();
+                App.Get<DoubleCombo>(main, "ConversionPresetCombo").SelectedIndex = 3;
+                App.Get<Button>(main, "ConvertButton").PerformClick();
                 App.Pump(() => Directory.GetFiles(App.Out, "*.bmp").Length > 0);
-                FormProgress progress = App.Get<FormProgress>(main, "V6whfS1aYv");
+                FormProgress progress = App.Get<FormProgress>(main, "progressForm");
                 ((Button)progress.Controls.Find("cancelButton", true)[0]).PerformClick();
                 App.Pump(() => !progress.Visible, 5000);
                 int written = Directory.GetFiles(App.Out, "*.bmp").Length;
@@ -113,18 +113,18 @@ namespace FreeVideoToApp.Tests
             App.Ui(() =>
             {
                 Main main = App.Start();
-                TextBox box = App.Get<TextBox>(main, "AWyhgPFcun");
+                TextBox box = App.Get<TextBox>(main, "OutputFolderTextBox");
                 string chosen = Path.Combine(App.Dir, "chosen");
                 Directory.CreateDirectory(chosen);
-                App.Choose(App.Get<FolderBrowserDialog>(main, "GLthA5hY4j"), chosen);
-                App.Get<Button>(main, "hoZserKmIS").PerformClick();
+                App.Choose(App.Get<FolderBrowserDialog>(main, "OutputFolderBrowserDialog"), chosen);
+                App.Get<Button>(main, "BrowseOutputFolderButton").PerformClick();
                 Assert.Equal(chosen, box.Text);
                 Assert.Equal(chosen, Registry.CurrentUser.OpenSubKey(App.Key).GetValue("OutputFolder"));
                 box.Text = Path.Combine(App.Dir, "missing");
                 Assert.Equal(chosen, box.Text);
                 box.Text = "/proc";
                 Assert.Equal(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), box.Text);
-                App.Get<Button>(main, "eT5sOX6W1Q").PerformClick();
+                App.Get<Button>(main, "OpenOutputFolderButton").PerformClick();
                 Assert.Equal(box.Text + "2120", FileUtils.LastOpenedDirectory);
                 Assert.True(Directory.Exists(FileUtils.LastOpenedDirectory));
                 main.Close();

@@ -13,7 +13,7 @@ namespace FreeVideoToApp.Tests
     {
         static string[] Rows(Main main)
         {
-            return App.Get<SkinListView>(main, "s").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+            return App.Get<SkinListView>(main, "FileListView").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
         }
 
         [Fact]
@@ -29,7 +29,7 @@ namespace FreeVideoToApp.Tests
                 string message = null;
                 App.OnMessage(text => message = text);
                 App.Add(main, Path.Combine(App.Dir, "A.MP4"), bad, b);
-                SkinListView list = App.Get<SkinListView>(main, "s");
+                SkinListView list = App.Get<SkinListView>(main, "FileListView");
                 Assert.Equal(new[] { a, b }, Rows(main));
                 Assert.Equal("00:00:02", list.Items[0].SubItems[1].Text);
                 Assert.True(list.Items[1].Selected);
@@ -70,7 +70,7 @@ namespace FreeVideoToApp.Tests
                 Main main = App.Start();
                 string a = App.Video("a.mp4"), b = App.Video("b.mp4"), notes = Path.Combine(App.Dir, "notes.txt");
                 File.WriteAllText(notes, "");
-                SkinListView list = App.Get<SkinListView>(main, "s");
+                SkinListView list = App.Get<SkinListView>(main, "FileListView");
                 foreach (string[] dropped in new[] { new[] { a, notes }, new[] { a, b } })
                     App.Call(list, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, dropped), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 Assert.Equal(new[] { a, b }, Rows(main));
@@ -86,15 +86,15 @@ namespace FreeVideoToApp.Tests
                 Main main = App.Start();
                 string a = App.Video("a.mp4"), b = App.Video("b.mp4"), c = App.Video("c.mp4");
                 App.Add(main, a, b, c);
-                App.Get<Button>(main, "aYAhwewZ9O").PerformClick();
+                App.Get<Button>(main, "RemoveButton").PerformClick();
                 Assert.Equal(new[] { a, b }, Rows(main));
-                Assert.True(App.Get<SkinListView>(main, "s").Items[1].Selected);
-                App.Get<ToolStripMenuItem>(main, "EuusYQNfOO").PerformClick();
+                Assert.True(App.Get<SkinListView>(main, "FileListView").Items[1].Selected);
+                App.Get<ToolStripMenuItem>(main, "RemoveToolStripMenuItem").PerformClick();
                 Assert.Equal(new[] { a }, Rows(main));
-                App.Get<ToolStripMenuItem>(main, "rr4sH7UTPt").PerformClick();
+                App.Get<ToolStripMenuItem>(main, "RemoveAllToolStripMenuItem").PerformClick();
                 Assert.Empty(Rows(main));
                 App.Add(main, a);
-                App.Get<Button>(main, "t").PerformClick();
+                App.Get<Button>(main, "RemoveAllButton").PerformClick();
                 Assert.Empty(Rows(main));
                 main.Close();
             });
@@ -107,8 +107,8 @@ namespace FreeVideoToApp.Tests
             {
                 Main main = App.Start();
                 string a = App.Video("a.mp4"), b = App.Video("b.mp4"), c = App.Video("c.mp4");
-                SkinListView list = App.Get<SkinListView>(main, "s");
-                Button up = App.Get<Button>(main, "DBasJumj59"), down = App.Get<Button>(main, "gicsotoCX5"), remove = App.Get<Button>(main, "aYAhwewZ9O");
+                SkinListView list = App.Get<SkinListView>(main, "FileListView");
+                Button up = App.Get<Button>(main, "MoveUpButton"), down = App.Get<Button>(main, "MoveDownButton"), remove = App.Get<Button>(main, "RemoveButton");
                 App.Add(main, a);
                 Assert.False(up.Enabled || down.Enabled);
                 App.Add(main, b, c);
@@ -138,16 +138,16 @@ namespace FreeVideoToApp.Tests
                 Main main = App.Start();
                 string a = App.Video("a.mp4"), b = App.Video("b.mp4"), saved = Path.Combine(App.Dir, "saved.txt"), load = Path.Combine(App.Dir, "load.txt");
                 App.Add(main, a, b);
-                App.Choose(App.Get<SaveFileDialog>(main, "nQpsBEs4I5"), saved);
-                App.Get<ToolStripMenuItem>(main, "aiFsRJY9lp").PerformClick();
+                App.Choose(App.Get<SaveFileDialog>(main, "SaveDlg"), saved);
+                App.Get<ToolStripMenuItem>(main, "SaveListToolStripMenuItem").PerformClick();
                 Assert.Equal(new[] { a, b }, File.ReadAllLines(saved));
 
                 File.WriteAllLines(load, new[] { b, App.Dir + "/missing.mp4", "", a });
                 string warning = null;
-                App.Choose(App.Get<OpenFileDialog>(main, "MkPs2QqrNp"), load);
+                App.Choose(App.Get<OpenFileDialog>(main, "LoadDlg"), load);
                 App.Pump(() => false, 100);
                 App.OnMessage(text => warning = text);
-                App.Get<ToolStripMenuItem>(main, "KVUs6isEfO").PerformClick();
+                App.Get<ToolStripMenuItem>(main, "LoadListToolStripMenuItem").PerformClick();
                 Assert.Equal(new[] { b }, Rows(main));
                 Assert.Contains("missing.mp4", warning);
                 main.Close();
@@ -161,24 +161,24 @@ namespace FreeVideoToApp.Tests
             {
                 Main main = App.Start();
                 string a = App.Video("a.mp4"), b = App.Video("b.mp4");
-                SkinListView list = App.Get<SkinListView>(main, "s");
-                ContextMenuStrip menu = App.Get<ContextMenuStrip>(main, "eQUsrGMmdq");
+                SkinListView list = App.Get<SkinListView>(main, "FileListView");
+                ContextMenuStrip menu = App.Get<ContextMenuStrip>(main, "ItemsContextMenu");
                 App.Call(menu, "OnOpening", new System.ComponentModel.CancelEventArgs());
-                Assert.True(App.Get<ToolStripMenuItem>(main, "v").Enabled);
-                Assert.False(App.Get<ToolStripMenuItem>(main, "aiFsRJY9lp").Enabled);
+                Assert.True(App.Get<ToolStripMenuItem>(main, "AddFilesToolStripMenuItem").Enabled);
+                Assert.False(App.Get<ToolStripMenuItem>(main, "SaveListToolStripMenuItem").Enabled);
                 App.Add(main, a, b);
                 App.Call(menu, "OnOpening", new System.ComponentModel.CancelEventArgs());
-                App.Get<ToolStripMenuItem>(main, "OCtsu7AOo3").PerformClick();
+                App.Get<ToolStripMenuItem>(main, "SelectAllToolStripMenuItem").PerformClick();
                 Assert.Equal(2, list.SelectedItems.Count);
                 list.Items[0].Selected = false;
-                App.Get<ToolStripMenuItem>(main, "q4hsiMMScD").PerformClick();
+                App.Get<ToolStripMenuItem>(main, "InvertSelectionToolStripMenuItem").PerformClick();
                 Assert.True(list.Items[0].Selected && !list.Items[1].Selected);
                 System.Drawing.Rectangle row = list.Items[1].Bounds;
                 App.Call(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, row.X + 5, row.Y + 2, 0));
                 Assert.True(list.Items[1].Selected && !list.Items[0].Selected);
                 App.Call(menu, "OnOpening", new System.ComponentModel.CancelEventArgs());
-                Assert.True(App.Get<ToolStripMenuItem>(main, "w").Enabled && App.Get<ToolStripMenuItem>(main, "aiFsRJY9lp").Enabled);
-                App.Get<ToolStripMenuItem>(main, "H6csxrwnCC").PerformClick();
+                Assert.True(App.Get<ToolStripMenuItem>(main, "PlayToolStripMenuItem").Enabled && App.Get<ToolStripMenuItem>(main, "SaveListToolStripMenuItem").Enabled);
+                App.Get<ToolStripMenuItem>(main, "OpenFileFolderToolStripMenuItem").PerformClick();
                 Assert.Equal(App.Dir, FileUtils.LastOpenedDirectory);
                 main.Close();
             });

@@ -17,7 +17,7 @@ namespace FreeVideoToApp.Tests
                 use((OptionsForm)f);
                 ((Button)f.Controls.Find("bOK", true)[0]).PerformClick();
             });
-            App.Get<Button>(main, "r").PerformClick();
+            App.Get<Button>(main, "OptionsButton").PerformClick();
         }
 
         static T Control<T>(Form form, string name) where T : Control
@@ -64,22 +64,22 @@ namespace FreeVideoToApp.Tests
                 Options(main, f =>
                 {
                     Control<ComboBox>(f, "cbLanguages").SelectedIndex = 1;
-                    Assert.Equal("Hinzufügen...", App.Get<Button>(main, "rluhQSemZF").Text);
+                    Assert.Equal("Hinzufügen...", App.Get<Button>(main, "AddFilesButton").Text);
                     Assert.Equal("Nach Updates suchen", Control<Button>(f, "bCheckUpdates").Text);
                 });
                 Assert.Equal("Free Video To App 1.0.0", main.Text);
                 main.Close();
                 main = App.Start(null, true);
-                Assert.Equal("Umwandeln", App.Get<Button>(main, "q").Text);
-                Assert.Equal("Videobilder", App.Get<ComboBox>(main, "YhSsVQRP4M").Text);
+                Assert.Equal("Umwandeln", App.Get<Button>(main, "ConvertButton").Text);
+                Assert.Equal("Videobilder", App.Get<ComboBox>(main, "ConversionCategoryBox").Text);
                 Options(main, f => Control<ComboBox>(f, "cbLanguages").SelectedIndex = 0);
-                Assert.Equal("Convert", App.Get<Button>(main, "q").Text);
+                Assert.Equal("Convert", App.Get<Button>(main, "ConvertButton").Text);
                 // Closed without OK: the language chosen is applied and still kept.
                 App.OnDialog(f => f is OptionsForm, f => { Control<ComboBox>(f, "cbLanguages").SelectedIndex = 1; f.DialogResult = DialogResult.Cancel; });
-                App.Get<Button>(main, "r").PerformClick();
+                App.Get<Button>(main, "OptionsButton").PerformClick();
                 main.Close();
                 main = App.Start(null, true);
-                Assert.Equal("Umwandeln", App.Get<Button>(main, "q").Text);
+                Assert.Equal("Umwandeln", App.Get<Button>(main, "ConvertButton").Text);
                 main.Close();
             });
         }
@@ -90,15 +90,15 @@ namespace FreeVideoToApp.Tests
             App.Ui(() =>
             {
                 Main main = App.Start();
-                SkinListView list = App.Get<SkinListView>(main, "s");
+                SkinListView list = App.Get<SkinListView>(main, "FileListView");
                 Assert.Equal(BorderStyle.Fixed3D, list.BorderStyle);
                 Options(main, f => Control<ComboBox>(f, "cmbThemes").SelectedIndex = 0);
                 Assert.Equal(BorderStyle.None, list.BorderStyle);
-                Assert.Equal(BorderStyle.None, App.Get<TextBox>(main, "AWyhgPFcun").BorderStyle);
+                Assert.Equal(BorderStyle.None, App.Get<TextBox>(main, "OutputFolderTextBox").BorderStyle);
                 Assert.Equal(System.Drawing.Color.White.ToArgb(), main.BackColor.ToArgb());
                 main.Close();
                 main = App.Start(null, true);
-                Assert.Equal(BorderStyle.None, App.Get<SkinListView>(main, "s").BorderStyle);
+                Assert.Equal(BorderStyle.None, App.Get<SkinListView>(main, "FileListView").BorderStyle);
                 main.Close();
             });
         }
@@ -133,10 +133,10 @@ namespace FreeVideoToApp.Tests
                 Main main = App.Start();
                 string kept = Path.Combine(App.Dir, "kept");
                 Directory.CreateDirectory(kept);
-                App.Get<TextBox>(main, "AWyhgPFcun").Text = kept;
+                App.Get<TextBox>(main, "OutputFolderTextBox").Text = kept;
                 main.Close();
                 main = App.Start(null, true);
-                Assert.Equal(kept + "\\", App.Get<TextBox>(main, "AWyhgPFcun").Text);
+                Assert.Equal(kept + "\\", App.Get<TextBox>(main, "OutputFolderTextBox").Text);
                 main.Close();
             });
         }

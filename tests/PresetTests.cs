@@ -32,7 +32,7 @@ namespace FreeVideoToApp.Tests
 
         static string[] Presets(Main main)
         {
-            return App.Get<DoubleCombo>(main, "sP3skuL7w1").Items.Cast<CustomListItem<CustomListItemRow>>().Select(i => i.Row.Line1 + "/" + i.Row.Line2).ToArray();
+            return App.Get<DoubleCombo>(main, "ConversionPresetCombo").Items.Cast<CustomListItem<CustomListItemRow>>().Select(i => i.Row.Line1 + "/" + i.Row.Line2).ToArray();
         }
 
         [Fact]
@@ -41,8 +41,8 @@ namespace FreeVideoToApp.Tests
             App.Ui(() =>
             {
                 Main main = StartWithTwoCategories();
-                ComboBox categories = App.Get<ComboBox>(main, "YhSsVQRP4M");
-                DoubleCombo presets = App.Get<DoubleCombo>(main, "sP3skuL7w1");
+                ComboBox categories = App.Get<ComboBox>(main, "ConversionCategoryBox");
+                DoubleCombo presets = App.Get<DoubleCombo>(main, "ConversionPresetCombo");
                 Assert.Equal(new object[] { "Video frames", "Stills" }, categories.Items.Cast<object>());
                 Assert.Equal("Stills", categories.SelectedItem);
                 Assert.Equal(new[] { "S1/one", "S2/two", "S3/three" }, Presets(main));
@@ -53,13 +53,13 @@ namespace FreeVideoToApp.Tests
                 main.Close();
 
                 main = StartWithTwoCategories(null, true);
-                Assert.Equal(1, App.Get<ComboBox>(main, "YhSsVQRP4M").SelectedIndex);
-                Assert.Equal(2, App.Get<DoubleCombo>(main, "sP3skuL7w1").SelectedIndex);
+                Assert.Equal(1, App.Get<ComboBox>(main, "ConversionCategoryBox").SelectedIndex);
+                Assert.Equal(2, App.Get<DoubleCombo>(main, "ConversionPresetCombo").SelectedIndex);
                 main.Close();
 
                 main = StartWithTwoCategories(key => { key.SetValue("LastCategoryIndex", 7); key.SetValue("LastPresetIndex", 9); });
-                Assert.Equal("Stills", App.Get<ComboBox>(main, "YhSsVQRP4M").SelectedItem);
-                Assert.Equal(0, App.Get<DoubleCombo>(main, "sP3skuL7w1").SelectedIndex);
+                Assert.Equal("Stills", App.Get<ComboBox>(main, "ConversionCategoryBox").SelectedItem);
+                Assert.Equal(0, App.Get<DoubleCombo>(main, "ConversionPresetCombo").SelectedIndex);
                 main.Close();
             });
         }
@@ -77,7 +77,7 @@ namespace FreeVideoToApp.Tests
                 File.WriteAllText(aside + "_1.xml", "earlier copy");
                 File.WriteAllText(UserFile, "broken");
                 Main main = App.Start(null, true);
-                Assert.Equal(4, App.Get<DoubleCombo>(main, "sP3skuL7w1").Items.Count);
+                Assert.Equal(4, App.Get<DoubleCombo>(main, "ConversionPresetCombo").Items.Count);
                 Assert.Equal(File.ReadAllText(shipped), File.ReadAllText(UserFile));
                 Assert.Equal("earlier copy", File.ReadAllText(aside + "_1.xml"));
                 Assert.Equal("broken", File.ReadAllText(aside + "_2.xml"));
@@ -90,7 +90,7 @@ namespace FreeVideoToApp.Tests
         static void Edit(Main main, Action<Form> answer)
         {
             App.OnDialog(f => f is DVDVideoSoft.PresetEditor.PresetEditorForm, answer);
-            App.Get<Button>(main, "O9JsSy1bnf").PerformClick();
+            App.Get<Button>(main, "EditPresetButton").PerformClick();
         }
 
         [Fact]
@@ -99,8 +99,8 @@ namespace FreeVideoToApp.Tests
             App.Ui(() =>
             {
                 Main main = StartWithTwoCategories();
-                ComboBox categories = App.Get<ComboBox>(main, "YhSsVQRP4M");
-                DoubleCombo presets = App.Get<DoubleCombo>(main, "sP3skuL7w1");
+                ComboBox categories = App.Get<ComboBox>(main, "ConversionCategoryBox");
+                DoubleCombo presets = App.Get<DoubleCombo>(main, "ConversionPresetCombo");
                 categories.SelectedIndex = 1;
                 presets.SelectedIndex = 1;
                 Edit(main, f =>

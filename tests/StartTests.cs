@@ -13,13 +13,13 @@ namespace FreeVideoToApp.Tests
             App.Ui(() =>
             {
                 Main main = App.Start();
-                ComboBox categories = App.Get<ComboBox>(main, "YhSsVQRP4M");
-                DoubleCombo presets = App.Get<DoubleCombo>(main, "sP3skuL7w1");
+                ComboBox categories = App.Get<ComboBox>(main, "ConversionCategoryBox");
+                DoubleCombo presets = App.Get<DoubleCombo>(main, "ConversionPresetCombo");
                 Assert.Equal(new object[] { "Video frames" }, categories.Items.Cast<object>());
                 Assert.Equal(0, categories.SelectedIndex);
                 Assert.Equal(4, presets.Items.Count);
                 Assert.Equal("JPEG, one a second", presets.SelectedItem.ToString());
-                Assert.Equal(App.Out + "\\", App.Get<TextBox>(main, "AWyhgPFcun").Text);
+                Assert.Equal(App.Out + "\\", App.Get<TextBox>(main, "OutputFolderTextBox").Text);
                 main.Close();
             });
         }

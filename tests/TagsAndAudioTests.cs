@@ -15,7 +15,7 @@ namespace FreeVideoToApp.Tests
         static ConversionItem AddOne(Main main, string file)
         {
             App.Add(main, file);
-            return (ConversionItem)App.Get<SkinListView>(main, "s").Items[0].Tag;
+            return (ConversionItem)App.Get<SkinListView>(main, "FileListView").Items[0].Tag;
         }
 
         [Fact]
@@ -24,7 +24,7 @@ namespace FreeVideoToApp.Tests
             App.Ui(() =>
             {
                 Main main = App.Start();
-                Button tags = App.Get<Button>(main, "rmYshPawZg");
+                Button tags = App.Get<Button>(main, "TagsButton");
                 Assert.True(tags.Visible);
                 ConversionItem item = AddOne(main, App.Video("a.mp4"));
                 Assert.Equal("Clip", item.Info.Title);
@@ -37,14 +37,14 @@ namespace FreeVideoToApp.Tests
                     ((Button)f.Controls.Find("okButton", true)[0]).PerformClick();
                 });
                 tags.PerformClick();
-                item = (ConversionItem)App.Get<SkinListView>(main, "s").Items[0].Tag;
+                item = (ConversionItem)App.Get<SkinListView>(main, "FileListView").Items[0].Tag;
                 Assert.Equal("Me", item.Info.Artist);
                 Assert.Equal(2024u, item.Info.Year);
 
                 string output = Path.Combine(App.Out, "tagged.mp4");
                 File.Copy(App.Video("b.mp4"), output, true);
                 item.OutFileName = output;
-                App.Set(main, "t3khDNCDVP", new[] { item });
+                App.Set(main, "ConversionItemsList", new[] { item });
                 App.Call(main, "OnItemProcessed", item, new ItemProcessedEventArgs { Index = 0 });
                 using (TagLib.File written = TagLib.File.Create(output))
                 {
@@ -67,7 +67,7 @@ namespace FreeVideoToApp.Tests
                 App.Ui(() =>
                 {
                     Main main = App.Start();
-                    Assert.False(App.Get<Button>(main, "rmYshPawZg").Visible);
+                    Assert.False(App.Get<Button>(main, "TagsButton").Visible);
                     main.Close();
                 });
             }
@@ -84,8 +84,8 @@ namespace FreeVideoToApp.Tests
             {
                 Main main = App.Start();
                 AddOne(main, App.Video("a.mp4"));
-                ToolStripMenuItem play = App.Get<ToolStripMenuItem>(main, "w");
-                AudioFilePlayer player = App.Get<AudioFilePlayer>(main, "JHqhFLDsCx");
+                ToolStripMenuItem play = App.Get<ToolStripMenuItem>(main, "PlayToolStripMenuItem");
+                AudioFilePlayer player = App.Get<AudioFilePlayer>(main, "audioPlayer");
                 Type images = typeof(Main).Assembly.GetType("FreeVideoToApp.Resources+Images+x16");
                 object playImage = images.GetField("play", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
                 play.PerformClick();
@@ -103,7 +103,7 @@ namespace FreeVideoToApp.Tests
 
                 play.PerformClick();
                 Assert.True(player.IsPlaying);
-                App.Get<Button>(main, "aYAhwewZ9O").PerformClick();
+                App.Get<Button>(main, "RemoveButton").PerformClick();
                 Assert.False(player.IsOpen);
                 main.Close();
             });
@@ -117,7 +117,7 @@ namespace FreeVideoToApp.Tests
                 Main main = App.Start();
                 ConversionItem item = AddOne(main, App.Video("a.mp4"));
                 item.Info.SelectedAudioTrackIds[0] = 3;
-                ToolStripMenuItem first = App.Get<ToolStripMenuItem>(main, "lKHsd4X2YU");
+                ToolStripMenuItem first = App.Get<ToolStripMenuItem>(main, "FirstAudioTrackToolStripMenuItem");
                 first.Checked = false;
                 first.PerformClick();
                 Assert.Equal(0, item.Info.SelectedAudioTrackIds[0]);
