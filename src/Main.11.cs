@@ -12,8 +12,8 @@ using DVDVideoSoft.VideoUtils;
 namespace FreeVideoToApp
 {
     /// <summary>
-    /// The form's constructor, the state its handlers keep, and the handlers the designer wires
-    /// that had no body.
+    /// The form's constructor, the state its handlers keep, and the handlers of the file list,
+    /// its menu, the timers and the audio preview.
     /// </summary>
     public sealed partial class Main : DvsMain
     {
@@ -25,14 +25,14 @@ namespace FreeVideoToApp
 
         public Main()
         {
-            Z2Vh6eH7Dj();
+            InitializeComponent();
             textResources = new ResourceManager("FreeVideoToApp.Texts", typeof(Main).Assembly);
             audioPlayer = new AudioFilePlayer();
             // The first activation takes the files given on the command line.
             firstActivation = true;
         }
 
-        private void CNxjoyQ9W(object sender, EventArgs e)
+        private void FileListView_SelectedIndexChanged(object sender, EventArgs e)
         {
             UpdateButtonsState();
             UpdatePlayingIndex();

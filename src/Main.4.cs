@@ -91,7 +91,7 @@ namespace FreeVideoToApp
 			OutputHintLabel.Visible = DropHintLabel.Visible;
 			
 			if ( adjust )
-				RunHelperAction(layoutAdjuster);
+				AdjustSourceListColWidth(layoutAdjuster);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -78,19 +78,19 @@ namespace FreeVideoToApp
             // Only when the list holds exactly one category named "Video Frames" is the true flag
             // passed.
             if (layoutAdjuster.Initialized)
-                SetHelperFlag(layoutAdjuster, presets.Categories.Count == 1 && presets.Categories[0] == "Video Frames");
+                ResizeLayoutCombos(layoutAdjuster, presets.Categories.Count == 1 && presets.Categories[0] == "Video Frames");
 
             CreateProgress().SetCaptionBase((string)GetConversionProgressText(), true);
 
-            // The handler is detached before y() and attached again after it, so changes made in
-            // between do not raise the selection handler.
+            // The handler is detached before FillCategories() and attached again after it, so
+            // changes made in between do not raise the selection handler.
             RemoveComboSelectedIndexChanged(ConversionCategoryBox, new System.EventHandler(Category_OnSelectionChanged));
             FillCategories();
             AddComboSelectedIndexChanged(ConversionCategoryBox, new System.EventHandler(Category_OnSelectionChanged));
 
             if (layoutAdjuster.Initialized)
             {
-                SetHelperState(layoutAdjuster, themeLoader.IsBorderless);
+                DoThemeDependentLayout(layoutAdjuster, themeLoader.IsBorderless);
                 layoutAdjuster.AdjustOnDpiChange();
             }
 
@@ -102,7 +102,7 @@ namespace FreeVideoToApp
             // The list's handler is raised again so that any existing rows refresh for the new
             // culture.
             if (FileListView.Items.Count > 0)
-                CNxjoyQ9W(FileListView, new System.EventArgs());
+                FileListView_SelectedIndexChanged(FileListView, new System.EventArgs());
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace FreeVideoToApp
         /// <returns>The updated item.</returns>
         ConversionItem UpdateItem(ConversionItem item)
         {
-            // DirectoryName is joined directly, so it must already end with a separator. Only the
+            // The output folder is joined directly, so it must already end with a separator. Only the
             // built name is made safe, not the folder.
             item.OutFileName = GetOutputFolder() +
                                DVDVideoSoft.Utils.FileUtils
@@ -470,7 +470,7 @@ namespace FreeVideoToApp
                 return;
             }
             OutputFolderTextBox.Text = OutputFolderBrowserDialog.SelectedPath;
-            TFZ6mmhWMlKVb3eRtVN(OutputFolderTextBox);
+            FocusControl(OutputFolderTextBox);
         }
 
         #endregion

@@ -19,12 +19,12 @@ namespace FreeVideoToApp
 	public sealed partial class Main : DvsMain
 	{
 		/// <summary>
-		/// Handles the browse button click: loads a list of files to convert
+		/// Handles the Load list menu item: loads a list of files to convert
 		/// </summary>
 		/// <param name="o">sender</param>
 		/// <param name="e">event data</param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void BrowseButtonClick(Object o, EventArgs e)
+		private void ImportMenuItem_Click(Object o, EventArgs e)
 		{
 			// The list file is read only after the user confirms the dialog; cancelling leaves the
 			// current list untouched.
@@ -262,7 +262,7 @@ namespace FreeVideoToApp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void AddPresetButtonClick(object o, EventArgs e)
+		private void EditPresetButtonClick(object o, EventArgs e)
 		{
 			IPresetEditor editor = CreatePresetEditor();
 			if (editor == null)

@@ -315,9 +315,9 @@ public sealed partial class Main : DvsMain
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void RunHelperAction(object helper)
+	internal static void AdjustSourceListColWidth(object adjuster)
 	{
-		((LayoutAdjuster)helper).SourceListColWidth();
+		((LayoutAdjuster)adjuster).SourceListColWidth();
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -718,9 +718,9 @@ public sealed partial class Main : DvsMain
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void SetHelperFlag(object helper, bool value)
+	internal static void ResizeLayoutCombos(object adjuster, bool thumbnailsMode)
 	{
-		((LayoutAdjuster)helper).ResizeCombos(value);
+		((LayoutAdjuster)adjuster).ResizeCombos(thumbnailsMode);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -730,9 +730,9 @@ public sealed partial class Main : DvsMain
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void SetHelperState(object helper, bool value)
+	internal static void DoThemeDependentLayout(object adjuster, bool useVistaTheme)
 	{
-		((LayoutAdjuster)helper).DoThemeDependentStuff(value);
+		((LayoutAdjuster)adjuster).DoThemeDependentStuff(useVistaTheme);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -890,289 +890,283 @@ public sealed partial class Main : DvsMain
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void mNpnPTZZO0EjPjrb8dE(object dialog, bool value)
+	internal static void SetDialogMultiselect(object dialog, bool value)
 	{
 		((System.Windows.Forms.OpenFileDialog)dialog).Multiselect = value;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void rbqw1aZMyF9D9swxN6Q(object dialog, bool value)
+	internal static void SetDialogRestoreDirectory(object dialog, bool value)
 	{
 		((System.Windows.Forms.FileDialog)dialog).RestoreDirectory = value;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void JIaEVCZC0HQjgGCx55d(object items, object range)
+	internal static void AddToolStripItems(object items, object range)
 	{
 		((System.Windows.Forms.ToolStripItemCollection)items).AddRange((System.Windows.Forms.ToolStripItem[])range);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void mh4OCXZijdN65imZ8Jr(object control, object name)
+	internal static void SetControlName(object control, object name)
 	{
 		((System.Windows.Forms.Control)control).Name = (string)name;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void bg8XgqZdDJv8aQdu50V(object resources, object value, object objectName)
+	internal static void ApplyComponentResources(object resources, object value, object objectName)
 	{
 		((System.ComponentModel.ComponentResourceManager)resources).ApplyResources(value, (string)objectName);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void wYFdHeZ8W9CYtUoxiel(object menu, object handler)
+	internal static void AddMenuOpening(object menu, object handler)
 	{
 		((System.Windows.Forms.ContextMenuStrip)menu).Opening += (System.ComponentModel.CancelEventHandler)handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void bk(object item, object name)
+	internal static void SetToolStripItemName(object item, object name)
 	{
 		((System.Windows.Forms.ToolStripItem)item).Name = (string)name;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void DewosKZaBlXaJDFiOYV(object item, object handler)
+	internal static void AddToolStripItemClick(object item, object handler)
 	{
 		((System.Windows.Forms.ToolStripItem)item).Click += (System.EventHandler)handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void NwRlYyZRcw5B6iCavgY(object dialog, object extension)
+	internal static void SetDialogDefaultExt(object dialog, object extension)
 	{
 		((System.Windows.Forms.FileDialog)dialog).DefaultExt = (string)extension;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void G0GSAwZ0Z35djFZXh3r(object timer, object handler)
+	internal static void AddTimerTick(object timer, object handler)
 	{
 		((System.Windows.Forms.Timer)timer).Tick += (System.EventHandler)handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void EYHZ4EZgAUNjrJ0SrN9(object toolTip, object control, object text)
+	internal static void SetControlToolTip(object toolTip, object control, object text)
 	{
 		((System.Windows.Forms.ToolTip)toolTip).SetToolTip((System.Windows.Forms.Control)control, (string)text);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void WCJouhZPlXVDgj9Uk2D(object button, bool value)
+	internal static void SetUseVisualStyleBackColor(object button, bool value)
 	{
 		((System.Windows.Forms.ButtonBase)button).UseVisualStyleBackColor = value;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void oL8VuJZc4Iq8j5WVJ84(object control, object handler)
+	internal static void AddControlClick(object control, object handler)
 	{
 		((System.Windows.Forms.Control)control).Click += (System.EventHandler)handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void pR9ivnZLtoGchuroKpX(object control, System.Drawing.Color color)
+	internal static void SetControlBackColor(object control, System.Drawing.Color color)
 	{
 		((System.Windows.Forms.Control)control).BackColor = color;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static System.Drawing.Color hAYxlHZt7YT5VWwvuaS()
+	internal static System.Drawing.Color GetTransparentColor()
 	{
 		return System.Drawing.Color.Transparent;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static System.Drawing.Color xqC7xLZNH87hJfB9lEC()
-	{
-		return System.Drawing.Color.Transparent;
-	}
-
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static System.Drawing.Color L1OC99Zj6Fq0xLNKMsp()
+	internal static System.Drawing.Color GetWindowColor()
 	{
 		return System.Drawing.SystemColors.Window;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static System.Drawing.Color bo()
+	internal static System.Drawing.Color GetControlColor()
 	{
 		return System.Drawing.SystemColors.Control;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void Ok9kptZxKINIVY9MFKY(object comboBox, System.Windows.Forms.DrawMode mode)
+	internal static void SetComboDrawMode(object comboBox, System.Windows.Forms.DrawMode mode)
 	{
 		((System.Windows.Forms.ComboBox)comboBox).DrawMode = mode;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void DnDbuFZrKicUeSPQmLV(object comboBox, System.Windows.Forms.ComboBoxStyle style)
+	internal static void SetComboDropDownStyle(object comboBox, System.Windows.Forms.ComboBoxStyle style)
 	{
 		((System.Windows.Forms.ComboBox)comboBox).DropDownStyle = style;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void bl(object comboBox, bool value)
+	internal static void SetComboFormattingEnabled(object comboBox, bool value)
 	{
 		((System.Windows.Forms.ComboBox)comboBox).FormattingEnabled = value;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void HOhqLnZGR5d2pr2CU95(object control, System.Drawing.Size size)
+	internal static void SetControlMaximumSize(object control, System.Drawing.Size size)
 	{
 		((System.Windows.Forms.Control)control).MaximumSize = size;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void ghdanrZ7xy8rEE9fMYd(object comboBox, object handler)
+	internal static void AddComboSelectionChangeCommitted(object comboBox, object handler)
 	{
 		((System.Windows.Forms.ComboBox)comboBox).SelectionChangeCommitted += (System.EventHandler)handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void F7VP7YZlhI3JkgfiGgJ(object control, bool value)
+	internal static void SetControlAllowDrop(object control, bool value)
 	{
 		((System.Windows.Forms.Control)control).AllowDrop = value;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void bm(object columns, object range)
+	internal static void AddListViewColumns(object columns, object range)
 	{
 		((System.Windows.Forms.ListView.ColumnHeaderCollection)columns).AddRange((System.Windows.Forms.ColumnHeader[])range);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void bn(object control, object menu)
+	internal static void SetControlContextMenu(object control, object menu)
 	{
 		((System.Windows.Forms.Control)control).ContextMenuStrip = (System.Windows.Forms.ContextMenuStrip)menu;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void ShJEAXZmn2k01iggMsF(object listView, bool value)
+	internal static void SetListViewFullRowSelect(object listView, bool value)
 	{
 		((System.Windows.Forms.ListView)listView).FullRowSelect = value;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void f5eVfbZTTrxUTIg6Kl2(object listView, System.Windows.Forms.ColumnHeaderStyle style)
+	internal static void SetListViewHeaderStyle(object listView, System.Windows.Forms.ColumnHeaderStyle style)
 	{
 		((System.Windows.Forms.ListView)listView).HeaderStyle = style;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void sfhr47Z9yMbI1lHoT2o(object listView, bool value)
+	internal static void SetListViewHideSelection(object listView, bool value)
 	{
 		((System.Windows.Forms.ListView)listView).HideSelection = value;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void L4SI1SZXYqHaKfwvVr0(object listView, bool value)
+	internal static void SetListViewUseCompatibleStateImageBehavior(object listView, bool value)
 	{
 		((System.Windows.Forms.ListView)listView).UseCompatibleStateImageBehavior = value;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void QZwNEGZwJW4kTxZrUrr(object listView, System.Windows.Forms.View view)
+	internal static void SetListViewView(object listView, System.Windows.Forms.View view)
 	{
 		((System.Windows.Forms.ListView)listView).View = view;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void q3Z3KOZSr222DdsXEKr(object listView, object handler)
+	internal static void AddListViewSelectedIndexChanged(object listView, object handler)
 	{
 		((System.Windows.Forms.ListView)listView).SelectedIndexChanged += (System.EventHandler)handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void UAq9MJZJO5WVWgsGLxj(object control, object handler)
+	internal static void AddControlDragDrop(object control, object handler)
 	{
 		((System.Windows.Forms.Control)control).DragDrop += (System.Windows.Forms.DragEventHandler)handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void n4YF9EZfPGEWQ1w03hj(object control, object handler)
+	internal static void AddControlDragOver(object control, object handler)
 	{
 		((System.Windows.Forms.Control)control).DragOver += (System.Windows.Forms.DragEventHandler)handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void TTXabjZ2kcVH0d0aTye(object control, object handler)
+	internal static void AddControlMouseDown(object control, object handler)
 	{
 		((System.Windows.Forms.Control)control).MouseDown += (System.Windows.Forms.MouseEventHandler)handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void bp(object control, object handler)
+	internal static void AddControlTextChanged(object control, object handler)
 	{
 		((System.Windows.Forms.Control)control).TextChanged += (System.EventHandler)handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void TFZ6mmhWMlKVb3eRtVN(object control)
+	internal static void FocusControl(object control)
 	{
 		((System.Windows.Forms.Control)control).Focus();
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void KTJSvkZQ5xib9kU29jo(object control, System.Windows.Forms.AutoScaleMode mode)
+	internal static void SetAutoScaleMode(object control, System.Windows.Forms.AutoScaleMode mode)
 	{
 		((System.Windows.Forms.ContainerControl)control).AutoScaleMode = mode;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static object DQxeaOZIBR5uDxaWmdW(object control)
+	internal static object GetControls(object control)
 	{
 		return ((System.Windows.Forms.Control)control).Controls;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void bq(object controls, object control)
+	internal static void AddControl(object controls, object control)
 	{
 		((System.Windows.Forms.Control.ControlCollection)controls).Add((System.Windows.Forms.Control)control);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void bq8rF0ZYGo5g3frZ5gj(object form, System.Windows.Forms.FormBorderStyle style)
+	internal static void SetFormBorderStyle(object form, System.Windows.Forms.FormBorderStyle style)
 	{
 		((System.Windows.Forms.Form)form).FormBorderStyle = style;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void gjsojtZEXb1OUNHOWrT(object form, bool value)
+	internal static void SetFormMaximizeBox(object form, bool value)
 	{
 		((System.Windows.Forms.Form)form).MaximizeBox = value;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void br(object form, object name)
+	internal static void SetFormName(object form, object name)
 	{
 		((System.Windows.Forms.Form)form).Name = (string)name;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void FNa4n8ZKokkwOMkbogb(object form, object handler)
+	internal static void AddFormActivated(object form, object handler)
 	{
 		((System.Windows.Forms.Form)form).Activated += (System.EventHandler)handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void aAiAoHZ1RKSZ8lTp42p(object form, object handler)
+	internal static void AddFormLoad(object form, object handler)
 	{
 		((System.Windows.Forms.Form)form).Load += (System.EventHandler)handler;
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void FgDQC7ZOwpf8af1IbsP(object control, bool performLayout)
+	internal static void ResumeControlLayout(object control, bool performLayout)
 	{
 		((System.Windows.Forms.Control)control).ResumeLayout(performLayout);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void F33hyaZoEaRGjQNDneT(object form, bool performLayout)
+	internal static void ResumeFormLayout(object form, bool performLayout)
 	{
 		((System.Windows.Forms.Form)form).ResumeLayout(performLayout);
 	}
 
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal static void WXhZJQZA15LculJcA4F(object control)
+	internal static void PerformControlLayout(object control)
 	{
 		((System.Windows.Forms.Control)control).PerformLayout();
 	}
