@@ -36,7 +36,7 @@ namespace FreeVideoToApp
                 if (CreateMediaTagsWriter() != null)
                 {
                     item = sender as ConversionItem;
-                    info = item.Info as ConversionInfo;
+                    info = item.Info;
 
                     tagsWriter.SetTempPath(GetOutputFolder());
 
@@ -218,9 +218,7 @@ namespace FreeVideoToApp
         {
             if (InvokeRequired)
             {
-                VoidIntDelegate o = new VoidIntDelegate(UpdateProgress);
-
-                Invoke(o, new Object[] {progress});
+                Invoke(new VoidIntDelegate(UpdateProgress), new Object[] {progress});
             } 
             else
             {

@@ -19,7 +19,7 @@ namespace FreeVideoToApp
 		{
 			// Items hold localized names, so the key is translated first; -1 is returned when the
 			// name is absent.
-			string localized = (string)textResources.GetString(name);
+			string localized = textResources.GetString(name);
 			if ( !string.IsNullOrEmpty(localized) )
 				name = localized;
 			
@@ -63,7 +63,7 @@ namespace FreeVideoToApp
 			
 			foreach ( string category in presets.Categories )
 			{
-				string localized = (string)textResources.GetString(category);
+				string localized = textResources.GetString(category);
 				// Falls back to the raw category name when no localized text exists, matching the
 				// lookup in GetFormatIndex.
 				ConversionCategoryBox.Items.Add( string.IsNullOrEmpty(localized) ? category : localized ) ;

@@ -393,7 +393,7 @@ namespace FreeVideoToApp
             {
                 // Seconds are converted to 100 ns ticks: 90.5 s becomes 905,000,000 ticks, which
                 // shows as "00:01:30".
-                TimeSpan span = new TimeSpan((long)(duration * Math.Pow(10d, 7d)));
+                TimeSpan span = new TimeSpan((long)(duration * TimeSpan.TicksPerSecond));
                 // Keeps hh:mm:ss and drops the fraction. A span of a day or more would print as
                 // "d.hh:mm:ss", and cutting it to 8 characters would not give hh:mm:ss.
                 durationText = span.ToString().Substring(0, 8);
@@ -430,7 +430,7 @@ namespace FreeVideoToApp
             {
                 try
                 {
-                    TagsInfo tags = ((object)CreateMediaTagsWriter() as IMediaTagsReader).Read(fileName);
+                    TagsInfo tags = (CreateMediaTagsWriter() as IMediaTagsReader).Read(fileName);
                     if (tags != null)
                     {
                         info.Album = tags.Album;

@@ -88,7 +88,7 @@ namespace FreeVideoToApp
                 trackInfo.Remove(0, trackInfo.Length);
                 trackInfo.AppendFormat("", item.OutFileName);
 
-                TrackSet trackSet = item.TrackSet as TrackSet;
+                TrackSet trackSet = item.TrackSet;
                 if (trackSet != null)
                 {
                     // A track count of exactly one is not logged. Both zero and several tracks are
@@ -324,10 +324,9 @@ namespace FreeVideoToApp
                 return;
             }
 
-            int trackId = 0;
-            ConversionInfo info = (ConversionInfo)item.Info;
+            ConversionInfo info = item.Info;
             // Only the first slot of the selected audio track ids is set, to track id 0.
-            info.SelectedAudioTrackIds[0] = trackId;
+            info.SelectedAudioTrackIds[0] = 0;
             (sender as ToolStripMenuItem).Checked = true;
         }
 

@@ -187,7 +187,7 @@ namespace FreeVideoToApp
 
             // The output folder is resolved in order: the saved registry value, then the
             // OutputFolder property, then the personal folder.
-            string outputFolder = registry.GetValue(PN.OutputFolder.ToString(), (string)null);
+            string outputFolder = registry.GetValue(PN.OutputFolder.ToString(), null);
             if (string.IsNullOrEmpty(outputFolder))
             {
                 outputFolder = OutputFolder;

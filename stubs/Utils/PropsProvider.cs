@@ -31,7 +31,7 @@ namespace DVDVideoSoft.Utils
                 if (value == null)
                     key.DeleteValue(name, false);
                 else
-                    key.SetValue(name, value is int || value is bool ? (object)Convert.ToInt32(value) : value.ToString());
+                    key.SetValue(name, value is int || value is bool ? Convert.ToInt32(value) : value.ToString());
             }
         }
     }
