@@ -62,7 +62,7 @@ namespace FreeVideoToApp
 
             Directory.CreateDirectory(GetOutputFolder());
 
-            // Chooses the progress style from the list's current selection. Line 109 overwrites it
+            // Chooses the progress style from the list's current selection. It is set again below
             // once the real item count is known, so this value only lasts until then.
             if (FileListView.SelectedItems.Count > 1)
             {

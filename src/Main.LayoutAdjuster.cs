@@ -96,7 +96,7 @@ namespace FreeVideoToApp
                     AdjustOnThemeChange(visualStylesEnabled);
                 }
 
-                // Toolbar placement runs on every Adjust, not only when the theme changes.
+                // The hint label's placement runs on every Adjust, not only when the theme changes.
                 DoThemeDependentStuff(visualStylesEnabled);
 
                 AdjustOnDpiChange();
